@@ -69,16 +69,6 @@ namespace Notenverwaltung2014
         private FrmReminder frmreminder = null;
         #endregion
 
-        /// <summary>
-        /// Snapshot used for undo: the class index plus the student ids and area names involved.
-        /// Both lists are left null until they are filled.
-        /// </summary>
-        private struct UndoData
-        {
-            public int klassenidx;
-            public List<int> schuelerid;
-            public List<string> bereich;
-        }
 
         // Programminternes!
         #region siehe auch: Definition von Programmeigenschaften

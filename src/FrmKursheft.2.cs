@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Reflection;
-using ClassDatabase;
 using Notenverwaltung2014;
 
 namespace Notenverwaltung2014
@@ -888,9 +887,5 @@ namespace Notenverwaltung2014
                 maxh = this.pictureBox_stundenplan.Height;
             }
         }
-        /// <summary>
-        /// This field is static, so the column width is shared by all instances of the form.
-        /// </summary>
-        static Size datesize;
     }
 }

@@ -5,11 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Windows.Forms;
-using Notenverwaltung2013;
-using Notenverwaltung2013.Programmfenster;
-using Notenverwaltung2013.Klassen;
-using Notenverwaltung2014.Klassen;
-using Notenverwaltung2014.Programmfenster;
 using Notenverwaltung2014.Properties;
 
 namespace Notenverwaltung2014

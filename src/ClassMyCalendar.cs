@@ -1,0 +1,6 @@
+namespace Notenverwaltung2014
+{
+    public class ClassMyCalendar
+    {
+    }
+}

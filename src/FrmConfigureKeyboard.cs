@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Notenverwaltung2014
+{
+    public partial class FrmConfigureKeyboard : Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Microsoft.Deployment.Compression.Cab
+{
+    public class CabInfo
+    {
+    }
+}
