@@ -937,7 +937,7 @@ namespace Notenverwaltung2014
             ClassKlasse klasse = klassen[klassenidx];
             // Checked once before anything is added; in bulk mode it is checked again before each
             // name.
-            if (common.sharewarerestrictions(klasse, klassen, database))
+            if (common.sharewarerestrictions(klasse, klassen, database, true, true))
             {
                 return -1;
             }
@@ -976,7 +976,7 @@ namespace Notenverwaltung2014
                 saveundopoint(debuginfo);
                 for (int i = 0; i < schuelerliste.Count; i++)
                 {
-                    if (common.sharewarerestrictions(klasse, klassen, database, false))
+                    if (common.sharewarerestrictions(klasse, klassen, database, false, true))
                     {
                         break;
                     }

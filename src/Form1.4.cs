@@ -838,7 +838,7 @@ namespace Notenverwaltung2014
 
             string tmpfolder = common.gettemppath(true);
             string dbfile = tmpfolder + "\\database.xml";
-            common.createdirectory(tmpfolder);
+            common.createdirectory(tmpfolder, false);
             // savedatabase writes database.xml and any other data into a fresh temp folder. A
             // false result skips packing entirely, and the generic message below is shown.
             bool error = savedatabase(tmpfolder, dbfile) == false;

@@ -279,7 +279,7 @@ namespace Notenverwaltung2014
         #region eventhandler
         private void button9_Click(object sender, EventArgs e)
         {
-            this.contextMenu_chart.Show(Cursor.Position);
+            this.contextMenu_chart.Show(System.Windows.Forms.Cursor.Position);
         }        
 
         private void aktualisierenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -749,7 +749,7 @@ namespace Notenverwaltung2014
 
         private void button5_Click(object sender, EventArgs e)
         {
-            contextMenu_keyboard.Show(Cursor.Position);
+            contextMenu_keyboard.Show(System.Windows.Forms.Cursor.Position);
         }
 
         private void normalToolStripMenuItem_Click(object sender, EventArgs e)

@@ -664,7 +664,6 @@ namespace Notenverwaltung2014
             this.checkBox_mrk_verspaetet.TabIndex = 4;
             this.checkBox_mrk_verspaetet.Text = "\"Schüler verspätet\"";
             this.checkBox_mrk_verspaetet.UseVisualStyleBackColor = true;
-            this.checkBox_mrk_verspaetet.CheckedChanged += new System.EventHandler(this.checkBox_mrk_verspaetet_CheckedChanged);
             this.checkBox_mrk_verspaetet.Click += new System.EventHandler(this.checkBox_mrk_verspaetet_Click);
             // 
             // checkBox_mrk_fehl
@@ -2356,7 +2355,7 @@ namespace Notenverwaltung2014
             this.button_klassenwahl.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.button_klassenwahl.UseVisualStyleBackColor = true;
             this.button_klassenwahl.Click += new System.EventHandler(this.button5_Click_1);
-            this.button_klassenwahl.MouseEnter += new System.EventHandler(this.button_klassenwahl_MouseEnter_1);
+            this.button_klassenwahl.MouseEnter += new System.EventHandler(this.button_klassenwahl_MouseEnter);
             this.button_klassenwahl.MouseLeave += new System.EventHandler(this.exitmainmenubutton);
             // 
             // panel2
@@ -2608,7 +2607,6 @@ namespace Notenverwaltung2014
             this.ResizeEnd += new System.EventHandler(this.Form1_ResizeEnd);
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.Form1_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.Form1_DragEnter);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Form1_KeyPress);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyUp);
             this.panel_bildschirmtastatur.ResumeLayout(false);
             this.panel_bildschirmtastatur.PerformLayout();

@@ -2020,10 +2020,10 @@ namespace Notenverwaltung2014
         /// Entry text is capped at 5000 characters and the notes at 4500. Both boxes share
         /// contextMenu_edit, so its handlers serve whichever box opened the menu.
         /// </summary>
-        RichTextBox textBox_text;
+        public RichTextBox textBox_text;
 
         // Kursheft
-        TabControl tabControl_kursheft;
+        public TabControl tabControl_kursheft;
         TabPage tabPage1, tabPage2;
 
         Panel panel_text;
