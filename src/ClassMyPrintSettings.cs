@@ -142,8 +142,8 @@ namespace Notenverwaltung2014
         }
 
         /// <summary>
-        /// Thumbnail size in the page list: A4 proportions, 80 px high in portrait and 80 px wide
-        /// in landscape... scaled so that both fit the list (ItemHeight 100, width 141).
+        /// Thumbnail size in the page list in A4 proportions, 80 px high, so that it fits the list
+        /// items (ItemHeight 100, width 141) with the page number below it.
         /// </summary>
         public void setminiatursize(bool landscape)
         {

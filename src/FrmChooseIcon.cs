@@ -150,27 +150,5 @@ namespace Notenverwaltung2014
             }
             updatelabel();
         }
-
-        private void listView_symbole_MouseClick(object sender, MouseEventArgs e)
-        {
-            // A click on the symbol itself toggles it, not only a click on the check box.
-            ListViewItem item = listView_symbole.GetItemAt(e.X, e.Y);
-            if (item != null && e.Button == MouseButtons.Left)
-            {
-                Rectangle checkrect = item.GetBounds(ItemBoundsPortion.Icon);
-                if (checkrect.Contains(e.X, e.Y))
-                {
-                    item.Checked = !item.Checked;
-                }
-            }
-        }
-
-        private void listView_symbole_ItemActivate(object sender, EventArgs e)
-        {
-            if (maxanzahl == 1 && gewaehlt.Count == 1)
-            {
-                this.DialogResult = DialogResult.OK;
-            }
-        }
     }
 }

@@ -377,7 +377,7 @@ namespace Notenverwaltung2014
         /// out of range, or while the grading scale has an error. An undo point is recorded before
         /// anything changes.
         /// </summary>
-        private void saveoptions(int klassenidx, bool saveallklassen) {
+        private void saveoptions(int klassenidx, bool saveallklassen = false) {
             if (working || currentklassenidx==-1) {
                 return;
             }

@@ -844,7 +844,7 @@ namespace Notenverwaltung2014
             this.wählenToolStripMenuItem.Name = "wählenToolStripMenuItem";
             this.wählenToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
             this.wählenToolStripMenuItem.Text = "Wählen...";
-            this.wählenToolStripMenuItem.Click += new System.EventHandler(this.wählenToolStripMenuItem_Click_1);
+            this.wählenToolStripMenuItem.Click += new System.EventHandler(this.wählenToolStripMenuItem_Click);
             // 
             // but_fontstyle_bold
             // 
@@ -1447,7 +1447,6 @@ namespace Notenverwaltung2014
             this.button_stundenplan_edit.Size = new System.Drawing.Size(55, 30);
             this.button_stundenplan_edit.Text = "Bearbeiten";
             this.button_stundenplan_edit.ButtonClick += new System.EventHandler(this.button_stundenplan_edit_ButtonClick);
-            this.button_stundenplan_edit.Click += new System.EventHandler(this.toolStripButton5_Click);
             this.button_stundenplan_edit.MouseEnter += new System.EventHandler(this.mi_add_MouseEnter);
             this.button_stundenplan_edit.MouseLeave += new System.EventHandler(this.mi_add_MouseLeave);
             // 

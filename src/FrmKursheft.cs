@@ -17,7 +17,7 @@ namespace Notenverwaltung2014
         int currenteintragung = -1;
         public String currenteinheit = "";
         int dragstundenplanitem = -1;
-        public String currentsubbereich = "Kursheft";
+        public String currentsubbereich = "KURSHEFT";
         String focusedtextbox = "ITEM";
         StundenplanSize stundenplansize;
         //stundenplan size

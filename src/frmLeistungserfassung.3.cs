@@ -555,14 +555,14 @@ namespace Notenverwaltung2014
                 {
                     for (int si = 0; si < currentklasse.schueler.Count; si++)
                     {
-                        currentklasse.schueler[si].editeintrag(currentleistungsbereich, eintragungid, true, kbez, "", "", editeingetragene: true);
+                        currentklasse.schueler[si].editeintrag(currentleistungsbereich, eintragungid, true, kbez, "", "", _enabled: true);
                     }
                 }
 
 
                 if (!String.IsNullOrEmpty(eintragungid))
                 {
-                    DataGridViewColumn column = createnewgridviewcolumn(value, new Size(width, 100), eintragungid, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter);
+                    DataGridViewColumn column = createnewgridviewcolumn(value, new Size(width, 100), eintragungid, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter, false);
 
                     int insertpos = -1;
                     // This loop stops one before the last column, unlike the matching loops in the
@@ -626,7 +626,7 @@ namespace Notenverwaltung2014
                     string editeintragung = currentklasse.editeintragung(currentleistungsbereich, eintragungen[0], 1, "", true, true, -1, null, true, inseraftereintragung);
                     if (editeintragung != "")
                     {
-                        DataGridViewColumn fc = createnewgridviewcolumn(eintragungen[0], new Size(ClassKlasse.eintragungswidth_default, 100), editeintragung, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter);
+                        DataGridViewColumn fc = createnewgridviewcolumn(eintragungen[0], new Size(ClassKlasse.eintragungswidth_default, 100), editeintragung, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter, false);
 
                         int insertpos = -1;
                         for (int i = 0; i < GridView.Columns.Count; i++)
@@ -696,7 +696,7 @@ namespace Notenverwaltung2014
                         {
                             // The grid column is built with the default width, not the width
                             // passed to editeintragung.
-                            DataGridViewColumn fc = createnewgridviewcolumn(eintragungen[i], new Size(ClassKlasse.eintragungswidth_default, 100), editeintragung, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter);
+                            DataGridViewColumn fc = createnewgridviewcolumn(eintragungen[i], new Size(ClassKlasse.eintragungswidth_default, 100), editeintragung, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter, false);
 
                             int insertpos = -1;
                             for (int ii = 0; ii < GridView.Columns.Count; ii++)

@@ -487,7 +487,7 @@ namespace Notenverwaltung2014
                     {
                         try { GridView.CurrentCell = GridView[1, e.RowIndex]; }
                         catch { }
-                        value_activatedeactivate();
+                        setschueleractivestatus();
                         // Being active decides whether a student counts in the grade calculation,
                         // so grades are recalculated after each toggle.
                         mainform.klassen[mainform.currentklassenidx].berechnenoten(mainform.database.berechnungstabellen);

@@ -733,7 +733,7 @@ namespace Notenverwaltung2014
             if (contextMenu_leistungsbereich.Tag is ToolStripButton)
             {
                 string lbinfotag = ((ToolStripButton)contextMenu_leistungsbereich.Tag).Tag.ToString();
-                if (!String.IsNullOrEmpty(lbinfotag)) editleistungsbereich(lbinfotag);
+                if (!String.IsNullOrEmpty(lbinfotag)) editleistungsbereiche(lbinfotag, false);
             }
         }
 

@@ -1,0 +1,203 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Notenverwaltung2014
+{
+    public partial class frmLeistungserfassung : Form
+    {
+        /// <summary>
+        /// Returns the Tag of the grid column as text, or "" for an invalid index or a column
+        /// without Tag.
+        /// </summary>
+        public string getcolumtag(int colidx)
+        {
+            if (colidx < 0 || colidx >= GridView.Columns.Count)
+            {
+                return "";
+            }
+            if (GridView.Columns[colidx].Tag == null)
+            {
+                return "";
+            }
+            string text = GridView.Columns[colidx].Tag.ToString();
+            if (text == null)
+            {
+                text = "";
+            }
+            return text;
+        }
+
+        /// <summary>
+        /// Opens the area editor. editid is an area id, or an entry (column) id of the current
+        /// area; with verrechnung set, editid is a calculation column and the calculated area
+        /// is opened.
+        /// </summary>
+        private void editleistungsbereiche(string editid, bool verrechnung)
+        {
+            if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
+            {
+                MessageBox.Show(this, "Der Editor für Leistungsbereiche kann nicht geöffnet werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (editid == null)
+            {
+                editid = "";
+            }
+            // The current cell is remembered so the grid returns to it after the editor is closed.
+            jumptoafterloading.setactive(GridView.CurrentCell, currentleistungsbereich);
+
+            string jumpid = "";
+            if (verrechnung)
+            {
+                jumpid = getcolumntagverrechnung(editid);
+            }
+            else if (klasse.hasleistungsbereich(editid))
+            {
+                jumpid = editid;
+            }
+            else if (!currentleistungsbereich.Equals("ENDNOTE"))
+            {
+                jumpid = currentleistungsbereich;
+                if (!String.IsNullOrEmpty(editid))
+                {
+                    jumpid += "|" + editid;
+                }
+            }
+            mainform.loadbereich("editleistungsbereiche", jumpid);
+        }
+
+        /// <summary>
+        /// Removes the student from the class and its row from the grid, so row indexes keep
+        /// matching the student list.
+        /// </summary>
+        private void deleteschueler(ClassKlasse klasse, int idx)
+        {
+            if (idx > -1 && idx < klasse.schueler.Count)
+            {
+                klasse.removeschueler(idx);
+            }
+            if (idx > -1 && idx < GridView.Rows.Count)
+            {
+                GridView.Rows.RemoveAt(idx);
+            }
+        }
+
+        /// <summary>
+        /// Acts on the selected cells. "DELSPECIAL" removes the entries (and the student, when a
+        /// name cell is selected), "DELMARKIERUNG" only clears colour, check marks and markers,
+        /// anything else empties the values.
+        /// </summary>
+        private void deletecells(string delflag = "")
+        {
+            if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKSELECTEDCELLS")) return;
+            mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
+            mainform.saveundopoint(mainform.debuginfo);
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                ClassSchueler schueler = null;
+                string tag = "";
+                bool changed = false;
+                GridView.SuspendLayout();
+                for (int i = 0; i < GridView.SelectedCells.Count; i++)
+                {
+                    int rowidx = GridView.SelectedCells[i].RowIndex;
+                    if (rowidx < 0 || rowidx >= klasse.schueler.Count)
+                        continue;
+                    schueler = klasse.schueler[rowidx];
+                    tag = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
+                    if (tag.Equals("SCHUELER") || tag.Equals("FIRSTCOL"))
+                    {
+                        // Removing a student shifts the following rows, so at most one student
+                        // is deleted per call.
+                        if (delflag.Equals("DELSPECIAL"))
+                        {
+                            deleteschueler(klasse, rowidx);
+                            changed = true;
+                            break;
+                        }
+                        if (!delflag.Equals("DELMARKIERUNG"))
+                        {
+                            schueler.name = "";
+                            changed = true;
+                        }
+                        GridView.InvalidateRow(rowidx);
+                        continue;
+                    }
+                    if (!iscolumeintragung(GridView.SelectedCells[i].ColumnIndex, false) || !schueler.haseintragung(currentleistungsbereich, tag))
+                        continue;
+                    if (delflag.Equals("DELMARKIERUNG"))
+                    {
+                        ClassSchueler.Eintragung eintrag = schueler.geteintrag(currentleistungsbereich, tag);
+                        eintrag.color = System.Drawing.Color.White;
+                        eintrag.haken = false;
+                        eintrag.nohaken = false;
+                        eintrag.flags = "";
+                    }
+                    else if (delflag.Equals("DELSPECIAL"))
+                    {
+                        schueler.removeeintrag(currentleistungsbereich, tag);
+                    }
+                    else
+                    {
+                        schueler.geteintrag(currentleistungsbereich, tag).wert = "";
+                    }
+                    changed = true;
+                    GridView.InvalidateCell(GridView.SelectedCells[i]);
+                }
+                GridView.ResumeLayout();
+                if (changed)
+                {
+                    klasse.berechnenoten(mainform.database.berechnungstabellen, -1);
+                    GridView.Refresh();
+                }
+                setmenubuttons();
+            }
+            catch (Exception ex)
+            {
+                mainform.addtolog("Leistungserfassung: DeleteCells: ERROR " + ex.Message, false);
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// Sets the symbol of every student whose name or symbol cell is selected; "" removes it.
+        /// </summary>
+        public void setschuelericon(string newimagename)
+        {
+            if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKSELECTEDCELLS,CHECKIFSEPARATOR")) return;
+            mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
+            mainform.saveundopoint(mainform.debuginfo);
+            try
+            {
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                for (int i = 0; i < GridView.SelectedCells.Count; i++)
+                {
+                    if (getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("SCHUELER") ||
+                        getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("FIRSTCOL"))
+                    {
+                        if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
+                        {
+                            klasse.schueler[GridView.SelectedCells[i].RowIndex].imagename = newimagename;
+                        }
+                    }
+                    GridView.InvalidateCell(GridView.SelectedCells[i]);
+                }
+                // The width of the symbol column depends on the symbols shown.
+                if (GridView.Columns.Count >= 1)
+                {
+                    GridView.Columns[0].MinimumWidth = klasse.getfirstcolwidth(16);
+                    GridView.Columns[0].Width = klasse.getfirstcolwidth(16);
+                }
+                GridView.Refresh();
+            }
+            catch (Exception ex)
+            {
+                mainform.addtolog("Leistungserfassung: SetSchuelerIcon: ERROR " + ex.Message, false);
+            }
+        }
+    }
+}
