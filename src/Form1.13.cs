@@ -176,15 +176,25 @@ namespace Notenverwaltung2014
         /// </summary>
         private void assignuniqueklassenids()
         {
-            List<string> ids = new List<string>();
             for (int i = 0; i < klassen.Count; i++)
             {
-                while (string.IsNullOrEmpty(klassen[i].klassenid) || ids.Contains(klassen[i].klassenid))
+                while (string.IsNullOrEmpty(klassen[i].klassenid) || klassenidexists(klassen[i].klassenid, i))
                 {
                     klassen[i].klassenid = common.getnewid();
                 }
-                ids.Add(klassen[i].klassenid);
             }
+        }
+
+        /// <summary>
+        /// Whether a class other than the one at ownidx holds the id.
+        /// </summary>
+        public bool klassenidexists(string id, int ownidx)
+        {
+            for (int i = 0; i < klassen.Count; i++)
+            {
+                if (i != ownidx && id.Equals(klassen[i].klassenid)) return true;
+            }
+            return false;
         }
 
         private static int sortsortklasse(SortKlasse a, SortKlasse b)

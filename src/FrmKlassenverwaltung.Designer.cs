@@ -265,6 +265,7 @@ namespace Notenverwaltung2014
             this.button_close});
             this.toolStrip_klassenfunktionen.Name = "toolStrip_klassenfunktionen";
             this.toolStrip_klassenfunktionen.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStrip_klassenfunktionen.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_klassenfunktionen.TabIndex = 1;
             // 
             // toolStrip_klassen
@@ -600,6 +601,7 @@ namespace Notenverwaltung2014
             this.toolStripButton_insertschueler});
             this.toolStrip_interna.Name = "toolStrip_interna";
             this.toolStrip_interna.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStrip_interna.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_interna.TabIndex = 0;
             // 
             // Column_interna_name
@@ -996,6 +998,7 @@ namespace Notenverwaltung2014
             this.toolStripDropDownButton_export});
             this.toolStrip_schueler.Name = "toolStrip_schueler";
             this.toolStrip_schueler.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStrip_schueler.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_schueler.TabIndex = 0;
             // 
             // dataGridView_schueler
@@ -1061,7 +1064,7 @@ namespace Notenverwaltung2014
             // toolStripLabel1
             // 
             this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Text = "Berechnungstabelle:";
+            this.toolStripLabel1.Text = "Tabelle:";
             // 
             // combobox_tabellen
             // 
@@ -1157,6 +1160,7 @@ namespace Notenverwaltung2014
             this.toolStripDropDownButton_tabelleninfo});
             this.toolStrip_berechnungstabellen.Name = "toolStrip_berechnungstabellen";
             this.toolStrip_berechnungstabellen.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStrip_berechnungstabellen.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_berechnungstabellen.TabIndex = 0;
             // 
             // toolStripButton22
@@ -1366,6 +1370,7 @@ namespace Notenverwaltung2014
             this.toolStripDropDownButton_textfarbe});
             this.toolStrip_notendefinitionen.Name = "toolStrip_notendefinitionen";
             this.toolStrip_notendefinitionen.Dock = System.Windows.Forms.DockStyle.Top;
+            this.toolStrip_notendefinitionen.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_notendefinitionen.TabIndex = 1;
             // 
             // Column_punkte

@@ -1287,7 +1287,7 @@ namespace Notenverwaltung2014
 
                 if (decimal.TryParse(value, out valuedecimal))
                 {
-                    value = klasse.getnotentext(this.mainform.database.berechnungstabellen, valuedecimal);
+                    value = klasse.getnotentext(this.mainform.database.berechnungstabellen, valuedecimal, false, true);
                 }
                 return value;
             }
@@ -2834,7 +2834,7 @@ namespace Notenverwaltung2014
                                         columnbounds = new Rectangle(this.getlastcolumnborders(columns, 0, 0).Right + 1, currentbounds.Top, Convert.ToInt16(colmaxsize.Width - 1), currentbounds.Height);
                                         if (printschuelertitle)
                                         {
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, klasse.getnotentext(this.mainform.database.berechnungstabellen, percentage), printfont, columnbounds, colornamecolor, cellback, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, klasse.getnotentext(this.mainform.database.berechnungstabellen, percentage, false, true), printfont, columnbounds, colornamecolor, cellback, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
                                         }
                                         this.drawvline(Convert.ToInt16(this.getlastcolumnborders(columns, 0, 0).Right + 1 + colmaxsize.Width + 1), currentbounds.Top - 1, columnbounds.Top + 1 + columnbounds.Height, mygraph, Color.Black);
 

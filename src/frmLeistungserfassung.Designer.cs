@@ -228,9 +228,6 @@ namespace Notenverwaltung2014
             this.toolStrip_edit.SuspendLayout();
             this.contextMenu_header.SuspendLayout();
             this.flowLayoutPanel_menu.SuspendLayout();
-            this.panel7.SuspendLayout();
-            this.panel8.SuspendLayout();
-            this.panel9.SuspendLayout();
             this.toolStrip_neu.SuspendLayout();
             this.panel_kommentar.SuspendLayout();
             this.panel1.SuspendLayout();
@@ -243,12 +240,9 @@ namespace Notenverwaltung2014
             this.toolStrip_func.SuspendLayout();
             this.flowLayoutPanel6.SuspendLayout();
             this.panel2.SuspendLayout();
-            this.panel11.SuspendLayout();
-            this.panel3.SuspendLayout();
             this.toolStrip_bereiche.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
-            this.panel4.SuspendLayout();
             this.contextMenu_leistungsbereich.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_hiddenentries)).BeginInit();
@@ -1845,6 +1839,7 @@ namespace Notenverwaltung2014
             // 
             this.flowLayoutPanel_menu.AutoSize = true;
             this.flowLayoutPanel_menu.BackColor = System.Drawing.Color.Lavender;
+            this.flowLayoutPanel_menu.ContextMenuStrip = this.contextMenuStrip1;
             this.flowLayoutPanel_menu.Controls.AddRange(new System.Windows.Forms.Control[] {
             this.flowLayoutPanel1,
             this.panel4,
@@ -1870,11 +1865,9 @@ namespace Notenverwaltung2014
             // 
             // toolStrip_bereiche
             // 
-            this.toolStrip_bereiche.AutoSize = true;
             this.toolStrip_bereiche.BackColor = System.Drawing.Color.White;
-            this.toolStrip_bereiche.Dock = System.Windows.Forms.DockStyle.Left;
+            this.toolStrip_bereiche.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStrip_bereiche.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
-            this.toolStrip_bereiche.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip_bereiche.Name = "toolStrip_bereiche";
             this.toolStrip_bereiche.RenderMode = System.Windows.Forms.ToolStripRenderMode.System;
             this.toolStrip_bereiche.TabIndex = 1;
@@ -1882,12 +1875,9 @@ namespace Notenverwaltung2014
             // 
             // panel1
             // 
-            this.panel1.AutoSize = true;
             this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.ContextMenuStrip = this.contextMenuStrip1;
             this.panel1.Controls.Add(this.toolStrip_bereiche);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
-            this.panel1.MinimumSize = new System.Drawing.Size(0, 27);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(1100, 27);
             // 
@@ -2040,18 +2030,12 @@ namespace Notenverwaltung2014
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox_hiddenentries)).EndInit();
             this.contextMenu_leistungsbereich.ResumeLayout(false);
             this.contextMenu_leistungsbereich.PerformLayout();
-            this.panel4.ResumeLayout(false);
-            this.panel4.PerformLayout();
             this.toolStrip1.ResumeLayout(false);
             this.toolStrip1.PerformLayout();
             this.flowLayoutPanel1.ResumeLayout(false);
             this.flowLayoutPanel1.PerformLayout();
             this.toolStrip_bereiche.ResumeLayout(false);
             this.toolStrip_bereiche.PerformLayout();
-            this.panel3.ResumeLayout(false);
-            this.panel3.PerformLayout();
-            this.panel11.ResumeLayout(false);
-            this.panel11.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
             this.flowLayoutPanel6.ResumeLayout(false);
@@ -2076,12 +2060,6 @@ namespace Notenverwaltung2014
             this.panel_kommentar.PerformLayout();
             this.toolStrip_neu.ResumeLayout(false);
             this.toolStrip_neu.PerformLayout();
-            this.panel9.ResumeLayout(false);
-            this.panel9.PerformLayout();
-            this.panel8.ResumeLayout(false);
-            this.panel8.PerformLayout();
-            this.panel7.ResumeLayout(false);
-            this.panel7.PerformLayout();
             this.flowLayoutPanel_menu.ResumeLayout(false);
             this.flowLayoutPanel_menu.PerformLayout();
             this.contextMenu_header.ResumeLayout(false);
