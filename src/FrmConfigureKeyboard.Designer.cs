@@ -69,8 +69,8 @@ namespace Notenverwaltung2014
             this.button_ok.Size = new System.Drawing.Size(75, 25);
             this.button_ok.TabIndex = 4;
             this.button_ok.Text = "OK";
-            this.button_ok.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_ok.UseVisualStyleBackColor = true;
+            this.button_ok.Click += new System.EventHandler(this.button_ok_Click);
             this.button_ok.Name = "button_ok";
             // 
             // button_cancel

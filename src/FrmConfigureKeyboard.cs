@@ -5,7 +5,9 @@ using System.Windows.Forms;
 namespace Notenverwaltung2014
 {
     /// <summary>
-    /// Dialog für die eigenen Tasten der virtuellen Tastatur (database.keyboard).
+    /// Dialog für die eigenen Tasten der virtuellen Tastatur (database.keyboard). Der Aufrufer
+    /// zeigt ihn mit ShowDialog; bei OK sind die Werte übernommen und die Tastatur muss neu
+    /// aufgebaut werden.
     /// </summary>
     public partial class FrmConfigureKeyboard : Form
     {
@@ -18,19 +20,22 @@ namespace Notenverwaltung2014
         }
 
         /// <summary>
-        /// Zeigt die eigenen Tasten (eine pro Zeile) und die Anzeigeoptionen. Bei OK werden sie in
-        /// database.keyboard übernommen und true zurückgegeben; die Tastatur muss der Aufrufer
-        /// danach neu aufbauen.
+        /// Beim Anzeigen werden die aktuellen Werte der Datenbank geladen (eigene Tasten: eine pro
+        /// Zeile).
         /// </summary>
-        public bool configurekeyboard()
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            checkBox_showspecialkeys.Checked = mainform.database.keyboard.showspecialkeys;
-            checkBox_showuserkeys.Checked = mainform.database.keyboard.showuserkeys;
-            textBox_userkeys.Lines = mainform.database.keyboard.userkeys.ToArray();
-            if (ShowDialog() != DialogResult.OK)
+            if (Visible)
             {
-                return false;
+                checkBox_showspecialkeys.Checked = mainform.database.keyboard.showspecialkeys;
+                checkBox_showuserkeys.Checked = mainform.database.keyboard.showuserkeys;
+                textBox_userkeys.Lines = mainform.database.keyboard.userkeys.ToArray();
             }
+            base.OnVisibleChanged(e);
+        }
+
+        private void button_ok_Click(object sender, EventArgs e)
+        {
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             mainform.database.keyboard.showspecialkeys = checkBox_showspecialkeys.Checked;
@@ -45,7 +50,7 @@ namespace Notenverwaltung2014
             }
             mainform.database.keyboard.userkeys = keys;
             mainform.setunsavedchanges(true);
-            return true;
+            DialogResult = DialogResult.OK;
         }
     }
 }

@@ -446,7 +446,15 @@ namespace Notenverwaltung2014
             {
                 return;
             }
-            if (!klasse.schueler.Exists(s => !klasse.sitzplan.sitzplanitems.Exists(x => x.schueleridx == klasse.schueler.IndexOf(s))))
+            bool fehlt = false;
+            for (int i = 0; i < klasse.schueler.Count; i++)
+            {
+                if (!klasse.sitzplan.sitzplanitems.Exists(x => x.schueleridx == i))
+                {
+                    fehlt = true;
+                }
+            }
+            if (!fehlt)
             {
                 MessageBox.Show(mainform, "Alle Schüler der Klasse haben bereits einen Platz im Sitzplan.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -534,7 +542,7 @@ namespace Notenverwaltung2014
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (working)
+            if (working || mainform == null)
             {
                 return;
             }
@@ -549,6 +557,11 @@ namespace Notenverwaltung2014
 
         private void panel_Resize(object sender, EventArgs e)
         {
+            // Resize also fires inside InitializeComponent, before mainform is set.
+            if (mainform == null)
+            {
+                return;
+            }
             updatesizes();
         }
 

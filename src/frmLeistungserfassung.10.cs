@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -198,6 +199,79 @@ namespace Notenverwaltung2014
             {
                 mainform.addtolog("Leistungserfassung: SetSchuelerIcon: ERROR " + ex.Message, false);
             }
+        }
+
+        /// <summary>
+        /// The grid runs in virtual mode: each cell's text comes from the class, as the HTML
+        /// export writes the same table.
+        /// </summary>
+        private void GridView_CellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) return;
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (e.RowIndex < 0 || e.RowIndex >= klasse.schueler.Count) return;
+            ClassSchueler schueler = klasse.schueler[e.RowIndex];
+            List<ClassDatabase.Berechnungstabelle> tabellen = mainform.database.berechnungstabellen;
+            string tag = getcolumtag(e.ColumnIndex);
+            if (tag.Equals("FIRSTCOL")) return;
+            if (tag.Equals("SCHUELER")) { e.Value = schueler.getname(false); return; }
+            if (tag.Equals("*")) { e.Value = klasse.getnotentext(tabellen, schueler.getleistungsbereichsnote(currentleistungsbereich, false, false), false, true, "KALKULIERTE_NOTE"); return; }
+            if (tag.Equals("ENDNOTE")) { e.Value = klasse.getnotentext(tabellen, schueler.noten.endnote, false, true, "KALKULIERTE_NOTE"); return; }
+            if (tag.Equals("PAEDNOTE")) { e.Value = klasse.getnotentext(tabellen, schueler.noten.paedagogischenote, false, true); return; }
+            if (tag.Equals("FQ")) { e.Value = schueler.getfehlquotenstring(klasse.leistungserfassung.endnote.modusfqspalte); return; }
+            if (tag.Equals("FREITEXT")) { e.Value = schueler.noten.notenfreitext; return; }
+            if (tag.StartsWith("VERRECHNUNG|"))
+            {
+                e.Value = klasse.getnotentext(tabellen, schueler.getleistungsbereichsnote(tag.Substring(tag.LastIndexOf('|') + 1), true, false), false, true, "KALKULIERTE_NOTE");
+                return;
+            }
+            if (currentleistungsbereich.Equals("ENDNOTE"))
+            {
+                e.Value = klasse.getnotentext(tabellen, schueler.getleistungsbereichsnote(tag, false, false), false, true);
+                return;
+            }
+            ClassSchueler.Eintragung eintrag = schueler.geteintrag(currentleistungsbereich, tag);
+            if (eintrag != null) e.Value = schueler.getnotentext(klasse, eintrag.wert, currentleistungsbereich, tag);
+        }
+
+        /// <summary>
+        /// A typed value is stored as the paste from the clipboard stores it: "f" and "e" mark a
+        /// missed (excused) date, anything else goes through the grading table.
+        /// </summary>
+        private void GridView_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
+        {
+            if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) return;
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (e.RowIndex < 0 || e.RowIndex >= klasse.schueler.Count) return;
+            ClassSchueler schueler = klasse.schueler[e.RowIndex];
+            string tag = getcolumtag(e.ColumnIndex);
+            string wert = e.Value == null ? "" : e.Value.ToString().Trim();
+            mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
+            mainform.saveundopoint(mainform.debuginfo);
+            decimal dec;
+            if (tag.Equals("SCHUELER"))
+            {
+                schueler.name = wert;
+            }
+            else if (tag.Equals("FREITEXT"))
+            {
+                schueler.noten.notenfreitext = wert;
+            }
+            else if (tag.Equals("PAEDNOTE"))
+            {
+                schueler.noten.paedagogischenote = decimal.TryParse(klasse.setnotentext(mainform.database.berechnungstabellen, wert), out dec) ? dec : decimal.MinValue;
+            }
+            else if (!currentleistungsbereich.Equals("ENDNOTE") && !tag.StartsWith("VERRECHNUNG|"))
+            {
+                string flag = "";
+                if (wert.Equals("f")) { wert = ""; flag = "MRK_FEHLTERMIN"; }
+                if (wert.Equals("e")) { wert = ""; flag = "MRK_FEHLTERMIN_ENTSCHULDIGT"; }
+                if (!string.IsNullOrEmpty(wert)) wert = klasse.setnotentext(mainform.database.berechnungstabellen, wert);
+                schueler.editeintrag(currentleistungsbereich, tag, !schueler.haseintragung(currentleistungsbereich, tag), wert, null, flag);
+            }
+            klasse.berechnenoten(mainform.database.berechnungstabellen);
+            GridView.Invalidate();
+            mainform.updatemultipanel();
         }
     }
 }

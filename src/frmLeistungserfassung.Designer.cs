@@ -1922,6 +1922,8 @@ namespace Notenverwaltung2014
             this.GridView.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.GridView_CellPainting);
             this.GridView.CellStateChanged += new System.Windows.Forms.DataGridViewCellStateChangedEventHandler(this.GridView_CellStateChanged);
             this.GridView.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellValueChanged);
+            this.GridView.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.GridView_CellValueNeeded);
+            this.GridView.CellValuePushed += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.GridView_CellValuePushed);
             this.GridView.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.GridView_ColumnHeaderMouseClick);
             this.GridView.ColumnWidthChanged += new System.Windows.Forms.DataGridViewColumnEventHandler(this.GridView_ColumnWidthChanged);
             this.GridView.SelectionChanged += new System.EventHandler(this.GridView_SelectionChanged);
