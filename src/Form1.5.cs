@@ -36,9 +36,7 @@ namespace Notenverwaltung2014
             Directory.CreateDirectory(tempfolder + @"\RTF\KURSHEFTE");
             
 
-            // This path is spelled in lower case while the folders above use "RTF". It still
-            // points to the same folder, because Windows paths are not case-sensitive.
-            string folder = tempfolder + @"\rtf";
+            string folder = tempfolder + @"\RTF";
             string imagefilename = "";
             // Every exception inside this block becomes a log entry and a false return. If a write
             // fails, the writer is not closed, so the XML file may be left incomplete and the file

@@ -20,7 +20,7 @@ namespace Notenverwaltung2014
 
 		public string currentleistungsbereich = "";
 
-        List<BereichsBox> bereichsboxen;
+        List<BereichsBox> bereichsboxen = new List<BereichsBox>();
 
         private System.ComponentModel.IContainer components;
         private Panel panel2;
