@@ -44,7 +44,7 @@ namespace Notenverwaltung2014
             mycol.CellTemplate = new DataGridViewTextBoxCell();
             mycol.Tag = "NAME";
             mycol.HeaderText = mainform.getmyschuelerinfocaption(mycol.Tag.ToString(), "Schülername", true);
-            mycol.Width = 150;
+            mycol.Width = Math.Max(150, mycol.MinimumWidth);
             mycol.MinimumWidth = ficon.Width;
             mycol.MaxInputLength = 50;
             mycol.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -53,7 +53,7 @@ namespace Notenverwaltung2014
             mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
             // A width stored under the column's Tag overrides the default width set above.
-            mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+            mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
             dataGridView_schueler.Columns.Add(mycol);
             string caption = "";
             bool avis = false;
@@ -67,7 +67,7 @@ namespace Notenverwaltung2014
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "GESCHLECHT";
                     mycol.HeaderText = mainform.getmyschuelerinfocaption(mycol.Tag.ToString(), "Geschl.", true);
-                    mycol.Width = 30;
+                    mycol.Width = Math.Max(30, mycol.MinimumWidth);
                     mycol.MaxInputLength = 1;
                     mycol.Visible = avis;
                     mycol.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -76,14 +76,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("ERZIEHUNG")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 150;
+                    mycol.Width = Math.Max(150, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "ERZIEHUNG";
@@ -94,14 +94,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("ADRESSE")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 150;
+                    mycol.Width = Math.Max(150, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "ADRESSE";
@@ -112,14 +112,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("TELEFON")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 100;
+                    mycol.Width = Math.Max(100, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "TELEFON";
@@ -130,14 +130,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("INTERNET")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 100;
+                    mycol.Width = Math.Max(100, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "INTERNET";
@@ -148,14 +148,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("STAAT")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 100;
+                    mycol.Width = Math.Max(100, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "STAAT";
@@ -166,14 +166,14 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
                 if (caption.Equals("KURS")) {
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 100;
+                    mycol.Width = Math.Max(100, mycol.MinimumWidth);
                     mycol.Visible = avis;
                     mycol.MaxInputLength = 25;
                     mycol.MinimumWidth = ficon.Width;
@@ -184,7 +184,7 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
@@ -192,7 +192,7 @@ namespace Notenverwaltung2014
                     mycol = new DataGridViewTextBoxColumn();
                     cellstyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
-                    mycol.Width = 90;
+                    mycol.Width = Math.Max(90, mycol.MinimumWidth);
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Visible = avis;
                     mycol.MaxInputLength = 10;
@@ -203,7 +203,7 @@ namespace Notenverwaltung2014
                     mycol.HeaderCell.Style.Font = colfont;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
@@ -211,7 +211,7 @@ namespace Notenverwaltung2014
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
                     mycol.HeaderText = "";
-                    mycol.Width = 200;
+                    mycol.Width = Math.Max(200, mycol.MinimumWidth);
                     mycol.MaxInputLength = 1000;
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "KOMMENTAR";
@@ -222,7 +222,7 @@ namespace Notenverwaltung2014
                     mycol.HeaderCell.Style.Font = colfont;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
@@ -230,7 +230,7 @@ namespace Notenverwaltung2014
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
                     mycol.HeaderText = "";
-                    mycol.Width = 120;
+                    mycol.Width = Math.Max(120, mycol.MinimumWidth);
                     mycol.MinimumWidth = ficon.Width;
                     mycol.Tag = "NOTENFREITEXT";
                     mycol.HeaderText = mainform.getmyschuelerinfocaption(mycol.Tag.ToString(), "Notenfreitext", true);
@@ -241,7 +241,7 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.Programmatic;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
 
@@ -249,7 +249,7 @@ namespace Notenverwaltung2014
                     mycol = new DataGridViewTextBoxColumn();
                     mycol.CellTemplate = new DataGridViewTextBoxCell();
                     mycol.HeaderText = "Weitere Details";
-                    mycol.Width = 300;
+                    mycol.Width = Math.Max(300, mycol.MinimumWidth);
                     // This column is read-only text. MaxInputLength is 0, and its minimum width of
                     // 300 replaces the icon-based minimum.
                     mycol.MaxInputLength = 0;
@@ -265,7 +265,7 @@ namespace Notenverwaltung2014
                     mycol.Resizable = DataGridViewTriState.True;
                     mycol.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                     mycol.SortMode = DataGridViewColumnSortMode.NotSortable;
-                    mycol.Width = mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true);
+                    mycol.Width = Math.Max(mainform.getmyschuelerinfowidth(mycol.Tag.ToString(), mycol.Width, true), mycol.MinimumWidth);
                     dataGridView_schueler.Columns.Add(mycol);
                 }
             }
