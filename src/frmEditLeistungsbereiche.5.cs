@@ -63,5 +63,20 @@ namespace Notenverwaltung2014
             mainform.loadbereich("LAST", currentleistungsbereich);
             this.Hide();
         }
+
+        private void textBox_eintragung_bezeichnung_Leave(object sender, EventArgs e)
+        {
+            saveeintragung("CAPTION");
+        }
+
+        private void textBox_eintragung_kommentar_Leave(object sender, EventArgs e)
+        {
+            saveeintragung("KOMMENTAR");
+        }
+
+        private void checkBox_fehlquote_Click(object sender, EventArgs e)
+        {
+            saveeintragung("FQ");
+        }
     }
 }

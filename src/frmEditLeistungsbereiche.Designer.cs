@@ -1049,6 +1049,7 @@ namespace Notenverwaltung2014
             // 
             this.textBox_eintragung_bezeichnung.MaxLength = 50;
             this.textBox_eintragung_bezeichnung.Name = "textBox_eintragung_bezeichnung";
+            this.textBox_eintragung_bezeichnung.Leave += new System.EventHandler(this.textBox_eintragung_bezeichnung_Leave);
             this.textBox_eintragung_bezeichnung.Size = new System.Drawing.Size(220, 23);
             this.textBox_eintragung_bezeichnung.TabIndex = 0;
             // 
@@ -1071,6 +1072,7 @@ namespace Notenverwaltung2014
             // 
             this.textBox_eintragung_kommentar.Multiline = true;
             this.textBox_eintragung_kommentar.Name = "textBox_eintragung_kommentar";
+            this.textBox_eintragung_kommentar.Leave += new System.EventHandler(this.textBox_eintragung_kommentar_Leave);
             this.textBox_eintragung_kommentar.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.textBox_eintragung_kommentar.Size = new System.Drawing.Size(300, 60);
             this.textBox_eintragung_kommentar.TabIndex = 1;
@@ -1166,6 +1168,7 @@ namespace Notenverwaltung2014
             // 
             this.checkBox_fehlquote.AutoSize = true;
             this.checkBox_fehlquote.Name = "checkBox_fehlquote";
+            this.checkBox_fehlquote.Click += new System.EventHandler(this.checkBox_fehlquote_Click);
             this.checkBox_fehlquote.TabIndex = 3;
             this.checkBox_fehlquote.Text = "In Fehlquote einbeziehen";
             this.checkBox_fehlquote.UseVisualStyleBackColor = true;
