@@ -337,7 +337,7 @@ namespace Notenverwaltung2014
         /// Asks for the file name, writes the page with title as heading and body below it, and
         /// opens the file with the program the system has for it.
         /// </summary>
-        private void savehtml(string title, string body)
+        public void savehtml(string title, string body)
         {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Title = "Als HTML-Datei speichern";

@@ -96,9 +96,7 @@ namespace Notenverwaltung2014
             {
                 return;
             }
-            string bereich = ((Control)sender).Tag.ToString().Split('|')[0];
-            bereichshistorie.Add(bereich);
-            loadbereich(bereich, "");
+            loadbereich(((Control)sender).Tag.ToString().Split('|')[0], "");
         }
 
         private void entermainmenubutton(object sender, EventArgs e)
@@ -329,19 +327,12 @@ namespace Notenverwaltung2014
 
         private void inZwischenablageKopierenToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            copycharttoclipboard(chart);
+            common.copycharttoclipboard(chart);
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {
-            copycharttoclipboard(chart2);
-        }
-
-        private void copycharttoclipboard(Control control)
-        {
-            Bitmap bitmap = new Bitmap(control.Width, control.Height);
-            control.DrawToBitmap(bitmap, new Rectangle(0, 0, control.Width, control.Height));
-            Clipboard.SetImage(bitmap);
+            common.copycharttoclipboard(chart2);
         }
         #endregion
 

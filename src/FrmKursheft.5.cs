@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
@@ -363,16 +361,8 @@ namespace Notenverwaltung2014
             {
                 paintstundenplan(g, new Rectangle(0, 0, bitmap.Width, bitmap.Height), Font, true);
             }
-            if (((ToolStripMenuItem)sender).Tag.ToString().Equals("1"))
-            {
-                Clipboard.SetImage(bitmap);
-                return;
-            }
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "PNG-Bild (*.png)|*.png";
-            dlg.FileName = mainform.database.getstundenplan(currentstundenplan).caption + ".png";
-            if (dlg.ShowDialog() == DialogResult.OK) bitmap.Save(dlg.FileName, System.Drawing.Imaging.ImageFormat.Png);
-            dlg.Dispose();
+            mainform.exportasimage(Convert.ToInt16(((ToolStripMenuItem)sender).Tag), mainform.database.getstundenplan(currentstundenplan).caption, null, bitmap.Size, bitmap);
+            bitmap.Dispose();
         }
         #endregion
 
@@ -577,32 +567,20 @@ namespace Notenverwaltung2014
             if (!allesok()) return;
             ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
             StringBuilder text = new StringBuilder();
-            StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>Kursheft " + System.Net.WebUtility.HtmlEncode(klasse.name) + "</title></head><body>");
-            html.Append("<h1>Kursheft " + System.Net.WebUtility.HtmlEncode(klasse.name) + "</h1>");
-            RichTextBox converter = new RichTextBox();
+            StringBuilder html = new StringBuilder();
             foreach (ClassKlasse.KursheftItem item in klasse.kursheft.items)
             {
                 if (item.iseinheit || (einheit != null && !item.einheit.Equals(einheit))) continue;
-                if (item.text.IndexOf("\\rtf") > -1) converter.Rtf = item.text; else converter.Text = item.text;
-                text.AppendLine(item.titel).AppendLine(converter.Text).AppendLine();
-                html.Append("<h2>" + System.Net.WebUtility.HtmlEncode(item.titel) + "</h2><p>" + System.Net.WebUtility.HtmlEncode(converter.Text).Replace("\n", "<br>") + "</p>");
+                string itemtext = common.rtftoplaintext(item.text);
+                text.AppendLine(item.titel).AppendLine(itemtext).AppendLine();
+                html.Append("<h2>" + System.Net.WebUtility.HtmlEncode(item.titel) + "</h2><p>" + System.Net.WebUtility.HtmlEncode(itemtext).Replace("\n", "<br>") + "</p>");
             }
-            converter.Dispose();
-            html.Append("</body></html>");
             if (clipboard)
             {
                 if (text.Length > 0) Clipboard.SetText(text.ToString());
                 return;
             }
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = "HTML-Datei (*.html)|*.html";
-            dlg.FileName = "Kursheft " + klasse.name + ".html";
-            if (dlg.ShowDialog() == DialogResult.OK)
-            {
-                File.WriteAllText(dlg.FileName, html.ToString(), Encoding.UTF8);
-                Process.Start(dlg.FileName);
-            }
-            dlg.Dispose();
+            mainform.myhtml.savehtml("Kursheft " + klasse.name, html.ToString());
         }
 
         private void toolStripButton4_Click_1(object sender, EventArgs e)

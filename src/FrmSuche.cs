@@ -8,6 +8,7 @@ namespace Notenverwaltung2014
     public partial class FrmSuche : Form
     {
         Form1 mainform = null;
+        Common common = new Common();
 
         /// <summary>
         /// One hit: the class, the area to open and the flags for loadbereich.
@@ -49,11 +50,7 @@ namespace Notenverwaltung2014
             }
             try
             {
-                using (RichTextBox rtb = new RichTextBox())
-                {
-                    rtb.Rtf = text;
-                    return rtb.Text;
-                }
+                return common.rtftoplaintext(text);
             }
             catch
             {
