@@ -684,7 +684,7 @@ namespace Notenverwaltung2014
                 text = "In der Leistungserfassung tragen Sie die Noten Ihrer Schüler ein. Die Endnoten werden anhand der gewählten Benotungstabelle berechnet.";
             uniquemessages = common.setoption(uniquemessages, id, true);
             if (string.IsNullOrEmpty(text)) return;
-            MessageBox.Show(mainform, text, "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainform.showinfomsg(text);
         }
 
         /// <summary>

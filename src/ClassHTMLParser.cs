@@ -385,7 +385,7 @@ namespace Notenverwaltung2014
             }
             catch (Exception ex)
             {
-                MessageBox.Show(mainform, "Die Datei konnte nicht gespeichert werden:" + Environment.NewLine + ex.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                mainform.showerrormsg("Die Datei konnte nicht gespeichert werden:" + Environment.NewLine + ex.Message, "Fehler");
                 return;
             }
 

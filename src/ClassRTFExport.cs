@@ -35,7 +35,7 @@ namespace Notenverwaltung2014
             {
                 if (string.IsNullOrEmpty(common.save_to_rtf(text, dlg.FileName)))
                 {
-                    MessageBox.Show(mainform, "Die Datei \"" + Path.GetFileName(dlg.FileName) + "\" konnte nicht gespeichert werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    mainform.showerrormsg("Die Datei \"" + Path.GetFileName(dlg.FileName) + "\" konnte nicht gespeichert werden.", "Fehler");
                 }
             }
             dlg.Dispose();

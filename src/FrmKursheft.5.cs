@@ -153,6 +153,14 @@ namespace Notenverwaltung2014
             return hhmm / 100 * 60 + hhmm % 100;
         }
 
+        /// <summary>
+        /// A time in the form HHMM as "HH:MM".
+        /// </summary>
+        private static string uhrzeittext(int hhmm)
+        {
+            return (hhmm / 100).ToString("00") + ":" + (hhmm % 100).ToString("00");
+        }
+
         private void pictureBox_stundenplan_Click(object sender, EventArgs e)
         {
             pictureBox_stundenplan.Focus();
@@ -177,7 +185,7 @@ namespace Notenverwaltung2014
             string uhrzeit = null;
             if (!(sender is ToolStripSplitButton) && getstundenplanposition(mousedownpoint, out day, out time))
             {
-                uhrzeit = (time / 100).ToString("00") + ":" + (time % 100).ToString("00");
+                uhrzeit = uhrzeittext(time);
             }
             else day = 0;
             if (frmdlgneuerstundenplaneintrag.createnewitem(currentstundenplan, day, uhrzeit)) loadstundenplan(currentstundenplan);
@@ -312,8 +320,8 @@ namespace Notenverwaltung2014
             if (currentstundenplan < 0) return;
             ClassDatabase.Stundenplan plan = mainform.database.getstundenplan(currentstundenplan);
             string beginn, ende;
-            if (!mainform.frminput.inputquery("Stundenplan", "Beginn des Stundenplans (Uhrzeit, z. B. 07:00):", (plan.starttime / 100).ToString("00") + ":" + (plan.starttime % 100).ToString("00"), out beginn)) return;
-            if (!mainform.frminput.inputquery("Stundenplan", "Ende des Stundenplans (Uhrzeit, z. B. 17:00):", (plan.endtime / 100).ToString("00") + ":" + (plan.endtime % 100).ToString("00"), out ende)) return;
+            if (!mainform.frminput.inputquery("Stundenplan", "Beginn des Stundenplans (Uhrzeit, z. B. 07:00):", uhrzeittext(plan.starttime), out beginn)) return;
+            if (!mainform.frminput.inputquery("Stundenplan", "Ende des Stundenplans (Uhrzeit, z. B. 17:00):", uhrzeittext(plan.endtime), out ende)) return;
             int b, en;
             if (!int.TryParse(beginn.Replace(":", ""), out b) || !int.TryParse(ende.Replace(":", ""), out en) || en <= b)
             {

@@ -47,7 +47,7 @@ namespace Notenverwaltung2014
             }
             if (checkedListBox_bereiche.CheckedIndices.Count == 0)
             {
-                MessageBox.Show(mainform, "Es wurde kein Leistungsbereich ausgewählt. Die Vorlage wurde nicht gespeichert.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                mainform.showinfomsg("Es wurde kein Leistungsbereich ausgewählt. Die Vorlage wurde nicht gespeichert.");
                 return false;
             }
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
@@ -67,7 +67,7 @@ namespace Notenverwaltung2014
             }
             mainform.database.leistungsbereichvorlagen.Add(vorlage);
             mainform.setunsavedchanges(true);
-            MessageBox.Show(mainform, "Die Vorlage \"" + vorlage.caption + "\" wurde gespeichert.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainform.showinfomsg("Die Vorlage \"" + vorlage.caption + "\" wurde gespeichert.");
             return true;
         }
     }

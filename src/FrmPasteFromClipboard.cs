@@ -160,7 +160,7 @@ namespace Notenverwaltung2014
 
         private void showemptymessage()
         {
-            MessageBox.Show(mainform, "Die Zwischenablage enthält keine einfügbaren Daten.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            mainform.showinfomsg("Die Zwischenablage enthält keine einfügbaren Daten.");
         }
 
         /// <summary>

@@ -456,7 +456,7 @@ namespace Notenverwaltung2014
             }
             if (!fehlt)
             {
-                MessageBox.Show(mainform, "Alle Schüler der Klasse haben bereits einen Platz im Sitzplan.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                mainform.showinfomsg("Alle Schüler der Klasse haben bereits einen Platz im Sitzplan.");
                 return;
             }
             setundopoint("Sitzplan Schüler einfügen");
@@ -493,7 +493,7 @@ namespace Notenverwaltung2014
             ClassKlasse klasse = getklasse();
             if (klasse == null || !klasse.sitzplan.sitzplanitems.Exists(x => x.selected))
             {
-                MessageBox.Show(mainform, "Wählen Sie zuerst einen oder mehrere Plätze aus.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                mainform.showinfomsg("Wählen Sie zuerst einen oder mehrere Plätze aus.");
                 return;
             }
             colorDialog1.Color = klasse.sitzplan.sitzplanitems.Find(x => x.selected).fillcolor;
@@ -714,7 +714,7 @@ namespace Notenverwaltung2014
                 }
                 catch
                 {
-                    MessageBox.Show(mainform, "Beim Laden des Bildes ist ein Fehler aufgetreten.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    mainform.showerrormsg("Beim Laden des Bildes ist ein Fehler aufgetreten.", "Fehler");
                 }
                 if (foto != null)
                 {

@@ -251,7 +251,7 @@ namespace Notenverwaltung2014
             decimal dec;
             if (tag.Equals("SCHUELER"))
             {
-                schueler.name = wert;
+                schueler.setname(wert);
             }
             else if (tag.Equals("FREITEXT"))
             {
