@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Notenverwaltung2014;
 using Xunit;
@@ -22,6 +23,52 @@ namespace Notenverwaltung2014.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>
+        /// Runs <paramref name="handlung"/> and answers each modal window that comes up meanwhile, as a user would:
+        /// <paramref name="antwort"/> gets the window and its text (a message box's message, else the title) and
+        /// returns the button to press, or acts on the window itself and returns DialogResult.None.
+        /// Returns the texts of the windows answered.
+        /// </summary>
+        public static List<string> mitantwort(Action handlung, Func<Form, string, DialogResult> antwort)
+        {
+            List<string> texte = new List<string>();
+            List<Form> gesehen = new List<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Modal || !f.Visible || gesehen.Contains(f)) continue;
+                    gesehen.Add(f);
+                    FieldInfo meldung = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = meldung != null ? (string)meldung.GetValue(f) : f.Text;
+                    texte.Add(text);
+                    DialogResult ergebnis = antwort(f, text);
+                    if (ergebnis != DialogResult.None) f.DialogResult = ergebnis;
+                    break;
+                }
+            };
+            timer.Start();
+            try { handlung(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return texte;
+        }
+
+        /// <summary>Answers every modal window with the same button.</summary>
+        public static List<string> mitantwort(Action handlung, DialogResult antwort = DialogResult.OK)
+        {
+            return mitantwort(handlung, (f, text) => antwort);
+        }
+
+        /// <summary>Types a path into an open or save file dialog and presses its Open or Save button.</summary>
+        public static void dateiwaehlen(Form dialog, string pfad)
+        {
+            Button ok = (Button)dialog.AcceptButton;
+            foreach (Control c in ok.Parent.Controls)
+                if (c is ComboBox && Math.Abs(c.Top - ok.Top) < 10) c.Text = pfad;
+            ok.PerformClick();
         }
 
         /// <summary>
