@@ -498,8 +498,8 @@ namespace Notenverwaltung2014
         #region Virtuelle Tastatur
         private void toolStripButton_keyboard_Click(object sender, EventArgs e)
         {
-            toolStrip_keyboard.Visible = !toolStrip_keyboard.Visible;
-            if (toolStrip_keyboard.Visible)
+            panel_bildschirmtastatur.Visible = !panel_bildschirmtastatur.Visible;
+            if (panel_bildschirmtastatur.Visible)
             {
                 loadkeyboard();
             }

@@ -755,6 +755,8 @@ namespace Notenverwaltung2014
             {
                 if (frmleistungserfassung.Visible == true)
                 {
+                    // Under Mono, Ctrl+V starts a cell edit, whose commit would overwrite the paste.
+                    frmleistungserfassung.GridView.CancelEdit();
                     frmleistungserfassung.pastefromclipboard();
                 }
                 if (frmeigenelisten.Visible == true)

@@ -354,14 +354,9 @@ namespace Notenverwaltung2014
                         Graphics sqlGfx = ((DataGridView)control).CreateGraphics();
                         exportbitmap = new Bitmap(imagesize.Width, imagesize.Height, sqlGfx);
                         Graphics dbGfx = System.Drawing.Graphics.FromImage(exportbitmap);
-                        IntPtr dbdc = dbGfx.GetHdc();
-                        IntPtr sqldc = sqlGfx.GetHdc();
-                        // Copies the visible pixels of the grid from its screen device context, so
-                        // only the part currently shown on screen is captured.
-                        BitBlt(dbdc, 0, 0, imagesize.Width, imagesize.Height, sqldc, 0, 0, SRC);
-                        // Both HDCs must be released before the Graphics objects are used again.
-                        sqlGfx.ReleaseHdc(sqldc);
-                        dbGfx.ReleaseHdc(dbdc);
+                        // Copies the visible pixels of the grid from the screen, so only the part
+                        // currently shown on screen is captured.
+                        dbGfx.CopyFromScreen(((DataGridView)control).PointToScreen(Point.Empty), Point.Empty, imagesize);
                         doexport(copymode, initfilename);
                         if (copymode != -1) exportbitmap.Dispose();
                     }

@@ -687,7 +687,9 @@ namespace Notenverwaltung2014
                     SendKeys.Send("{DOWN}");
                     special = true;
                 }
-                if (!special)
+                if (!special && frmleistungserfassung.Visible)
+                    keyboardkeyingrid(frmleistungserfassung.GridView, key);
+                else if (!special)
                 {
                     // In SendKeys, '+' means Shift, so it is sent as the literal {+}. The first
                     // '+' is moved to the end: "2+" and "+2" both arrive as "2" followed by "+". A
@@ -704,6 +706,20 @@ namespace Notenverwaltung2014
                     SendKeys.Send("{ENTER}");
                 }
             }
+        }
+        /// <summary>
+        /// Enters a key in the grid's current cell as typing it and ENTER do: a cell that can be
+        /// edited takes the text ('+' moved to the end, as sent below), and the cursor moves one row
+        /// down. SendKeys cannot do this under Mono: it sends only to the active window, which an X
+        /// server without a window manager never has, and it queues the key's characters behind
+        /// its ENTER.
+        /// </summary>
+        private void keyboardkeyingrid(DataGridView grid, string key)
+        {
+            if (grid.CurrentCell == null) return;
+            if (key.IndexOf("+") > -1) key = key.Remove(key.IndexOf("+"), 1) + "+";
+            if (grid.BeginEdit(false)) { grid.EditingControl.Text = key; grid.EndEdit(); }
+            if (grid.CurrentCell.RowIndex + 1 < grid.RowCount) grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + 1];
         }
         /// <summary>
         /// User keys get the same handling as grade keys, but without the minus stripping or the
@@ -728,7 +744,9 @@ namespace Notenverwaltung2014
                 frmkursheft.textBox_text.Focus();
                 pressed = true;
             }
-            if (pressed)
+            if (pressed && frmleistungserfassung.Visible)
+                keyboardkeyingrid(frmleistungserfassung.GridView, key);
+            else if (pressed)
             {
                 if (key.IndexOf("+") > -1)
                 {

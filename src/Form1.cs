@@ -13,26 +13,6 @@ namespace Notenverwaltung2014
 {
     public partial class Form1 : Form
     {
-        #region Definition Externe Funktionen
-        // Required for the BitBlt() function
-        const int SRC = 0x00CC0020;
-        /// <summary>
-        /// SetLastError lets Marshal.GetLastWin32Error report the reason when the call returns
-        /// false.
-        /// </summary>
-        [DllImport("gdi32.dll", EntryPoint = "BitBlt", ExactSpelling = true, CharSet = CharSet.Auto, PreserveSig = true, SetLastError = true)]
-        [return: MarshalAsAttribute(UnmanagedType.Bool)]
-        static extern bool BitBlt(IntPtr pHdc
-                    , int iX
-                    , int iY
-                    , int iWidth
-                    , int iHeight
-                    , IntPtr pHdcSource
-                    , int iXSource
-                    , int iYSource
-                    , int dw);
-        #endregion Definition Externe Funktionen
-
         #region Instanziierungen der Formbasierten Klassen (für Übergabe von Referenzen usw.)
         private frmDatenbankmenu frmdatenbankmenu = null;
         public frmInput frminput = null;

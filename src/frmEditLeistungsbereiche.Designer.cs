@@ -782,6 +782,8 @@ namespace Notenverwaltung2014
             // 
             // textbox_leistung_gewichtung
             // 
+            this.textbox_leistung_gewichtung.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
+            this.textbox_leistung_gewichtung.TextBox.MaximumSize = new System.Drawing.Size(50, 0);
             this.textbox_leistung_gewichtung.Name = "textbox_leistung_gewichtung";
             this.textbox_leistung_gewichtung.Size = new System.Drawing.Size(50, 25);
             this.textbox_leistung_gewichtung.Leave += new System.EventHandler(this.saveleistungsbereich);
@@ -845,6 +847,8 @@ namespace Notenverwaltung2014
             // 
             // textbox_leistung_gewichtung2
             // 
+            this.textbox_leistung_gewichtung2.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
+            this.textbox_leistung_gewichtung2.TextBox.MaximumSize = new System.Drawing.Size(50, 0);
             this.textbox_leistung_gewichtung2.Name = "textbox_leistung_gewichtung2";
             this.textbox_leistung_gewichtung2.Size = new System.Drawing.Size(50, 25);
             this.textbox_leistung_gewichtung2.Leave += new System.EventHandler(this.saveleistungsbereich);
@@ -1103,6 +1107,8 @@ namespace Notenverwaltung2014
             // 
             // textbox_eintragung_gewichtung
             // 
+            this.textbox_eintragung_gewichtung.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
+            this.textbox_eintragung_gewichtung.TextBox.MaximumSize = new System.Drawing.Size(50, 0);
             this.textbox_eintragung_gewichtung.Name = "textbox_eintragung_gewichtung";
             this.textbox_eintragung_gewichtung.Size = new System.Drawing.Size(50, 25);
             this.textbox_eintragung_gewichtung.Click += new System.EventHandler(this.textbox_eintragung_gewichtung_Click);

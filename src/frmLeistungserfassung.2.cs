@@ -223,6 +223,9 @@ namespace Notenverwaltung2014
 
                 toolStrip_bereiche.Items.Add(toolstripseparator);
             }
+            // Under Mono, buttons added while the form is hidden stay at X = 0 and hidden until
+            // the strip is laid out.
+            toolStrip_bereiche.PerformLayout();
        }
 
          /// <summary>

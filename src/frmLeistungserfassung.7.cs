@@ -185,14 +185,12 @@ namespace Notenverwaltung2014
             {
                 ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
                 string clipboardtext = Clipboard.GetText();
-                clipboardtext = common.getcleanstring(clipboardtext); // cleaning it
+                clipboardtext = common.getcleanstring(clipboardtext.Replace("\r\n", "\r").Replace('\n', '\r')); // cleaning it
                 decimal dec;
                 string s2;
-                // Splits on the first character of Environment.NewLine only, which is '\r' on
-                // Windows; each following row still starts with '\n', which the Trim() calls below
-                // remove. A raw row such as "\nf" therefore does not match the "f" or "e" checks
-                // further down.
-                string[] rows = clipboardtext.Split(Environment.NewLine[0]);
+                // getcleanstring keeps '\r' and removes '\n', so line ends (CR LF on Windows, LF
+                // under Mono) become '\r' first and the rows are split on it.
+                string[] rows = clipboardtext.Split('\r');
                 // Pasting starts at the row of the first selected cell and moves down one grid row
                 // per clipboard line, always in the column of SelectedCells[0].
                 int rowindex = GridView.SelectedCells[0].RowIndex;

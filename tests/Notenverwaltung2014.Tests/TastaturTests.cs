@@ -1,0 +1,76 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Notenverwaltung2014;
+using Xunit;
+
+namespace Notenverwaltung2014.Tests
+{
+    [Collection("Programm")]
+    public class TastaturTests
+    {
+        static T feld<T>(object objekt, string name)
+        {
+            return (T)objekt.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(objekt);
+        }
+
+        /// <summary>A new class with two students, its grade grid shown through the main menu's "Leistungen",
+        /// with the first student's cell of the area's first entry selected.</summary>
+        static ClassKlasse notentabelle(Form1 form)
+        {
+            ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+            Programm.mitantwort(() => feld<Button>(form, "button_leistungserfassung").PerformClick());
+            DataGridView grid = form.frmleistungserfassung.GridView;
+            string eintrag = klasse.leistungserfassung.leistungsbereiche.Find(b => b.bereichsid == form.frmleistungserfassung.currentleistungsbereich).eintragungen[0].id;
+            for (int spalte = 0; spalte < grid.ColumnCount; spalte++)
+                if (form.frmleistungserfassung.getcolumtag(spalte) == eintrag) grid.CurrentCell = grid[spalte, 0];
+            return klasse;
+        }
+
+        static string note(Form1 form, ClassKlasse klasse, int schueler)
+        {
+            string bereich = form.frmleistungserfassung.currentleistungsbereich;
+            string eintrag = klasse.leistungserfassung.leistungsbereiche.Find(b => b.bereichsid == bereich).eintragungen[0].id;
+            return klasse.schueler[schueler].geteintrag(bereich, eintrag).wert;
+        }
+
+        [Fact]
+        public void TasteDerBildschirmtastaturTraegtDieNoteEinUndGehtWeiter()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = notentabelle(form);
+                feld<ToolStripSplitButton>(form, "toolStripButton_keyboard").PerformButtonClick();
+                ToolStrip tastatur = feld<ToolStrip>(form, "toolStrip_keyboard");
+                tastatur.Items.Cast<ToolStripItem>().First(t => t.Text == "13").PerformClick();
+
+                Assert.Equal("13", note(form, klasse, 0));
+                Assert.Equal(1, form.frmleistungserfassung.GridView.CurrentCell.RowIndex);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ZweiEingefuegteZeilenLandenBeiZweiSchuelern()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = notentabelle(form);
+                Clipboard.SetText("11\r\n9");
+                Programm.mitantwort(() => feld<ToolStripItem>(form.frmleistungserfassung, "menubutton_paste").PerformClick());
+
+                Assert.Equal("11", note(form, klasse, 0));
+                Assert.Equal("9", note(form, klasse, 1));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
