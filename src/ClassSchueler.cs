@@ -959,7 +959,7 @@ namespace Notenverwaltung2014
                     if (isinrechnung)
                     {
                         // note starts as the last linked grade found. It is replaced by the mean
-                        // below unless stellenwert is 0 or endnoteimmeraufrunden is set.
+                        // below unless stellenwert is 0.
                         note = referenzbereichsnote;
                         if (stellenwert > 0)
                         {
@@ -968,16 +968,14 @@ namespace Notenverwaltung2014
                             else
                             {
                                 if (klasse.getleistungsbereichsinfo(bereichsid).endnoteimmeraufrunden)
-                                    note = Math.Round(note, 0, MidpointRounding.AwayFromZero);
+                                    note = Math.Round((summenote) / (stellenwert), 0, MidpointRounding.AwayFromZero);
                                 else
                                 {
                                     try
                                     {
                                         note = (summenote) / (stellenwert);
-                                        // Uses the default rounding, which is banker's rounding,
-                                        // unlike step 1 and step 3, which round half away from
-                                        // zero.
-                                        note = Math.Round(note, klasse.getberechnungsinfo(berechnungstabellen).nachkommastellen);
+                                        // Rounds half away from zero, as step 1 and step 3 do.
+                                        note = Math.Round(note, klasse.getberechnungsinfo(berechnungstabellen).nachkommastellen, MidpointRounding.AwayFromZero);
                                         if (klasse.getberechnungsinfo(berechnungstabellen).abrunden)
                                             note = Math.Floor(note);
                                     }

@@ -265,6 +265,12 @@ namespace Notenverwaltung2014
                         }
                     }
                 }
+                // A database.xml that does not parse is refused before the open database is closed.
+                if (!errorloading)
+                {
+                    try { System.Xml.Linq.XDocument.Load(filejobname); }
+                    catch { errorloading = true; }
+                }
                 if (!errorloading)
                 {
                     this.frmloading.showloading("Datenbank wird geladen...", Notenverwaltung2014.Properties.Resources.database_open, null, true);
