@@ -20,7 +20,7 @@ namespace Notenverwaltung2014
         {
             public string defaultdateformat = "dd.MM.yy";
             // Icon name of new students ("" = no icon).
-            public string defaultschuelericon = "schuelericon1";
+            public string defaultschuelericon = "";
             // -1 fits the keys to the panel width, 0 to 3 are fixed sizes.
             public int keyboardkeysize = -1;
             public int notepanelsize = 150;

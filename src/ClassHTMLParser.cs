@@ -212,7 +212,7 @@ namespace Notenverwaltung2014
                     if (liste.eintragungen[k].separator)
                         col.add("", common.getseparatorcolor(liste.eintragungen[k].kommentar), Color.Black);
                     else if (eintrag != null)
-                        col.add(eintrag.wert, eintrag.color, Color.Black);
+                        col.add((eintrag.wert + (eintrag.haken ? " ✓" : "") + (eintrag.nohaken ? " ✗" : "")).Trim(), eintrag.color, Color.Black);
                     else
                         col.add("", Color.White, Color.Black);
                 }

@@ -75,6 +75,7 @@ namespace Notenverwaltung2014
                 errorloading = !importolddatabase(filename);
                 if (errorloading)
                 {
+                    showloaderror(filename);
                     return;
                 }
                 isoldfile = true;

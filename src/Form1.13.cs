@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Microsoft.Deployment.Compression.Cab;
 
 namespace Notenverwaltung2014
@@ -241,6 +242,7 @@ namespace Notenverwaltung2014
             if (frmnextsemester.neuessemsterdlg())
             {
                 setupgui();
+                setunsavedchanges(true);
             }
         }
         #endregion
@@ -357,6 +359,8 @@ namespace Notenverwaltung2014
                 {
                     return false;
                 }
+                // The open database is closed only once database.xml has been read.
+                XDocument.Load(xml);
                 closedatenbank(false, false);
                 return loaddatabase(tempdir, xml);
             }

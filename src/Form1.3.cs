@@ -870,8 +870,9 @@ namespace Notenverwaltung2014
                 {
                     if (bereichshistorie.Count > 0)
                     {
-                        //Bereiche nicht doppelt laden
-                        if (!(bereichshistorie[bereichshistorie.Count - 1]).Equals(currentbereich))
+                        //Bereiche nicht doppelt laden; nach einer neuen Klasse bleibt die
+                        //Leistungserfassung (oben eingetragen) das Ziel beim Schließen.
+                        if (!(bereichshistorie[bereichshistorie.Count - 1]).Equals(currentbereich) && !"createklasse_new".Equals(flags))
                         {
                             bereichshistorie.Add(currentbereich);
                         }

@@ -746,12 +746,15 @@ namespace Notenverwaltung2014
             // 
             this.alsBilddateiSpeichernToolStripMenuItem.Image = global::Notenverwaltung2014.Properties.Resources.gui_16_pic;
             this.alsBilddateiSpeichernToolStripMenuItem.Name = "alsBilddateiSpeichernToolStripMenuItem";
+            this.alsBilddateiSpeichernToolStripMenuItem.Tag = "0";
             this.alsBilddateiSpeichernToolStripMenuItem.Text = "Als Bilddatei speichern ...";
+            this.alsBilddateiSpeichernToolStripMenuItem.Click += new System.EventHandler(this.inZwischenablageKopierenToolStripMenuItem_Click);
             // 
             // inZwischenablageKopierenToolStripMenuItem
             // 
             this.inZwischenablageKopierenToolStripMenuItem.Image = global::Notenverwaltung2014.Properties.Resources.gui_16_copy;
             this.inZwischenablageKopierenToolStripMenuItem.Name = "inZwischenablageKopierenToolStripMenuItem";
+            this.inZwischenablageKopierenToolStripMenuItem.Tag = "1";
             this.inZwischenablageKopierenToolStripMenuItem.Text = "In Zwischenablage kopieren";
             this.inZwischenablageKopierenToolStripMenuItem.Click += new System.EventHandler(this.inZwischenablageKopierenToolStripMenuItem_Click);
             // 

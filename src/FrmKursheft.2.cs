@@ -76,23 +76,21 @@ namespace Notenverwaltung2014
             // Nun wird die Größe des Eintrags berechnet:
             int wsize = datesize.Width; // kann abgelesen werden
             int hsize;
-            // Durations above 60 are treated as hundredths-style time values and rescaled to 60
-            // per hundred. Durations of 60 or less are used as pixels unchanged.
-            if (sendtime - sstarttime > 60)
+            // The times are hhmm, so the duration is taken in real minutes, one pixel a minute.
+            int dauer = zeitinminuten(sendtime) - zeitinminuten(sstarttime);
+            if (dauer > 60)
             {
-                // Convert.ToInt32 on a decimal rounds to the nearest even number at .5, so
-                // corrector is the rounded number of hundreds in the duration. It adds roughly one
-                // pixel per full hour.
-                int corrector = System.Convert.ToInt32((sendtime - sstarttime) / new decimal(100));
-                // Example: start 800 and end 945 give 145/100*60 = 87, corrector = 1 (1.45 rounds
-                // to 1), so the height is 87 + 1 - 2 = 86.
-                hsize = System.Convert.ToInt32((sendtime - sstarttime) / new decimal(100) * new decimal(60)) + corrector - 2;
+                // corrector adds one pixel per full hour for the gaps between the hour rows.
+                int corrector = dauer / 60;
+                // Example: start 1000 and end 1130 give 90 minutes, corrector = 1, so the height
+                // is 90 + 1 - 2 = 89.
+                hsize = dauer + corrector - 2;
             }
             else
             {
                 // The two pixels taken off keep neighbouring items from touching. A zero or
-                // one-unit duration gives a height of 0 or below.
-                hsize = sendtime - sstarttime - 2;
+                // one-minute duration gives a height of 0 or below.
+                hsize = dauer - 2;
             }
             Size drawsize = new Size(wsize, hsize);
             return drawsize;

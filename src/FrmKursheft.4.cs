@@ -24,5 +24,11 @@ namespace Notenverwaltung2014
             public int endetime;
             public string text;
         }
+        /// <summary>
+        /// Shared by all instances as one size; new Size copies the values, so changing a copy
+        /// leaves this field unchanged.
+        /// </summary>
+        private static Size markersize = new Size(50, 60);
+        private static Size datesize = new Size(120,30);
 }
 }

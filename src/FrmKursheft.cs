@@ -23,9 +23,6 @@ namespace Notenverwaltung2014
         //stundenplan size
         List<TimeMarker> timemarker = new List<TimeMarker>();
         List<TimeMarker> datemarker = new List<TimeMarker>();
-
-        static System.Drawing.Size markersize = new System.Drawing.Size(32, 20);
-        static System.Drawing.Size datesize = new System.Drawing.Size(80, 20);
         #endregion
 
         #region: CLASS METHODS :
@@ -428,19 +425,19 @@ namespace Notenverwaltung2014
                     // and end times are.
                     if (hours < 8) hours = 8;
                     if (hours > 24) hours = 24;
-                    // Height allows one 20 px row per hour, a 20 px weekday header row, 1 px per
-                    // hour for the gaps and 2 px of margin. With 8 hours that is 8 * 20 + 20 + 8 +
-                    // 2 = 190.
+                    // Height allows one 60 px row per hour, a 30 px weekday header row, 1 px per
+                    // hour for the gaps and 2 px of margin. With 8 hours that is 8 * 60 + 30 + 8 +
+                    // 2 = 520.
                     int pictureboxheight = hours * markersize.Height + datesize.Height + hours + 2;
-                    // Width is the hour column (32), a 1 px gap, then one 80 px column plus a 1 px
-                    // gap per day. With 5 days that is 32 + 1 + 5 * 80 + 5 = 438.
+                    // Width is the hour column (50), a 1 px gap, then one 120 px column plus a 1 px
+                    // gap per day. With 5 days that is 50 + 1 + 5 * 120 + 5 = 656.
                     int pictureboxwidth = markersize.Width + 1 + mainform.database.options.default_stundenplan_maxtage * datesize.Width + mainform.database.options.default_stundenplan_maxtage;
                     stundenplansize.size = new Size(pictureboxwidth, pictureboxheight);
                     pictureBox_stundenplan.Height = stundenplansize.size.Height;
                     pictureBox_stundenplan.Width = stundenplansize.size.Width;
 
-                    // The hour markers start at y = 31, below the 20 px weekday header. Each
-                    // following row is 21 px lower: the 20 px marker plus a 1 px gap.
+                    // The hour markers start at y = 31, below the 30 px weekday header. Each
+                    // following row is 61 px lower: the 60 px marker plus a 1 px gap.
                     System.Drawing.Point startpoint = new System.Drawing.Point(0, 31);
                     int xx = startpoint.X;
                     int yy = startpoint.Y;
@@ -460,8 +457,8 @@ namespace Notenverwaltung2014
                         yy += markersize.Height + 1;
                     }
                     Int32 tagecount = mainform.database.options.default_stundenplan_maxtage;
-                    // The weekday columns start right of the 32 px hour column plus a 2 px gap, at
-                    // x = 34. Each following column is 81 px further right.
+                    // The weekday columns start right of the 50 px hour column plus a 2 px gap, at
+                    // x = 52. Each following column is 121 px further right.
                     xx = startpoint.X + markersize.Width + 2; yy = 0;
                     for (int i = 0; i < tagecount;i++)
                     {

@@ -60,7 +60,7 @@ namespace Notenverwaltung2014
 
         private void addtreffer(ClassKlasse klasse, int klassenidx, string fundort, string text, string bereich, string flags)
         {
-            ListViewItem item = new ListViewItem(klasse.name);
+            ListViewItem item = new ListViewItem(klasse != null ? klasse.name : "");
             item.SubItems.Add(fundort);
             text = text.Replace("\r", " ").Replace("\n", " ");
             if (text.Length > 120)
@@ -138,8 +138,15 @@ namespace Notenverwaltung2014
                 if (passt(notiz, suchtext))
                 {
                     int pos = notiz.IndexOf(suchtext, StringComparison.CurrentCultureIgnoreCase);
-                    addtreffer(klasse, k, "Notizblock", notiz.Substring(Math.Max(0, pos - 30)), "notizblock", "");
+                    addtreffer(klasse, k, "Kursheft (Notizen)", notiz.Substring(Math.Max(0, pos - 30)), "kursheft", "");
                 }
+            }
+            // The notepad belongs to the database, not to a class.
+            string notizblock = getplaintext(mainform.database.notes);
+            if (passt(notizblock, suchtext))
+            {
+                int pos = notizblock.IndexOf(suchtext, StringComparison.CurrentCultureIgnoreCase);
+                addtreffer(null, -1, "Notizblock", notizblock.Substring(Math.Max(0, pos - 30)), "notizblock", "");
             }
             listView_treffer.EndUpdate();
             if (listView_treffer.Items.Count == 0)
@@ -157,11 +164,11 @@ namespace Notenverwaltung2014
         /// </summary>
         private void springezu(Treffer t)
         {
-            if (t == null || t.klassenidx < 0 || t.klassenidx >= mainform.klassen.Count)
+            if (t == null || t.klassenidx >= mainform.klassen.Count)
             {
                 return;
             }
-            if (t.klassenidx != mainform.currentklassenidx)
+            if (t.klassenidx > -1 && t.klassenidx != mainform.currentklassenidx)
             {
                 mainform.loadklasse(t.klassenidx, true);
             }
