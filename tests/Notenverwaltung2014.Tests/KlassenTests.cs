@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Deployment.Compression;
+using Microsoft.Deployment.Compression.Cab;
+using Notenverwaltung2014;
+using Xunit;
+
+namespace Notenverwaltung2014.Tests
+{
+    /// <summary>Small helpers of the tests in this file.</summary>
+    static class KlassenHilfe
+    {
+        /// <summary>A control or other member of a form, by its field name.</summary>
+        public static T feld<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Clicks a control as a user would (a check box toggles, its Click event runs).</summary>
+        public static void klicken(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static string tempdatei(string endung)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
+        }
+
+        public static bool istdateidialog(Form f)
+        {
+            return f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance) == null && f.AcceptButton != null;
+        }
+
+        /// <summary>
+        /// Opens the file through the main menu's "Öffnen", does not save the open database, and
+        /// returns the messages shown.
+        /// </summary>
+        public static List<string> oeffnen(Form1 form, string datei)
+        {
+            return Programm.mitantwort(() => feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), (f, text) =>
+            {
+                if (istdateidialog(f))
+                {
+                    Programm.dateiwaehlen(f, datei);
+                    return DialogResult.None;
+                }
+                return text.Contains("Änderungen") ? DialogResult.No : DialogResult.OK;
+            });
+        }
+
+        /// <summary>Types text into a grid cell as a user would.</summary>
+        public static void eingeben(DataGridView grid, int spalte, int zeile, string text)
+        {
+            grid.CurrentCell = grid[spalte, zeile];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
+        /// <summary>Lets the program's timers and events run until <paramref name="bis"/> holds (10 s at most).</summary>
+        public static void warten(Func<bool> bis)
+        {
+            DateTime ende = DateTime.Now.AddSeconds(10);
+            while (!bis() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Searches through the search area and returns the hits as "where: text".</summary>
+        public static List<string> suchen(Form1 form, string text)
+        {
+            form.frmsuche.textbox_suchtext.Text = text;
+            feld<Button>(form.frmsuche, "button_suchen").PerformClick();
+            List<string> treffer = new List<string>();
+            foreach (ListViewItem item in feld<ListView>(form.frmsuche, "listView_treffer").Items)
+                treffer.Add(item.SubItems[1].Text + ": " + item.SubItems[2].Text);
+            return treffer;
+        }
+    }
+
+    [Collection("Programm")]
+    public class ImportTests
+    {
+        [Fact]
+        public void AeltereDatenbankWirdMitIhrenKlassenImportiert()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna").name = "7b";
+                string datei = KlassenHilfe.tempdatei(".nvdbx");
+                Assert.True(form.savefile(datei, false));
+                string alt = Path.ChangeExtension(datei, ".nvdb");
+                File.Copy(datei, alt);
+                form.closedatenbank(false, false);
+
+                List<string> texte = KlassenHilfe.oeffnen(form, alt);
+
+                Assert.Contains(texte, t => t.Contains("erfolgreich importiert"));
+                ClassKlasse klasse = Assert.Single(form.klassen);
+                Assert.Equal("7b", klasse.name);
+                Assert.Equal("Muster, Anna", klasse.schueler[0].getname(false));
+                Assert.True(form.unsavedchanges);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BeschaedigteAlteDatenbankMeldetFehlerUndBehaeltDieOffene()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna").name = "7b";
+                string ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(ordner);
+                File.WriteAllText(Path.Combine(ordner, "database.xml"), "<DATABASE><INFO>");
+                string kaputt = KlassenHilfe.tempdatei(".nvdb");
+                new CabInfo(kaputt).Pack(ordner, true, CompressionLevel.None, null);
+
+                List<string> texte = KlassenHilfe.oeffnen(form, kaputt);
+
+                Assert.Contains(texte, t => t.StartsWith("Die Datei konnte nicht geöffnet werden"));
+                Assert.Equal("7b", Assert.Single(form.klassen).name);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
+    [Collection("Programm")]
+    public class KlassenverwaltungTests
+    {
+        [Fact]
+        public void NeueKlasseMitSchuelernUndTabellentextFuehrtZurLeistungserfassung()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                KlassenHilfe.feld<ToolStripMenuItem>(form, "neueKlasseErstellenToolStripMenuItem").PerformClick();
+                ClassKlasse klasse = form.klassen[form.currentklassenidx];
+                FrmKlassenverwaltung verwaltung = form.frmklassenverwaltung;
+                foreach (string name in new[] { "Muster, Anna", "Beispiel, Ben" })
+                {
+                    Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton2").PerformButtonClick(), (f, text) =>
+                    {
+                        KlassenHilfe.feld<TextBox>(f, "textBox_input").Text = name;
+                        return DialogResult.OK;
+                    });
+                }
+                DataGridView schueler = verwaltung.dataGridView_schueler;
+                int anna = klasse.schueler.Count - 2;
+                KlassenHilfe.eingeben(schueler, 1, anna, "Muster, Anne");
+                int bday = 0;
+                while (!(schueler.Columns[bday].Tag ?? "").ToString().StartsWith("BDAY")) bday++;
+                KlassenHilfe.eingeben(schueler, bday, anna, DateTime.Today.AddYears(-10).ToShortDateString());
+                schueler.CurrentCell = schueler[1, anna + 1];
+                KlassenHilfe.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton1").PerformButtonClick();
+                ClassDatabase.Berechnungstabelle tabelle = form.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx];
+                KlassenHilfe.eingeben(verwaltung.dataGridView_tabellen, 2, 0, "sehr gut plus");
+                KlassenHilfe.warten(() => tabelle.eintraege[0].textnote == "sehr gut plus");
+                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripButton>(verwaltung, "button_close").PerformClick());
+
+                Assert.Equal("leistungserfassung", form.currentbereich);
+                Assert.Equal(anna + 1, klasse.schueler.Count);
+                Assert.Equal("Muster, Anne", klasse.schueler[anna].getname(false));
+                // Loading the class (as its item in the class menu does) gives the under-18 mark.
+                form.loadklasse(form.currentklassenidx);
+                Assert.Equal("spezialsymbol3", klasse.schueler[anna].imagename);
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche[0];
+                klasse.schueler[anna].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, tabelle.eintraege[0].punktzahl.ToString());
+                klasse.berechnenoten(form.database.berechnungstabellen);
+                Assert.Equal("sehr gut plus", klasse.getanzeigenote(2, klasse.schueler[anna].noten.endnote, form.database.berechnungstabellen));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
+    [Collection("Programm")]
+    public class EigeneListenTests
+    {
+        /// <summary>A class with one student and a new own list "Hausaufgaben", shown in its area.</summary>
+        private static FrmEigeneListen neueliste(Form1 form)
+        {
+            Programm.neueklasse(form, "Muster, Anna");
+            Programm.mitantwort(() => KlassenHilfe.feld<Button>(form, "button_eigenelisten").PerformClick());
+            Programm.mitantwort(() => KlassenHilfe.feld<Button>(form.frmeigenelisten, "button_nolisten").PerformClick(), (f, text) =>
+            {
+                KlassenHilfe.feld<TextBox>(f, "textBox_input").Text = "Hausaufgaben";
+                return DialogResult.OK;
+            });
+            return form.frmeigenelisten;
+        }
+
+        private static int spalte(DataGridView grid, string titel)
+        {
+            foreach (DataGridViewColumn c in grid.Columns)
+                if (c.HeaderText == titel) return c.Index;
+            return -1;
+        }
+
+        [Fact]
+        public void ListeMitTextUndHakenWirdAlsHtmlExportiert()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                FrmEigeneListen listen = neueliste(form);
+                DataGridView grid = listen.GridView;
+                KlassenHilfe.eingeben(grid, spalte(grid, "Eintragung 1"), 0, "Heft fehlt");
+                grid.CurrentCell = grid[spalte(grid, "Eintragung 2"), 0];
+                KlassenHilfe.feld<ToolStripButton>(listen, "menubut_markierung_check_ok").PerformClick();
+                string datei = KlassenHilfe.tempdatei(".html");
+
+                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "toolStripMenuItem19").PerformClick(), (f, text) =>
+                {
+                    Programm.dateiwaehlen(f, datei);
+                    return DialogResult.None;
+                });
+
+                string html = File.ReadAllText(datei);
+                Assert.Contains("<th>Eintragung 1</th><th>Eintragung 2</th>", html);
+                // The check mark, as it is or as the encoder writes it (&#10003;).
+                Assert.Matches("<td[^>]*>Heft fehlt</td><td[^>]*>(\u2713|&#10003;)</td>", html);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void BildexportSpeichertDateiUndKopierenFragtNichtNachDatei()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                FrmEigeneListen listen = neueliste(form);
+                string datei = KlassenHilfe.tempdatei(".png");
+
+                List<string> texte = Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "alsBilddateiSpeichernToolStripMenuItem").PerformClick(), (f, text) =>
+                {
+                    Programm.dateiwaehlen(f, datei);
+                    return DialogResult.None;
+                });
+                Assert.Single(texte);
+                Assert.True(File.Exists(datei));
+
+                Assert.Empty(Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "inZwischenablageKopierenToolStripMenuItem").PerformClick(), DialogResult.Cancel));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
+    [Collection("Programm")]
+    public class KursheftTests
+    {
+        [Fact]
+        public void EintraegeBleibenUndStundenplaneintragStehtBeiSeinerZeit()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Programm.mitantwort(() => KlassenHilfe.feld<Button>(form, "button_kursheft").PerformClick());
+                FrmKursheft kursheft = form.frmkursheft;
+                foreach (string titel in new[] { "Bruchrechnung", "Dezimalzahlen" })
+                {
+                    Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(kursheft, "mi_add").PerformButtonClick(), (f, text) =>
+                    {
+                        KlassenHilfe.feld<TextBox>(f, "textBox_titel").Text = titel;
+                        return DialogResult.OK;
+                    });
+                    kursheft.textBox_text.Text = "Thema " + titel;
+                }
+                string datei = KlassenHilfe.tempdatei(".nvdbx");
+                Assert.True(form.savefile(datei, false));
+                form.closedatenbank(false, false);
+                form.loadfile(datei);
+
+                List<ClassKlasse.KursheftItem> eintraege = Assert.Single(form.klassen).kursheft.items;
+                Assert.Equal(new[] { "Bruchrechnung", "Dezimalzahlen" }, eintraege.ConvertAll(e => e.titel).ToArray());
+                Assert.Contains("Thema Dezimalzahlen", new Common().rtftoplaintext(eintraege[1].text));
+
+                kursheft.tabControl_kursheft.SelectedIndex = 1;
+                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
+                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
+                {
+                    KlassenHilfe.feld<TextBox>(f, "textBox_caption").Text = "Mathe";
+                    foreach (string[] zeit in new[] { new[] { "textbox_startzeit_von", "10" }, new[] { "textbox_startzeit_bis", "00" }, new[] { "textbox_endezeit_von", "11" }, new[] { "textbox_endezeit_bis", "30" } })
+                        KlassenHilfe.feld<MaskedTextBox>(f, zeit[0]).Text = zeit[1];
+                    return DialogResult.OK;
+                });
+
+                // From 8 Uhr on, below the 30 px day row, each hour is a 60 px row and a 1 px gap,
+                // one pixel a minute: 10:00 is at 31 + 2 * 61 + 1, and 90 minutes and the gap at
+                // 11 Uhr, less 2 px, are 89 px.
+                ClassDatabase.StundenplanItem mathe = Assert.Single(form.database.stundenplaene.stundenplan[0].items);
+                Assert.Equal(154, mathe.drawpoint.Y);
+                Assert.Equal(89, mathe.drawsize.Height);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
+    [Collection("Programm")]
+    public class SemesterTests
+    {
+        [Fact]
+        public void NeuesSemesterUebernimmtVornotenUndMarkiertUngespeichert()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche[0];
+                string eintrag = bereich.eintragungen[0].id;
+                klasse.schueler[0].editeintrag(bereich.bereichsid, eintrag, true, "12");
+                klasse.berechnenoten(form.database.berechnungstabellen);
+                Assert.True(form.savefile(KlassenHilfe.tempdatei(".nvdbx"), false));
+
+                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(form, "assistentZumEinrichtenDesNächstenSemestersToolStripMenuItem").PerformClick(), (f, text) =>
+                {
+                    KlassenHilfe.klicken(KlassenHilfe.feld<CheckBox>(f, "checkBox_save"));
+                    KlassenHilfe.klicken(KlassenHilfe.feld<CheckBox>(f, "checkBox_vornote"));
+                    return DialogResult.OK;
+                });
+
+                ClassKlasse.Leistungsbereich vornoten = klasse.leistungserfassung.leistungsbereiche.Find(b => b.caption == "Vornoten");
+                Assert.Equal("12", klasse.schueler[0].geteintrag(vornoten.bereichsid, vornoten.eintragungen[0].id).wert);
+                Assert.Null(klasse.schueler[0].geteintrag(bereich.bereichsid, eintrag));
+                Assert.True(form.unsavedchanges);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+
+    [Collection("Programm")]
+    public class SucheTests
+    {
+        [Fact]
+        public void SucheFindetSchuelerUndNotizblockUndSonstNichts()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+                KlassenHilfe.feld<Button>(form, "button_notizblock").PerformClick();
+                form.frmnotizblock.textBox_notes.Text = "Elternabend am Dienstag";
+                KlassenHilfe.feld<ToolStripMenuItem>(form, "suchfunktionToolStripMenuItem").PerformClick();
+
+                Assert.Equal(new[] { "Schüler: Beispiel, Ben" }, KlassenHilfe.suchen(form, "Beispiel"));
+                Assert.StartsWith("Notizblock: Elternabend am Dienstag", Assert.Single(KlassenHilfe.suchen(form, "Elternabend")));
+                Assert.Empty(KlassenHilfe.suchen(form, "Zebrastreifen"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
