@@ -172,6 +172,8 @@ namespace Notenverwaltung2014
             {
                 mainform.loadklasse(t.klassenidx, true);
             }
+            // Entries and notes of the course diary are on its first tab.
+            if (t.bereich.Equals("kursheft")) mainform.frmkursheft.tabControl_kursheft.SelectedIndex = 0;
             mainform.loadbereich(t.bereich, t.flags);
         }
 
