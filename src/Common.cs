@@ -654,7 +654,7 @@ namespace Notenverwaltung2014
          try {
             var destRect = new Rectangle(0, 0, width, height);
             var destImage = new Bitmap(width, height);
-            destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            if(image.HorizontalResolution > 0 && image.VerticalResolution > 0) destImage.SetResolution(image.HorizontalResolution, image.VerticalResolution);
 
             using(Graphics graphics = Graphics.FromImage(destImage)) {
                graphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
@@ -734,7 +734,7 @@ namespace Notenverwaltung2014
       public string stringtobytes(string source, string separator = "|")
       {
          if(string.IsNullOrEmpty(source)) return "";
-         byte[] ba = System.Text.Encoding.Default.GetBytes(source);
+         byte[] ba = System.Text.Encoding.GetEncoding(1252).GetBytes(source);
          string result = "";
          if(ba.Length > 0) {
             foreach(byte b in ba) {
@@ -755,7 +755,7 @@ namespace Notenverwaltung2014
                for(int i = 0; i < list.Length; i++) {
                   if(!string.IsNullOrEmpty(list[i])) {
                      if(int.TryParse(list[i], out n)) {
-                        if(n >= 0 && n <= 256) { try { result += Convert.ToChar(n); } catch { } }
+                        if(n >= 0 && n <= 256) { try { result += System.Text.Encoding.GetEncoding(1252).GetString(new byte[] { Convert.ToByte(n) }); } catch { } }
                      }
                   }
                }
@@ -774,7 +774,7 @@ namespace Notenverwaltung2014
          if(source.IndexOf("\\rtf", System.StringComparison.CurrentCultureIgnoreCase) > -1) t.Rtf = source;
          else t.Text = source;
          try {
-            t.SaveFile(tmppath);
+            t.SaveFile(tmppath, RichTextBoxStreamType.RichText);
          } catch {
             tmppath = "";
          }
@@ -788,7 +788,7 @@ namespace Notenverwaltung2014
          string result = "";
          RichTextBox t = new RichTextBox();
          try {
-            t.LoadFile(filename);
+            t.LoadFile(filename, RichTextBoxStreamType.RichText);
             result = t.Rtf;
          } catch {
             result = "";

@@ -414,11 +414,11 @@ namespace Notenverwaltung2014
                     // The class id is used as a folder name without any check. An id with
                     // characters that are not allowed in a path makes CreateDirectory throw, and
                     // the whole save returns false.
-                    string myclassfolder = tempfolder + @"\" + klassen[i].klassenid;
+                    string myclassfolder = Path.Combine(tempfolder, klassen[i].klassenid);
                     Directory.CreateDirectory(myclassfolder);
-                    SchuelerFotoFolder = myclassfolder + @"\SCHUELER";
+                    SchuelerFotoFolder = Path.Combine(myclassfolder, "SCHUELER");
                     Directory.CreateDirectory(SchuelerFotoFolder);
-                    MISCFolder = myclassfolder + @"\MISC";
+                    MISCFolder = Path.Combine(myclassfolder, "MISC");
                     Directory.CreateDirectory(MISCFolder);
 
                     write.WriteStartElement("KLASSE" + i.ToString());
@@ -617,7 +617,7 @@ namespace Notenverwaltung2014
                     if (klassen[i].sitzplan.klassenfoto != null)
                     {
                         write.WriteElementString("klassenfoto", "SET");
-                        imagefilename = MISCFolder + @"\Klassenfoto.jpg";
+                        imagefilename = Path.Combine(MISCFolder, "Klassenfoto.jpg");
                         klassen[i].sitzplan.klassenfoto.Save(imagefilename);
                     }
                     else
@@ -704,7 +704,7 @@ namespace Notenverwaltung2014
                             write.WriteElementString("image", "SET");
                             // The photo file is named after the student id. Two students with the
                             // same id in one class would overwrite each other's photo.
-                            imagefilename = SchuelerFotoFolder + @"\" + klassen[i].schueler[j].id + ".jpg";
+                            imagefilename = Path.Combine(SchuelerFotoFolder, klassen[i].schueler[j].id + ".jpg");
                             // An old file is deleted first so that Save does not run into an
                             // existing file. If the delete fails, the error is ignored, and the
                             // Save that follows may throw; that aborts the whole save.

@@ -965,7 +965,7 @@ namespace Notenverwaltung2014
                     {
                         if (tempstr.Equals("SET"))
                         {
-                            tempstr = temppath + "\\" + tempklasse.klassenid + "\\MISC\\Klassenfoto.jpg";
+                            tempstr = Path.Combine(temppath, tempklasse.klassenid, "MISC", "Klassenfoto.jpg");
                             if (File.Exists(tempstr))
                             {
                                 // The file is copied into a new Bitmap and the original is then
@@ -1121,7 +1121,7 @@ namespace Notenverwaltung2014
                             {
                                 if (tempstr.Equals("SET"))
                                 {
-                                    tempstr = temppath + "\\" + tempklasse.klassenid + "\\SCHUELER\\" + tempschueler.id + ".jpg";
+                                    tempstr = Path.Combine(temppath, tempklasse.klassenid, "SCHUELER", tempschueler.id + ".jpg");
                                     if (File.Exists(tempstr))
                                     {
                                         // Unlike the class photo, a photo file that cannot be read

@@ -1063,6 +1063,7 @@ namespace Notenverwaltung2014 {
 				cbo.Focus();
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)1, (IntPtr)0);
 				cbo.Invalidate();
+				textBox_notes_TextChanged(cbo, EventArgs.Empty);
 			} catch { }
 		}
 
@@ -1127,6 +1128,7 @@ namespace Notenverwaltung2014 {
 				cbo.Focus();
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)1, (IntPtr)0);
 				cbo.Invalidate();
+				textBox_notes_TextChanged(cbo, EventArgs.Empty);
 			} catch { }
 		}
 
@@ -1193,6 +1195,7 @@ namespace Notenverwaltung2014 {
 				cbo.Focus();
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)1, (IntPtr)0);
 				cbo.Invalidate();
+				textBox_notes_TextChanged(cbo, EventArgs.Empty);
 			} catch { }
 			cbo.Focus();
 		}
@@ -1226,6 +1229,7 @@ namespace Notenverwaltung2014 {
 				cbo.Focus();
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)1, (IntPtr)0);
 				cbo.Invalidate();
+				textBox_notes_TextChanged(cbo, EventArgs.Empty);
 			} catch { }
 			cbo.Focus();
 		}
@@ -1258,6 +1262,7 @@ namespace Notenverwaltung2014 {
             cbo.SelectionBackColor = Color.White;             
             // After SelectAll the start is 0, so this leaves the caret at the beginning.
             cbo.SelectionLength = 0;
+            textBox_notes_TextChanged(cbo, EventArgs.Empty);
             cbo.Focus();
 		}
 
@@ -1338,6 +1343,7 @@ namespace Notenverwaltung2014 {
     				SendMessage(textBox_notes.Handle, WM_SETREDRAW, (IntPtr)1, (IntPtr)0);
     				textBox_notes.Invalidate();
                 }
+                textBox_notes_TextChanged(textBox_notes, EventArgs.Empty);
 			} catch { }
 
         }
@@ -1410,7 +1416,8 @@ namespace Notenverwaltung2014 {
 		}
 
 		private void alsRTFDateiSpeichernToolStripMenuItem_Click(object sender, EventArgs e) {
-			// Exports the stored notes string, which TextChanged keeps equal to the box's RTF.
+			// Exports the stored notes string, which TextChanged and the format actions keep equal to
+			// the box's RTF.
 			mainform.my_rtfexport.savetortf_dlg("Notizblock", mainform.database.notes);
 		}
 
