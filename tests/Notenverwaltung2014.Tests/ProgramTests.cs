@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -101,6 +102,16 @@ namespace Notenverwaltung2014.Tests
                 klasse.schueler[0].editeintrag(bereich, eintrag, true, "13");
                 klasse.schueler[1].editeintrag(bereich, eintrag, true, "7");
                 form.database.autor = "Frau Lehrerin";
+                klasse.sitzplan.klassenfoto = bild(400, 300, Color.SteelBlue);
+                klasse.schueler[0].schuelerinfo.image = bild(160, 200, Color.Gold);
+                klasse.schueler[1].schuelerinfo.image = bild(160, 200, Color.Teal);
+                klasse.schueler[0].schuelerinfo.kommentar = "Brille grün, Förderung ß";
+                RichTextBox notiz = new RichTextBox { Text = "Förderung planen" };
+                notiz.Select(0, 9);
+                notiz.SelectionFont = new Font(notiz.Font, FontStyle.Bold);
+                form.database.notes = notiz.Rtf;
+                string[] eintraege = { "Kürzen üben\nBrüche größer", "Übung: Äpfel\nÖl und Maße" };
+                foreach (string e in eintraege) klasse.addkursheftitem("Stunde", 0, new RichTextBox { Text = e }.Rtf);
 
                 string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".nvdbx");
                 Assert.True(form.savefile(datei, false));
@@ -115,11 +126,84 @@ namespace Notenverwaltung2014.Tests
                 Assert.Equal(new[] { "Muster, Anna", "Beispiel, Ben" }, geladen.schueler.ConvertAll(s => s.getname(false)).ToArray());
                 Assert.Equal("13", geladen.schueler[0].geteintrag(bereich, eintrag).wert);
                 Assert.Equal("7", geladen.schueler[1].geteintrag(bereich, eintrag).wert);
+                Assert.Equal(Color.SteelBlue.ToArgb(), ((Bitmap)geladen.sitzplan.klassenfoto).GetPixel(399, 299).ToArgb());
+                Assert.Equal(Color.Gold.ToArgb(), ((Bitmap)geladen.schueler[0].schuelerinfo.image).GetPixel(80, 100).ToArgb());
+                Assert.Equal(Color.Teal.ToArgb(), ((Bitmap)geladen.schueler[1].schuelerinfo.image).GetPixel(80, 100).ToArgb());
+                Assert.Equal("Brille grün, Förderung ß", geladen.schueler[0].schuelerinfo.kommentar);
+                // Mono's RichTextBox adds a final paragraph mark on each RTF round trip; the text before it counts.
+                notiz = new RichTextBox { Rtf = form.database.notes };
+                Assert.Equal("Förderung planen", notiz.Text.TrimEnd('\n'));
+                notiz.Select(0, 9);
+                Assert.True(notiz.SelectionFont.Bold);
+                Assert.Equal(eintraege, geladen.kursheft.items.ConvertAll(i => new RichTextBox { Rtf = i.text }.Text.TrimEnd('\n')).ToArray());
             }
             finally
             {
                 form.Dispose();
             }
+        }
+
+        [Fact]
+        public void DatenbankMitPasswortOeffnetNurMitDemRichtigen()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna").name = "7b";
+                Programm.mitantwort(() => SpeichernTests.feld<ToolStripMenuItem>(form, "mi_bereiche_database").PerformClick());
+                frmDatenbankmenu menu = SpeichernTests.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
+                menu.tabControl1.SelectedTab = menu.tabPage_basicoptions;
+                SpeichernTests.feld<TextBox>(menu, "textBox_password").Text = "Geheim1";
+                SpeichernTests.feld<TextBox>(menu, "textBox_password2").Text = "Geheim1";
+                Programm.mitantwort(() => SpeichernTests.feld<Button>(menu, "button_setpassword").PerformClick());
+                string datei = SpeichernTests.tempdatei(".nvdbx");
+                Assert.True(form.savefile(datei, false));
+                string inhalt = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(datei));
+                Assert.DoesNotContain("database.xml", inhalt);
+                Assert.DoesNotContain("NOTENVERWALTUNG", inhalt);
+                form.closedatenbank(false, false);
+
+                List<string> texte = mitpasswort(form, () => form.loadfile(datei), "Falsch");
+                Assert.Contains("Das eingegebene Passwort ist falsch.", texte);
+                Assert.Empty(form.klassen);
+                mitpasswort(form, () => form.loadfile(datei), "Geheim1");
+                Assert.Equal("7b", Assert.Single(form.klassen).name);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Runs <paramref name="handlung"/>, types the given passwords into the program's password dialog each time it
+        /// comes up, cancels it once they are used up, and answers the other windows with OK.
+        /// </summary>
+        static List<string> mitpasswort(Form1 form, Action handlung, params string[] passwoerter)
+        {
+            Queue<string> rest = new Queue<string>(passwoerter);
+            bool beantwortet = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = form.frminputpassword;
+                if (!dialog.Visible) { beantwortet = false; return; }
+                if (beantwortet) return;
+                beantwortet = true;
+                if (rest.Count == 0) { dialog.DialogResult = DialogResult.Cancel; return; }
+                SpeichernTests.feld<TextBox>(dialog, "textBox_password").Text = rest.Dequeue();
+                dialog.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+            try { return Programm.mitantwort(handlung, (f, text) => f == form.frminputpassword ? DialogResult.None : DialogResult.OK); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static Bitmap bild(int breite, int hoehe, Color farbe)
+        {
+            Bitmap b = new Bitmap(breite, hoehe);
+            using (Graphics g = Graphics.FromImage(b)) g.Clear(farbe);
+            return b;
         }
     }
 
