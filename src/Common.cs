@@ -1519,7 +1519,7 @@ namespace Notenverwaltung2014
          Name = Name.ToUpper();
          PrinterSettings printersettings = new PrinterSettings();
          foreach(PaperSize paperSize in printersettings.PaperSizes) {
-            if(paperSize.Kind.ToString().ToUpper() == Name) {
+            if(paperSize.Kind.ToString().ToUpper() == Name || paperSize.PaperName.ToUpper() == Name) {
                result = paperSize;
                break;
             }

@@ -291,6 +291,10 @@ namespace Notenverwaltung2014
                     }
                 }
 
+                // The timetable's print button opens the Kursheft area with the flags "stundenplan".
+                if (!continueload && bereich.Equals("kursheft") && flags.Equals("stundenplan"))
+                    this.printsettings.printdocument.PrintPage += new PrintPageEventHandler(this.PrintPage_Stundenplan);
+
                 // The sitzplan area prints the class photo or the seat plan depending on
                 // showsitzplan, and each refuses when its content is missing.
                 if (!continueload && bereich.Equals("sitzplan") && !this.mainform.database.options.showsitzplan)
@@ -786,7 +790,10 @@ namespace Notenverwaltung2014
 
         private void OnQueryPageSettings(object obj, QueryPageSettingsEventArgs e)
         {
-
+            // Mono's preview makes each page as tall as the paper, also in landscape; it gets the
+            // paper turned.
+            if (this.printsettings.printtopreview && e.PageSettings.Landscape && Type.GetType("Mono.Runtime") != null)
+                e.PageSettings.PaperSize = new PaperSize(e.PageSettings.PaperSize.PaperName, e.PageSettings.PaperSize.Height, e.PageSettings.PaperSize.Width);
         }
 
         /// <summary>
@@ -1113,8 +1120,10 @@ namespace Notenverwaltung2014
                 }
 
                 // Assigning the document lets the preview control run it through BeginPrint, the
-                // page handler for each page, and EndPrint.
+                // page handler for each page, and EndPrint; InvalidatePreview drops the pages of the
+                // document shown before.
                 this.printpreview.Document = this.printsettings.printdocument;
+                this.printpreview.InvalidatePreview();
                 this.printpreview.StartPage = 1;
 
             }
@@ -1146,11 +1155,15 @@ namespace Notenverwaltung2014
         private Rectangle preparepage(PrintPageEventArgs e)
         {
             e.Graphics.Clear(Color.White);
+            // Mono gives an empty printable area; the paper's bounds (upright, as the printable
+            // area is) stand in for it.
+            RectangleF printablearea = this.printsettings.printdocument.DefaultPageSettings.PrintableArea;
+            if (printablearea.IsEmpty) printablearea = new RectangleF(0, 0, this.printsettings.printdocument.DefaultPageSettings.PaperSize.Width, this.printsettings.printdocument.DefaultPageSettings.PaperSize.Height);
             RectangleF printrectangle = new RectangleF(
-                        this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Left + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginX + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Left
-                        , this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Top + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginY + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Top
-                       , this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Width - 2 * this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Left - 2 * this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginX - this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Right
-                       , (this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Height - this.printsettings.printdocument.DefaultPageSettings.PrintableArea.Top) - 3 * this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginY - this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Bottom);
+                        printablearea.Left + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginX + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Left
+                        , printablearea.Top + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginY + this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Top
+                       , printablearea.Width - 2 * printablearea.Left - 2 * this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginX - this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Right
+                       , (printablearea.Height - printablearea.Top) - 3 * this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginY - this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Bottom);
 
 
             int offsetx = Convert.ToInt32(printrectangle.Left + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, e.Graphics, true));
@@ -1971,6 +1984,14 @@ namespace Notenverwaltung2014
                 }
                 else
                     e.HasMorePages = false;
+
+                bool deactivatepage = false;
+                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
+                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                if (deactivatepage)
+                    printbitmap = this.deactivatepage(printbitmap, mygraph, printrect);
+                if (this.printsettings.printtopreview)
+                    this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
                 e.Graphics.DrawImage(printbitmap, 0, 0);
 
                 mygraph.Dispose();
@@ -1980,7 +2001,6 @@ namespace Notenverwaltung2014
                     printbitmap.Dispose();
                 }
 
-                this.printsettings.currentabsolutepage = this.printsettings.currentabsolutepage + 1;
                 printfont_ueberschrift.Dispose();
 
                 break;
@@ -1999,8 +2019,9 @@ namespace Notenverwaltung2014
         }
 
         /// <summary>
-        /// SourceCopy compositing overwrites destination pixels, alpha included, instead of
-        /// blending, so translucent images replace what lies under them.
+        /// Images are blended over the page (SourceOver): under Mono, drawing an image with
+        /// SourceCopy clears the whole bitmap around it, and with it the title and the items drawn
+        /// before.
         /// </summary>
         private void setgraphtohighquality(Graphics mygraph)
         {
@@ -2009,7 +2030,7 @@ namespace Notenverwaltung2014
 
             mygraph.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
             mygraph.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.Half;
-            mygraph.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+            mygraph.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceOver;
 
             mygraph.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
         }
@@ -3865,6 +3886,8 @@ namespace Notenverwaltung2014
             string orgname = this.printsettings.printdocument.DocumentName;
             this.printsettings.printdocument.DocumentName = klasse.name + " - " + klasse.getnicebereichsname(this.mainform).hauptbereich;
 
+            // Mono's preview control leaves its preview controller on the document.
+            this.printsettings.printdocument.PrintController = new StandardPrintController();
             this.printsettings.currentcopy = 1;
             while (this.printsettings.currentcopy <= this.printsettings.exemplare)
             {

@@ -40,6 +40,8 @@ namespace Notenverwaltung2014
             this.but_zoomplus = new System.Windows.Forms.ToolStripButton();
             this.but_beschriftung = new System.Windows.Forms.ToolStripButton();
             this.but_beschriftungloeschen = new System.Windows.Forms.ToolStripButton();
+            this.but_drucken = new System.Windows.Forms.ToolStripButton();
+            this.but_fotodrucken = new System.Windows.Forms.ToolStripButton();
             this.tabControl1.SuspendLayout();
             this.tabPage_sitzplan.SuspendLayout();
             this.panel_sitzplan.SuspendLayout();
@@ -110,7 +112,8 @@ namespace Notenverwaltung2014
             this.but_loeschen,
             this.but_leeren,
             this.but_grossesymbole,
-            this.but_portraits});
+            this.but_portraits,
+            this.but_drucken});
             this.toolStrip_sitzplan.Location = new System.Drawing.Point(0, 0);
             this.toolStrip_sitzplan.Name = "toolStrip_sitzplan";
             this.toolStrip_sitzplan.Size = new System.Drawing.Size(752, 25);
@@ -167,6 +170,14 @@ namespace Notenverwaltung2014
             this.but_portraits.Text = "Portraits anzeigen";
             this.but_portraits.Click += new System.EventHandler(this.but_portraits_Click);
             // 
+            // but_drucken
+            // 
+            this.but_drucken.Image = global::Notenverwaltung2014.Properties.Resources.gui_printer;
+            this.but_drucken.Name = "but_drucken";
+            this.but_drucken.Text = "Drucken";
+            this.but_drucken.ToolTipText = "Druckvorschau";
+            this.but_drucken.Click += new System.EventHandler(this.but_drucken_Click);
+            // 
             // tabPage_foto
             // 
             this.tabPage_foto.Controls.Add(this.panel_foto);
@@ -213,7 +224,8 @@ namespace Notenverwaltung2014
             this.label_zoom,
             this.but_zoomplus,
             this.but_beschriftung,
-            this.but_beschriftungloeschen});
+            this.but_beschriftungloeschen,
+            this.but_fotodrucken});
             this.toolStrip_foto.Location = new System.Drawing.Point(0, 0);
             this.toolStrip_foto.Name = "toolStrip_foto";
             this.toolStrip_foto.Size = new System.Drawing.Size(752, 25);
@@ -267,6 +279,14 @@ namespace Notenverwaltung2014
             this.but_beschriftungloeschen.Name = "but_beschriftungloeschen";
             this.but_beschriftungloeschen.Text = "Beschriftung löschen";
             this.but_beschriftungloeschen.Click += new System.EventHandler(this.but_beschriftungloeschen_Click);
+            // 
+            // but_fotodrucken
+            // 
+            this.but_fotodrucken.Image = global::Notenverwaltung2014.Properties.Resources.gui_printer;
+            this.but_fotodrucken.Name = "but_fotodrucken";
+            this.but_fotodrucken.Text = "Drucken";
+            this.but_fotodrucken.ToolTipText = "Druckvorschau";
+            this.but_fotodrucken.Click += new System.EventHandler(this.but_drucken_Click);
             // 
             // label_zoom
             // 
@@ -325,5 +345,7 @@ namespace Notenverwaltung2014
         private System.Windows.Forms.ToolStripButton but_zoomplus;
         private System.Windows.Forms.ToolStripButton but_beschriftung;
         private System.Windows.Forms.ToolStripButton but_beschriftungloeschen;
+        private System.Windows.Forms.ToolStripButton but_drucken;
+        private System.Windows.Forms.ToolStripButton but_fotodrucken;
     }
 }

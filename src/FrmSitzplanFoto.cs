@@ -540,6 +540,15 @@ namespace Notenverwaltung2014
             pictureBox1.Refresh();
         }
 
+        /// <summary>
+        /// Both tabs' print buttons: the preview prints the seat plan or the class photo, as the option showsitzplan
+        /// says.
+        /// </summary>
+        private void but_drucken_Click(object sender, EventArgs e)
+        {
+            mainform.loadbereich("printpreview", "");
+        }
+
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (working || mainform == null)

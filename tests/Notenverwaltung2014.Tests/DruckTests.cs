@@ -1,0 +1,187 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Notenverwaltung2014;
+using Xunit;
+
+namespace Notenverwaltung2014.Tests
+{
+    /// <summary>
+    /// Starts the printer stand-in (stubs/printer/start.sh) once, before the collection's first test starts the
+    /// program: libcups reads CUPS_SERVER once on each thread and keeps it, and the program asks for printers as
+    /// soon as its main window is made. The daemon stops when this process ends.
+    /// </summary>
+    public class Drucker
+    {
+        public static string ordner;
+
+        public Drucker()
+        {
+            string wurzel = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(wurzel, "stubs", "printer", "start.sh"))) wurzel = Path.GetDirectoryName(wurzel);
+            ProcessStartInfo start = new ProcessStartInfo("bash", "\"" + Path.Combine(wurzel, "stubs", "printer", "start.sh") + "\" " + Process.GetCurrentProcess().Id);
+            start.UseShellExecute = false;
+            start.RedirectStandardOutput = true;
+            using (Process skript = Process.Start(start))
+            {
+                string zeile = skript.StandardOutput.ReadToEnd().Trim();
+                skript.WaitForExit();
+                Environment.SetEnvironmentVariable("CUPS_SERVER", zeile.Substring(zeile.IndexOf('=') + 1));
+                ordner = Path.GetDirectoryName(zeile.Substring(zeile.IndexOf('=') + 1));
+            }
+        }
+    }
+
+    [CollectionDefinition("Programm")]
+    public class ProgrammSammlung : ICollectionFixture<Drucker> { }
+
+    [Collection("Programm")]
+    public class DruckTests
+    {
+        /// <summary>The tool strip button with the given text in the control's tool strips.</summary>
+        static ToolStripItem knopf(Control control, string text)
+        {
+            foreach (Control c in control.Controls)
+            {
+                if (c is ToolStrip)
+                    foreach (ToolStripItem item in ((ToolStrip)c).Items)
+                        if (item.Text == text) return item;
+                ToolStripItem gefunden = knopf(c, text);
+                if (gefunden != null) return gefunden;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Loads the area as the main menu does, presses its print button and lets the preview control make its pages.
+        /// </summary>
+        static ClassMyPrintSettings vorschau(Form1 form, string bereich, string flags, Func<Control> bereichsform, string knopftext)
+        {
+            Programm.mitantwort(() => form.loadbereich(bereich, flags));
+            Programm.mitantwort(() => knopf(bereichsform(), knopftext).PerformClick());
+            form.frmprintpreview.Controls.Find("printpreview", true)[0].Refresh();
+            return form.frmprintpreview.printsettings;
+        }
+
+        /// <summary>A field of the print preview's table column (a private class) by name.</summary>
+        static object feld(object spalte, string name)
+        {
+            return spalte.GetType().GetField(name).GetValue(spalte);
+        }
+
+        [Fact]
+        public void NotenerfassungVorschauZeigtSchuelerUndNotenAufDerErstenSeite()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche[2];
+                klasse.schueler[0].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "13");
+                klasse.schueler[1].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "7");
+
+                ClassMyPrintSettings druck = vorschau(form, "leistungserfassung", bereich.bereichsid, () => form.frmleistungserfassung, "Drucken");
+
+                // One page, and the page handler drew both students' rows on it.
+                Assert.Single(druck.printpages);
+                Assert.Equal(2, druck.currentschueler);
+                IList spalten = (IList)typeof(FrmPrintPreview).GetField("datacolumns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.frmprintpreview);
+                object klausur = Assert.Single(spalten.Cast<object>(), s => (string)feld(s, "caption") == bereich.eintragungen[0].caption);
+                Assert.Equal(new[] { "13", "07" }, ((IList)feld(klausur, "values")).Cast<object>().Select(w => (string)feld(w, "value")).ToArray());
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotizblockVorschauHatEineSeiteZumDrucken()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                form.database.notes = "Elternabend am Dienstag";
+
+                ClassMyPrintSettings druck = vorschau(form, "notizblock", "", () => form.frmnotizblock, "Druckvorschau");
+
+                Assert.True(Assert.Single(druck.printpages).printpage);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StundenplanVorschauZeichnetDenStundenplan()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                form.database.stundenplaene.stundenplan.Add(new ClassDatabase.Stundenplan { caption = "Woche" });
+                form.database.stundenplaene.currentstundenplan = 0;
+                form.database.addstundenplanitem(0, "Mathe", 1, 800, 930, Color.LightBlue, false, -1, "", "R12");
+
+                ClassMyPrintSettings druck = vorschau(form, "kursheft", "", () =>
+                {
+                    form.frmkursheft.tabControl_kursheft.SelectedIndex = 1;
+                    return form.frmkursheft.tabControl_kursheft.TabPages[1];
+                }, "Druckvorschau");
+
+                Assert.Single(druck.printpages);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SitzplanHatEinenDruckknopfFuerDieVorschau()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+
+                ClassMyPrintSettings druck = vorschau(form, "sitzplan", "", () => form.frmsitzplanfoto.tabControl1.TabPages[0], "Drucken");
+
+                Assert.Equal("sitzplan", druck.bereich);
+                Assert.Single(druck.printpages);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DruckenGibtDemDruckerEinenAuftrag()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                string[] vorher = Directory.GetFiles(Path.Combine(Drucker.ordner, "spool"), "d*");
+                vorschau(form, "leistungserfassung", klasse.leistungserfassung.leistungsbereiche[2].bereichsid, () => form.frmleistungserfassung, "Drucken");
+
+                Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+
+                string auftrag = Assert.Single(Directory.GetFiles(Path.Combine(Drucker.ordner, "spool"), "d*").Except(vorher));
+                Assert.StartsWith("%!PS", File.ReadAllText(auftrag));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
