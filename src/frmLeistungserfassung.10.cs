@@ -261,6 +261,11 @@ namespace Notenverwaltung2014
             {
                 schueler.noten.paedagogischenote = decimal.TryParse(klasse.setnotentext(mainform.database.berechnungstabellen, wert), out dec) ? dec : decimal.MinValue;
             }
+            else if (currentleistungsbereich.Equals("ENDNOTE") && schueler.getschuelerleistungsbereichsnote(tag) != null)
+            {
+                // An area column of the final-grade view takes the area grade, as the paste does.
+                schueler.getschuelerleistungsbereichsnote(tag).manuellenote = decimal.TryParse(klasse.setnotentext(mainform.database.berechnungstabellen, wert), out dec) ? dec : decimal.MinValue;
+            }
             else if (!currentleistungsbereich.Equals("ENDNOTE") && !tag.StartsWith("VERRECHNUNG|"))
             {
                 string flag = "";

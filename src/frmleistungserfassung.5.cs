@@ -28,8 +28,9 @@ namespace Notenverwaltung2014
             }
 
             // Stops here unless a grade area is selected and the grid has rows and columns. The
-            // lookups below depend on all three.
-            if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKROWS,CHECKCOLUMNS"))
+            // lookups below depend on all three. The hint is also left out while the form is not
+            // shown in the main window: toolTip1.Show then finds no top-level window (null).
+            if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKROWS,CHECKCOLUMNS") || this.TopLevelControl == null)
             {
                 return;
             }
