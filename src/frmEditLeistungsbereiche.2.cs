@@ -51,13 +51,13 @@ namespace Notenverwaltung2014
 
             decimal gewichtung = 0;
             // Unparsable text leaves gewichtung at 0, which passes the check below; only negative
-            // values are rejected and the field is reset from the entry field's Tag.
+            // values are rejected and the field is reset to the area's stored weight.
             decimal.TryParse(textbox_leistung_gewichtung.Text, out gewichtung);
             if (gewichtung < 0)
             {
                 MessageBox.Show(this, "Geben Sie eine gültige Gewichtung ein, z.B. 1, 2, 2,5 usw. Die kleinste zulässige Gewichtung ist 1.", "Ungültige Gewichtung", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 tabcontrol_leistungsbereiche.SelectedTab = tabPage1;
-                textbox_leistung_gewichtung.Text = (string)textbox_eintragung_gewichtung.Tag;
+                textbox_leistung_gewichtung.Text = klasse.getleistungsbereichsinfo(cachesel).gewichtung.ToString();
                 textbox_leistung_gewichtung.Focus();
                 return;
             };

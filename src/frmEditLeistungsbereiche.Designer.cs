@@ -374,6 +374,7 @@ namespace Notenverwaltung2014
             this.toolStripButton8.Size = new System.Drawing.Size(30, 30);
             this.toolStripButton8.Tag = "1";
             this.toolStripButton8.Text = "Nach unten";
+            this.toolStripButton8.Click += new System.EventHandler(this.toolStripButton8_Click);
             this.toolStripButton8.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.toolStripButton8.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -388,6 +389,7 @@ namespace Notenverwaltung2014
             this.toolStripButton7.Size = new System.Drawing.Size(30, 30);
             this.toolStripButton7.Tag = "-1";
             this.toolStripButton7.Text = "Nach oben";
+            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton8_Click);
             this.toolStripButton7.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.toolStripButton7.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -903,6 +905,7 @@ namespace Notenverwaltung2014
             this.toolStripButton16.Image = global::Notenverwaltung2014.Properties.Resources.info;
             this.toolStripButton16.Name = "toolStripButton16";
             this.toolStripButton16.Text = "Information";
+            this.toolStripButton16.Click += new System.EventHandler(this.label3_Click);
             this.toolStripButton16.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.toolStripButton16.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -1059,6 +1062,7 @@ namespace Notenverwaltung2014
             this.button_edit.Name = "button_edit";
             this.button_edit.TabIndex = 1;
             this.button_edit.Text = "Eingabe...";
+            this.button_edit.Click += new System.EventHandler(this.button_edit_Click);
             this.button_edit.UseVisualStyleBackColor = true;
             // 
             // label5
@@ -1223,6 +1227,7 @@ namespace Notenverwaltung2014
             this.toolStripButton9.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Text = "Standardbreite";
+            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
             this.toolStripButton9.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.toolStripButton9.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -1298,6 +1303,7 @@ namespace Notenverwaltung2014
             this.duplizierenToolStripMenuItem.Image = global::Notenverwaltung2014.Properties.Resources.copy2;
             this.duplizierenToolStripMenuItem.Name = "duplizierenToolStripMenuItem";
             this.duplizierenToolStripMenuItem.Text = "Duplizieren";
+            this.duplizierenToolStripMenuItem.Click += new System.EventHandler(this.but_copy_Click);
             // 
             // löschenToolStripMenuItem
             // 
@@ -1424,6 +1430,7 @@ namespace Notenverwaltung2014
             this.but_copy.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.but_copy.Name = "but_copy";
             this.but_copy.Text = "Eintragung duplizieren";
+            this.but_copy.Click += new System.EventHandler(this.but_copy_Click);
             this.but_copy.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.but_copy.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -1435,6 +1442,7 @@ namespace Notenverwaltung2014
             this.but_size.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.but_size.Name = "but_size";
             this.but_size.Text = "Automatisch Größe anpassen";
+            this.but_size.Click += new System.EventHandler(this.but_size_Click);
             this.but_size.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.but_size.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
@@ -1450,6 +1458,7 @@ namespace Notenverwaltung2014
             this.but_kursheft.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.but_kursheft.Name = "but_kursheft";
             this.but_kursheft.Text = "Im Kursheft anzeigen";
+            this.but_kursheft.Click += new System.EventHandler(this.but_kursheft_Click);
             this.but_kursheft.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.but_kursheft.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
