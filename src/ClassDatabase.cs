@@ -300,8 +300,8 @@ namespace Notenverwaltung2014
             // distribution) keeps its data source (option1), compact view (option2) and final
             // grade mode (option3); panel 3 (chart) its bar colour (option1) and area (option2).
             addmultipanel(mainform == null ? null : mainform.multipanel_notenspiegel, "Notenspiegel", 0, 0, false, 0);
-            addmultipanel(mainform == null ? null : mainform.multipanel_markierungen, "Markierungen", 1, null, null, null);
-            addmultipanel(mainform == null ? null : mainform.multipanel_userpic, "Schülerfoto", 2, null, null, null);
+            addmultipanel(mainform == null ? null : mainform.multipanel_userpic, "Schülerfoto", 1, null, null, null);
+            addmultipanel(mainform == null ? null : mainform.multipanel_markierungen, "Markierungen", 2, null, null, null);
             addmultipanel(mainform == null ? null : mainform.multipanel_chart, "Diagramm", 3, null, null, null);
         }
 

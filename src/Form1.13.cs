@@ -247,8 +247,9 @@ namespace Notenverwaltung2014
 
         #region Notenspiegel
         /// <summary>
-        /// Draws the grade distribution of an entry (or, without an entry, of the area grade) of the
-        /// current class as bars, one for each grade of the class's grading table.
+        /// Draws the grade distribution of an entry, the area grade or, in the final-grade view, a
+        /// final grade or column of the current class, as the panel's options choose, as bars, one
+        /// for each grade of the class's grading table.
         /// </summary>
         public bool paintnnotenspiegel(Bitmap bitmap, string bereichsid, string eintragungsid, Font font)
         {
@@ -266,17 +267,43 @@ namespace Notenverwaltung2014
                 {
                     return false;
                 }
+                // The panel's options (ClassDatabase): option2 compact view, one bar for each grade
+                // 1 to 6; in the final-grade view option3 picks the calculated final grade (0), the
+                // pedagogical one (1) or the selected column (2), elsewhere option1 the area grade
+                // (0) or the selected entry (1).
+                ClassDatabase.Multipanel panel = database.multifunktionspaneleinstellungen.multipanels[0];
+                bool kompakt = panel.option2 is bool && (bool)panel.option2;
+                bool endnote = bereichsid.Equals("ENDNOTE");
+                int quelle = endnote ? (panel.option3 is int ? (int)panel.option3 : 0) : (panel.option1 is int ? (int)panel.option1 : 0);
+                if (endnote && quelle == 0) eintragungsid = "ENDNOTE";
+                if (endnote && quelle == 1) eintragungsid = "PAEDNOTE";
+                if (!endnote && quelle == 0) eintragungsid = "";
                 List<string> noten = new List<string>();
+                Dictionary<string, string> spalten = new Dictionary<string, string>();
                 foreach (ClassDatabase.Berechnungstabelleneintrag eintrag in database.berechnungstabellen[tabellenidx].eintraege)
                 {
-                    if (!noten.Contains(eintrag.textnote)) noten.Add(eintrag.textnote);
+                    string spalte = kompakt ? Math.Round(eintrag.dezimalnote).ToString() : eintrag.textnote;
+                    if (!noten.Contains(spalte)) noten.Add(spalte);
+                    spalten[eintrag.textnote] = spalte;
                 }
                 int[] anzahl = new int[noten.Count];
                 decimal note;
                 foreach (ClassSchueler schueler in klasse.schueler)
                 {
                     if (!schueler.aktiv) continue;
-                    if (string.IsNullOrEmpty(eintragungsid))
+                    if (eintragungsid.Equals("ENDNOTE"))
+                    {
+                        note = schueler.noten.endnote;
+                    }
+                    else if (eintragungsid.Equals("PAEDNOTE"))
+                    {
+                        note = schueler.noten.paedagogischenote;
+                    }
+                    else if (endnote)
+                    {
+                        note = schueler.getleistungsbereichsnote(eintragungsid, false);
+                    }
+                    else if (string.IsNullOrEmpty(eintragungsid))
                     {
                         note = schueler.getleistungsbereichsnote(bereichsid);
                     }
@@ -286,8 +313,8 @@ namespace Notenverwaltung2014
                         if (eintrag == null || !decimal.TryParse(eintrag.wert, out note)) continue;
                     }
                     if (common.isdecimalminvalue(note)) continue;
-                    int idx = noten.IndexOf(klasse.getanzeigenote(2, note, database.berechnungstabellen));
-                    if (idx >= 0) anzahl[idx]++;
+                    string textnote = klasse.getanzeigenote(2, note, database.berechnungstabellen);
+                    if (spalten.ContainsKey(textnote)) anzahl[noten.IndexOf(spalten[textnote])]++;
                 }
                 int max = 1;
                 foreach (int a in anzahl) max = Math.Max(max, a);
@@ -321,13 +348,13 @@ namespace Notenverwaltung2014
 
         private void inZwischenablageKopierenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            pictureBox_notenspiegel.Tag = "COPY";
-            pictureBox_notenspiegel.Refresh();
+            common.copycharttoclipboard(chart);
         }
 
         private void inZwischenablageKopierenToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            common.copycharttoclipboard(chart);
+            pictureBox_notenspiegel.Tag = "COPY";
+            pictureBox_notenspiegel.Refresh();
         }
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
