@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Notenverwaltung2014;
+using Xunit;
+
+namespace Notenverwaltung2014.Tests
+{
+    /// <summary>
+    /// Grade entry in the final-grade view, the area editor (job 7) and the info panels (job 18).
+    /// </summary>
+    [Collection("Programm")]
+    public class BereicheTests
+    {
+        static T feld<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>The grade entry of the current class, showing the given area (or "ENDNOTE").</summary>
+        static DataGridView leistungen(Form1 form, string bereich)
+        {
+            Programm.mitantwort(() => form.loadbereich("leistungserfassung", bereich));
+            return form.frmleistungserfassung.GridView;
+        }
+
+        /// <summary>Types a value into the grid cell of the student and the column with that Tag.</summary>
+        static void eintippen(DataGridView grid, int zeile, string tag, string wert)
+        {
+            foreach (DataGridViewColumn spalte in grid.Columns)
+                if (tag.Equals(spalte.Tag)) grid.CurrentCell = grid[spalte.Index, zeile];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = wert;
+            grid.EndEdit();
+        }
+
+        /// <summary>Opens the area editor at the shown area through the grade entry's area strip.</summary>
+        static frmEditLeistungsbereiche bereicheditor(Form1 form)
+        {
+            foreach (ToolStripItem item in feld<ToolStrip>(form.frmleistungserfassung, "toolStrip_bereiche").Items)
+                if ("OPTIONS".Equals(item.Tag)) item.PerformClick();
+            return form.frmeditleistungsbereiche;
+        }
+
+        /// <summary>The heights of the given number of bars of the grade distribution as the panel draws it.</summary>
+        static int[] balken(Form1 form, int anzahl = 16)
+        {
+            PictureBox bild = feld<PictureBox>(form, "pictureBox_notenspiegel");
+            Bitmap bitmap = new Bitmap(bild.Width, bild.Height);
+            bild.DrawToBitmap(bitmap, new Rectangle(0, 0, bild.Width, bild.Height));
+            int[] hoehen = new int[anzahl];
+            for (int i = 0; i < anzahl; i++)
+            {
+                int x = 2 + (int)((i + 0.5) * (bitmap.Width - 4) / anzahl);
+                for (int y = 0; y < bitmap.Height; y++)
+                    if (bitmap.GetPixel(x, y).ToArgb() == Color.SteelBlue.ToArgb()) hoehen[i]++;
+            }
+            return hoehen;
+        }
+
+        /// <summary>Only bar a (13 points: "1-", compact "1") and bar b (7 points: "3-", compact "3") are drawn, a twice as high.</summary>
+        static void zweimal13undeinmal7(int[] hoehen, int a = 2, int b = 8)
+        {
+            for (int i = 0; i < hoehen.Length; i++)
+                if (i != a && i != b) Assert.Equal(0, hoehen[i]);
+            Assert.True(hoehen[b] > 0);
+            Assert.InRange(hoehen[a], 2 * hoehen[b] - 1, 2 * hoehen[b] + 1);
+        }
+
+        /// <summary>A class with Anna, who has 15 in "Mündliche Leistungen" and 6 in "Schriftliche Leistungen".</summary>
+        static ClassKlasse annamit15und6(Form1 form)
+        {
+            ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+            List<ClassKlasse.Leistungsbereich> bereiche = klasse.leistungserfassung.leistungsbereiche;
+            klasse.schueler[0].editeintrag(bereiche[0].bereichsid, bereiche[0].eintragungen[0].id, true, "15");
+            klasse.schueler[0].editeintrag(bereiche[2].bereichsid, bereiche[2].eintragungen[0].id, true, "6");
+            return klasse;
+        }
+
+        [Fact]
+        public void NeueEintragungUndGewichtungImEditorAendernDieEndnote()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = annamit15und6(form);
+                List<ClassKlasse.Leistungsbereich> bereiche = klasse.leistungserfassung.leistungsbereiche;
+                ClassSchueler schueler = klasse.schueler[0];
+                leistungen(form, bereiche[2].bereichsid);
+                frmEditLeistungsbereiche editor = bereicheditor(form);
+
+                // "Schriftliche Leistungen" from weight 1 to 2, and a new entry in it.
+                feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
+                feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
+                feld<ToolStripSplitButton>(editor, "but_add").PerformButtonClick();
+                feld<ToolStripButton>(editor, "toolStripButton17").PerformClick();
+                // (15 + 2 * 6) / 3
+                Assert.Equal(9m, schueler.noten.endnote);
+
+                // Anna gets 12 in the new entry: the area grade becomes 9, (15 + 2 * 9) / 3.
+                eintippen(form.frmleistungserfassung.GridView, 0, bereiche[2].eintragungen[0].id, "12");
+                Assert.Equal(11m, schueler.noten.endnote);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void VerschobenerBereichStehtNachSpeichernUndOeffnenAnDerNeuenStelle()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
+                feld<ToolStripButton>(bereicheditor(form), "toolStripButton7").PerformClick();
+
+                string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".nvdbx");
+                Assert.True(form.savefile(datei, false));
+                form.closedatenbank(false, false);
+                form.loadfile(datei);
+
+                Assert.Equal(new[] { "Mündliche Leistungen", "Schriftliche Leistungen", "Zusätzliche Leistungen", "Vornote" },
+                    form.klassen[0].leistungserfassung.leistungsbereiche.ConvertAll(b => b.caption).ToArray());
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NegativeGewichtungWirdAufDieDesBereichsZurueckgesetzt()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
+                frmEditLeistungsbereiche editor = bereicheditor(form);
+                ToolStripTextBox gewichtung = feld<ToolStripTextBox>(editor, "textbox_leistung_gewichtung");
+                gewichtung.Text = "-1";
+
+                List<string> meldungen = Programm.mitantwort(() => typeof(ToolStripControlHost).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gewichtung, new object[] { EventArgs.Empty }));
+
+                Assert.Single(meldungen);
+                Assert.Equal("1", gewichtung.Text);
+                Assert.Equal(1m, klasse.leistungserfassung.leistungsbereiche[2].gewichtung);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EingetippteBereichsnoteDerEndnotenansichtZaehltInDerEndnote()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = annamit15und6(form);
+                List<ClassKlasse.Leistungsbereich> bereiche = klasse.leistungserfassung.leistungsbereiche;
+
+                eintippen(leistungen(form, "ENDNOTE"), 0, bereiche[2].bereichsid, "9");
+
+                Assert.Equal(9m, klasse.schueler[0].getleistungsbereichsnote(bereiche[2].bereichsid));
+                Assert.Equal(12m, klasse.schueler[0].noten.endnote);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotenspiegelEinerEintragungZaehltIhreNoten()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben", "Probe, Paul");
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche[0];
+                DataGridView grid = leistungen(form, bereich.bereichsid);
+                eintippen(grid, 0, bereich.eintragungen[0].id, "13");
+                eintippen(grid, 1, bereich.eintragungen[0].id, "7");
+                eintippen(grid, 2, bereich.eintragungen[0].id, "13");
+
+                // "Notenspiegel erstellen aus ... Aktuelle Eintragung"
+                feld<ToolStripMenuItem>(form, "mi_notenspiegel_normbereich_datenquelle1").PerformClick();
+
+                zweimal13undeinmal7(balken(form));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotenspiegelDerEndnotenansichtZaehltDieEndnoten()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben", "Probe, Paul");
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche[0];
+                klasse.schueler[0].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "13");
+                klasse.schueler[1].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "7");
+                klasse.schueler[2].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "13");
+
+                leistungen(form, "ENDNOTE");
+                zweimal13undeinmal7(balken(form));
+
+                // "Kompakte Ansicht (Note 1 - 6)": one bar for each grade 1 to 6.
+                feld<ToolStripMenuItem>(form, "mi_multipanelnotenspiegel_kompaktanzeige").PerformClick();
+                zweimal13undeinmal7(balken(form, 6), 0, 2);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void JedesSchliessenfeldBlendetSeinInfopanelAus()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                List<ClassDatabase.Multipanel> panels = form.database.multifunktionspaneleinstellungen.multipanels;
+                ClassDatabase.Multipanel markierungen = panels.Find(p => p.title == "Markierungen");
+                ClassDatabase.Multipanel foto = panels.Find(p => p.title == "Schülerfoto");
+
+                feld<Button>(form, "button_multipanelmarkierung_close").PerformClick();
+                Assert.False(markierungen.visible);
+                Assert.True(foto.visible);
+
+                feld<Button>(form, "button4").PerformClick();
+                Assert.False(foto.visible);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
