@@ -15,11 +15,6 @@ namespace Notenverwaltung2014.Tests
     [Collection("Programm")]
     public class BereicheTests
     {
-        static T feld<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>The grade entry of the current class, showing the given area (or "ENDNOTE").</summary>
         static DataGridView leistungen(Form1 form, string bereich)
         {
@@ -31,16 +26,13 @@ namespace Notenverwaltung2014.Tests
         static void eintippen(DataGridView grid, int zeile, string tag, string wert)
         {
             foreach (DataGridViewColumn spalte in grid.Columns)
-                if (tag.Equals(spalte.Tag)) grid.CurrentCell = grid[spalte.Index, zeile];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = wert;
-            grid.EndEdit();
+                if (tag.Equals(spalte.Tag)) Programm.eingeben(grid, spalte.Index, zeile, wert);
         }
 
         /// <summary>Opens the area editor at the shown area through the grade entry's area strip.</summary>
         static frmEditLeistungsbereiche bereicheditor(Form1 form)
         {
-            foreach (ToolStripItem item in feld<ToolStrip>(form.frmleistungserfassung, "toolStrip_bereiche").Items)
+            foreach (ToolStripItem item in Programm.feld<ToolStrip>(form.frmleistungserfassung, "toolStrip_bereiche").Items)
                 if ("OPTIONS".Equals(item.Tag)) item.PerformClick();
             return form.frmeditleistungsbereiche;
         }
@@ -48,7 +40,7 @@ namespace Notenverwaltung2014.Tests
         /// <summary>The heights of the given number of bars of the grade distribution as the panel draws it.</summary>
         static int[] balken(Form1 form, int anzahl = 16)
         {
-            PictureBox bild = feld<PictureBox>(form, "pictureBox_notenspiegel");
+            PictureBox bild = Programm.feld<PictureBox>(form, "pictureBox_notenspiegel");
             Bitmap bitmap = new Bitmap(bild.Width, bild.Height);
             bild.DrawToBitmap(bitmap, new Rectangle(0, 0, bild.Width, bild.Height));
             int[] hoehen = new int[anzahl];
@@ -93,10 +85,10 @@ namespace Notenverwaltung2014.Tests
                 frmEditLeistungsbereiche editor = bereicheditor(form);
 
                 // "Schriftliche Leistungen" from weight 1 to 2, and a new entry in it.
-                feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
-                feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
-                feld<ToolStripSplitButton>(editor, "but_add").PerformButtonClick();
-                feld<ToolStripButton>(editor, "toolStripButton17").PerformClick();
+                Programm.feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
+                Programm.feld<ToolStripButton>(editor, "toolStripButton11").PerformClick();
+                Programm.feld<ToolStripSplitButton>(editor, "but_add").PerformButtonClick();
+                Programm.feld<ToolStripButton>(editor, "toolStripButton17").PerformClick();
                 // (15 + 2 * 6) / 3
                 Assert.Equal(9m, schueler.noten.endnote);
 
@@ -118,7 +110,7 @@ namespace Notenverwaltung2014.Tests
             {
                 ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
                 leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
-                feld<ToolStripButton>(bereicheditor(form), "toolStripButton7").PerformClick();
+                Programm.feld<ToolStripButton>(bereicheditor(form), "toolStripButton7").PerformClick();
 
                 string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".nvdbx");
                 Assert.True(form.savefile(datei, false));
@@ -143,7 +135,7 @@ namespace Notenverwaltung2014.Tests
                 ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
                 leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
                 frmEditLeistungsbereiche editor = bereicheditor(form);
-                ToolStripTextBox gewichtung = feld<ToolStripTextBox>(editor, "textbox_leistung_gewichtung");
+                ToolStripTextBox gewichtung = Programm.feld<ToolStripTextBox>(editor, "textbox_leistung_gewichtung");
                 gewichtung.Text = "-1";
 
                 List<string> meldungen = Programm.mitantwort(() => typeof(ToolStripControlHost).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gewichtung, new object[] { EventArgs.Empty }));
@@ -192,7 +184,7 @@ namespace Notenverwaltung2014.Tests
                 eintippen(grid, 2, bereich.eintragungen[0].id, "13");
 
                 // "Notenspiegel erstellen aus ... Aktuelle Eintragung"
-                feld<ToolStripMenuItem>(form, "mi_notenspiegel_normbereich_datenquelle1").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "mi_notenspiegel_normbereich_datenquelle1").PerformClick();
 
                 zweimal13undeinmal7(balken(form));
             }
@@ -218,7 +210,7 @@ namespace Notenverwaltung2014.Tests
                 zweimal13undeinmal7(balken(form));
 
                 // "Kompakte Ansicht (Note 1 - 6)": one bar for each grade 1 to 6.
-                feld<ToolStripMenuItem>(form, "mi_multipanelnotenspiegel_kompaktanzeige").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "mi_multipanelnotenspiegel_kompaktanzeige").PerformClick();
                 zweimal13undeinmal7(balken(form, 6), 0, 2);
             }
             finally
@@ -238,11 +230,11 @@ namespace Notenverwaltung2014.Tests
                 ClassDatabase.Multipanel markierungen = panels.Find(p => p.title == "Markierungen");
                 ClassDatabase.Multipanel foto = panels.Find(p => p.title == "Schülerfoto");
 
-                feld<Button>(form, "button_multipanelmarkierung_close").PerformClick();
+                Programm.feld<Button>(form, "button_multipanelmarkierung_close").PerformClick();
                 Assert.False(markierungen.visible);
                 Assert.True(foto.visible);
 
-                feld<Button>(form, "button4").PerformClick();
+                Programm.feld<Button>(form, "button4").PerformClick();
                 Assert.False(foto.visible);
             }
             finally

@@ -11,76 +11,19 @@ using Xunit;
 
 namespace Notenverwaltung2014.Tests
 {
-    /// <summary>Small helpers of the tests in this file and RegelnTests.cs.</summary>
-    static class Steuer
-    {
-        /// <summary>A control or other member of a form, by its field name.</summary>
-        public static T feld<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
-        /// <summary>
-        /// Programm.starten, then waits for the program's timer that opens the last database, so that it does not
-        /// open a database the test saves meanwhile.
-        /// </summary>
-        public static Form1 starten()
-        {
-            Form1 form = Programm.starten();
-            warten(() => !feld<System.Windows.Forms.Timer>(form, "timer_loadlastfile").Enabled);
-            return form;
-        }
-
-        /// <summary>Lets the program's timers and events run until <paramref name="bis"/> holds (10 s at most).</summary>
-        public static void warten(Func<bool> bis)
-        {
-            DateTime ende = DateTime.Now.AddSeconds(10);
-            while (!bis() && DateTime.Now < ende)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>Runs <paramref name="handlung"/> once <paramref name="bedingung"/> holds, from a timer of the program's message loop.</summary>
-        public static void sobald(Func<bool> bedingung, Action handlung)
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (!bedingung()) return;
-                timer.Stop();
-                timer.Dispose();
-                handlung();
-            };
-            timer.Start();
-        }
-
-        /// <summary>Clicks the item with the given text of a menu or drop-down.</summary>
-        public static void klicken(ToolStripItemCollection items, string text)
-        {
-            items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
-        }
-
-        public static string tempdatei(string endung)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
-        }
-    }
-
     [Collection("Programm")]
     public class JobTests
     {
         [Fact]
         public void StartLaedtLetzteDatenbankUndNenntGeburtstagVonHeute()
         {
-            Form1 form = Steuer.starten();
+            Form1 form = Programm.starten();
             try
             {
                 ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
                 klasse.name = "7b";
                 klasse.schueler[0].schuelerinfo.bday = DateTime.Today.AddYears(-13);
-                Assert.True(form.savefile(Steuer.tempdatei(".nvdbx"), false));
+                Assert.True(form.savefile(Programm.tempdatei(".nvdbx"), false));
                 form.Close();
             }
             finally
@@ -93,10 +36,10 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 form.Show();
-                Steuer.warten(() => form.klassen.Count > 0);
-                Steuer.feld<Button>(form, "button_start").PerformClick();
+                Programm.warten(() => form.klassen.Count > 0);
+                Programm.feld<Button>(form, "button_start").PerformClick();
 
-                string info = Steuer.feld<TextBox>(form.frmstart, "textBox_info").Text;
+                string info = Programm.feld<TextBox>(form.frmstart, "textBox_info").Text;
                 Assert.Contains("Muster, Anna (7b): heute, wird 13 Jahre", info);
             }
             finally
@@ -108,19 +51,19 @@ namespace Notenverwaltung2014.Tests
         [Fact]
         public void BackupJetztKopiertDieDatenbankInDenBackupOrdner()
         {
-            Form1 form = Steuer.starten();
+            Form1 form = Programm.starten();
             try
             {
                 Programm.neueklasse(form, "Muster, Anna");
-                string datei = Steuer.tempdatei(".nvdbx");
+                string datei = Programm.tempdatei(".nvdbx");
                 Assert.True(form.savefile(datei, false));
-                string ordner = Steuer.tempdatei("");
-                Programm.mitantwort(() => Steuer.feld<Button>(form, "button_datenbank").PerformClick());
-                frmDatenbankmenu menu = Steuer.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
+                string ordner = Programm.tempdatei("");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_datenbank").PerformClick());
+                frmDatenbankmenu menu = Programm.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
                 menu.tabControl1.SelectedTab = menu.tabPage_backup;
-                Steuer.feld<TextBox>(menu, "textBox_savepath").Text = ordner;
-                Steuer.feld<CheckBox>(menu, "checkBox_dailybackup").Checked = true;
-                Programm.mitantwort(() => Steuer.feld<Button>(menu, "button_dobackupnow").PerformClick());
+                Programm.feld<TextBox>(menu, "textBox_savepath").Text = ordner;
+                Programm.feld<CheckBox>(menu, "checkBox_dailybackup").Checked = true;
+                Programm.mitantwort(() => Programm.feld<Button>(menu, "button_dobackupnow").PerformClick());
 
                 string name = Path.GetFileNameWithoutExtension(datei);
                 string kopie = Path.Combine(ordner, name, name + " (Backup).nvdbx");
@@ -149,13 +92,13 @@ namespace Notenverwaltung2014.Tests
                 bereich = b.leistungserfassung.leistungsbereiche[0];
                 b.schueler[0].editeintrag(bereich.bereichsid, bereich.eintragungen[0].id, true, "7");
 
-                Programm.mitantwort(() => Steuer.feld<Button>(form, "button_uebersicht").PerformClick());
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_uebersicht").PerformClick());
                 FrmUebersicht uebersicht = form.frmuebersicht;
-                ToolStripDropDownButton klassen = Steuer.feld<ToolStripDropDownButton>(uebersicht, "button_klassen");
+                ToolStripDropDownButton klassen = Programm.feld<ToolStripDropDownButton>(uebersicht, "button_klassen");
                 klassen.ShowDropDown();
-                Steuer.klicken(klassen.DropDownItems, form.getklassenwahlbuttontext(a, false));
-                Steuer.klicken(klassen.DropDownItems, form.getklassenwahlbuttontext(b, false));
-                Steuer.klicken(klassen.DropDownItems, "Übersicht neu erstellen...");
+                Programm.klicken(klassen.DropDownItems, form.getklassenwahlbuttontext(a, false));
+                Programm.klicken(klassen.DropDownItems, form.getklassenwahlbuttontext(b, false));
+                Programm.klicken(klassen.DropDownItems, "Übersicht neu erstellen...");
                 klassen.HideDropDown();
 
                 DataGridView grid = uebersicht.GridView;
@@ -181,20 +124,20 @@ namespace Notenverwaltung2014.Tests
                 Programm.neueklasse(form, "Beispiel, Ben");
                 foreach (string titel in new[] { "Klassenarbeit", "Elternbrief" })
                 {
-                    Programm.mitantwort(() => Steuer.feld<ToolStripMenuItem>(form, "neueErinnerungEinrichtenToolStripMenuItem").PerformClick(), (f, text) =>
+                    Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "neueErinnerungEinrichtenToolStripMenuItem").PerformClick(), (f, text) =>
                     {
-                        Steuer.feld<TextBox>(f, "textBox_titel").Text = titel;
-                        Steuer.feld<ComboBox>(f, "comboBox_messagetype").SelectedIndex = 1;
-                        Steuer.feld<ComboBox>(f, "comboBox_klasse").SelectedItem = "7a";
-                        Steuer.feld<CheckBox>(f, "checkBox_datum").Checked = true;
+                        Programm.feld<TextBox>(f, "textBox_titel").Text = titel;
+                        Programm.feld<ComboBox>(f, "comboBox_messagetype").SelectedIndex = 1;
+                        Programm.feld<ComboBox>(f, "comboBox_klasse").SelectedItem = "7a";
+                        Programm.feld<CheckBox>(f, "checkBox_datum").Checked = true;
                         return DialogResult.OK;
                     });
                 }
 
                 Assert.Equal(new[] { "Elternbrief", "Klassenarbeit" }, klasseladen(form, "7a"));
-                FrmReminderMsg brief = Application.OpenForms.OfType<FrmReminderMsg>().First(m => Steuer.feld<Label>(m, "label_titel").Text == "Elternbrief");
-                Steuer.feld<Button>(brief, "button_hidetoday").PerformClick();
-                foreach (FrmReminderMsg m in Application.OpenForms.OfType<FrmReminderMsg>().ToList()) Steuer.feld<Button>(m, "button_ok").PerformClick();
+                FrmReminderMsg brief = Application.OpenForms.OfType<FrmReminderMsg>().First(m => Programm.feld<Label>(m, "label_titel").Text == "Elternbrief");
+                Programm.feld<Button>(brief, "button_hidetoday").PerformClick();
+                foreach (FrmReminderMsg m in Application.OpenForms.OfType<FrmReminderMsg>().ToList()) Programm.feld<Button>(m, "button_ok").PerformClick();
 
                 Assert.Equal(new[] { "Klassenarbeit" }, klasseladen(form, "7a"));
             }
@@ -207,9 +150,9 @@ namespace Notenverwaltung2014.Tests
         /// <summary>Loads a class through the class menu of the main window; returns the titles of the reminders that came up.</summary>
         static string[] klasseladen(Form1 form, string name)
         {
-            Steuer.klicken(Steuer.feld<ContextMenuStrip>(form, "contextMenu_klassen").Items, name);
+            Programm.klicken(Programm.feld<ContextMenuStrip>(form, "contextMenu_klassen").Items, name);
             Application.DoEvents();
-            return Application.OpenForms.OfType<FrmReminderMsg>().Where(m => m.Visible).Select(m => Steuer.feld<Label>(m, "label_titel").Text).OrderBy(t => t).ToArray();
+            return Application.OpenForms.OfType<FrmReminderMsg>().Where(m => m.Visible).Select(m => Programm.feld<Label>(m, "label_titel").Text).OrderBy(t => t).ToArray();
         }
 
         [Fact]
@@ -220,40 +163,38 @@ namespace Notenverwaltung2014.Tests
             {
                 Programm.neueklasse(form, "Muster, Anna");
                 form.contextMenu_Schuelermenu.Tag = 0;
-                Steuer.feld<ToolStripMenuItem>(form, "aktivierenDeaktivierenToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "aktivierenDeaktivierenToolStripMenuItem").PerformClick();
                 Assert.False(form.klassen[form.currentklassenidx].schueler[0].aktiv);
-                Steuer.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
                 Assert.True(form.klassen[form.currentklassenidx].schueler[0].aktiv);
 
-                Programm.mitantwort(() => Steuer.feld<Button>(form, "button_datenbank").PerformClick());
-                frmDatenbankmenu menu = Steuer.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_datenbank").PerformClick());
+                frmDatenbankmenu menu = Programm.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
                 menu.tabControl1.SelectedTab = menu.tabPage_basicoptions;
-                Steuer.feld<TextBox>(menu, "textBox_password").Text = "geheim";
-                Steuer.feld<TextBox>(menu, "textBox_password2").Text = "geheim";
-                Programm.mitantwort(() => Steuer.feld<Button>(menu, "button_setpassword").PerformClick());
-                Steuer.feld<ToolStripMenuItem>(form, "menuitem_lockgui").PerformClick();
+                Programm.feld<TextBox>(menu, "textBox_password").Text = "geheim";
+                Programm.feld<TextBox>(menu, "textBox_password2").Text = "geheim";
+                Programm.mitantwort(() => Programm.feld<Button>(menu, "button_setpassword").PerformClick());
+                Programm.feld<ToolStripMenuItem>(form, "menuitem_lockgui").PerformClick();
                 Assert.True(form.gui_locked);
 
-                Button entsperren = Steuer.feld<Button>(form, "button_delock");
+                Button entsperren = Programm.feld<Button>(form, "button_delock");
+                int versuche = 0;
                 List<string> meldungen = Programm.mitantwort(() => entsperren.PerformClick(), (f, text) =>
                 {
-                    if (f is FrmInputPassword)
-                    {
-                        Steuer.feld<TextBox>(f, "textBox_password").Text = "falsch";
-                        return DialogResult.OK;
-                    }
+                    if (!(f is FrmInputPassword)) return DialogResult.OK;
                     // Asked again after the message: the user gives up.
-                    Steuer.sobald(() => form.frminputpassword.Visible, () => form.frminputpassword.DialogResult = DialogResult.Cancel);
+                    if (versuche++ > 0) return DialogResult.Cancel;
+                    Programm.feld<TextBox>(f, "textBox_password").Text = "falsch";
                     return DialogResult.OK;
                 });
                 Assert.Contains("Das eingegebene Passwort ist falsch.", meldungen);
                 Assert.True(form.gui_locked);
-                Steuer.feld<Button>(form, "button_start").PerformClick();
+                Programm.feld<Button>(form, "button_start").PerformClick();
                 Assert.NotEqual("start", form.currentbereich);
 
                 Programm.mitantwort(() => entsperren.PerformClick(), (f, text) =>
                 {
-                    Steuer.feld<TextBox>(f, "textBox_password").Text = "geheim";
+                    Programm.feld<TextBox>(f, "textBox_password").Text = "geheim";
                     return DialogResult.OK;
                 });
                 Assert.False(form.gui_locked);
@@ -267,7 +208,7 @@ namespace Notenverwaltung2014.Tests
         [Fact]
         public void TaschenrechnerStartetDasProgrammDesMenues()
         {
-            string ordner = Steuer.tempdatei("");
+            string ordner = Programm.tempdatei("");
             Directory.CreateDirectory(ordner);
             string protokoll = Path.Combine(ordner, "aufruf.txt");
             string programm = Path.Combine(ordner, "calc.exe");
@@ -278,8 +219,8 @@ namespace Notenverwaltung2014.Tests
             Form1 form = Programm.starten();
             try
             {
-                Steuer.feld<ToolStripMenuItem>(form, "taschenrechnerToolStripMenuItem").PerformClick();
-                Steuer.warten(() => File.Exists(protokoll));
+                Programm.feld<ToolStripMenuItem>(form, "taschenrechnerToolStripMenuItem").PerformClick();
+                Programm.warten(() => File.Exists(protokoll));
                 Assert.True(File.Exists(protokoll));
             }
             finally

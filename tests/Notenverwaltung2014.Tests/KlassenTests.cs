@@ -13,21 +13,10 @@ namespace Notenverwaltung2014.Tests
     /// <summary>Small helpers of the tests in this file.</summary>
     static class KlassenHilfe
     {
-        /// <summary>A control or other member of a form, by its field name.</summary>
-        public static T feld<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Clicks a control as a user would (a check box toggles, its Click event runs).</summary>
         public static void klicken(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        public static string tempdatei(string endung)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
         }
 
         public static bool istdateidialog(Form f)
@@ -41,7 +30,7 @@ namespace Notenverwaltung2014.Tests
         /// </summary>
         public static List<string> oeffnen(Form1 form, string datei)
         {
-            return Programm.mitantwort(() => feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), (f, text) =>
+            return Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), (f, text) =>
             {
                 if (istdateidialog(f))
                 {
@@ -52,33 +41,13 @@ namespace Notenverwaltung2014.Tests
             });
         }
 
-        /// <summary>Types text into a grid cell as a user would.</summary>
-        public static void eingeben(DataGridView grid, int spalte, int zeile, string text)
-        {
-            grid.CurrentCell = grid[spalte, zeile];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.EndEdit();
-        }
-
-        /// <summary>Lets the program's timers and events run until <paramref name="bis"/> holds (10 s at most).</summary>
-        public static void warten(Func<bool> bis)
-        {
-            DateTime ende = DateTime.Now.AddSeconds(10);
-            while (!bis() && DateTime.Now < ende)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         /// <summary>Searches through the search area and returns the hits as "where: text".</summary>
         public static List<string> suchen(Form1 form, string text)
         {
             form.frmsuche.textbox_suchtext.Text = text;
-            feld<Button>(form.frmsuche, "button_suchen").PerformClick();
+            Programm.feld<Button>(form.frmsuche, "button_suchen").PerformClick();
             List<string> treffer = new List<string>();
-            foreach (ListViewItem item in feld<ListView>(form.frmsuche, "listView_treffer").Items)
+            foreach (ListViewItem item in Programm.feld<ListView>(form.frmsuche, "listView_treffer").Items)
                 treffer.Add(item.SubItems[1].Text + ": " + item.SubItems[2].Text);
             return treffer;
         }
@@ -94,7 +63,7 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna").name = "7b";
-                string datei = KlassenHilfe.tempdatei(".nvdbx");
+                string datei = Programm.tempdatei(".nvdbx");
                 Assert.True(form.savefile(datei, false));
                 string alt = Path.ChangeExtension(datei, ".nvdb");
                 File.Copy(datei, alt);
@@ -124,7 +93,7 @@ namespace Notenverwaltung2014.Tests
                 string ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(ordner);
                 File.WriteAllText(Path.Combine(ordner, "database.xml"), "<DATABASE><INFO>");
-                string kaputt = KlassenHilfe.tempdatei(".nvdb");
+                string kaputt = Programm.tempdatei(".nvdb");
                 new CabInfo(kaputt).Pack(ordner, true, CompressionLevel.None, null);
 
                 List<string> texte = KlassenHilfe.oeffnen(form, kaputt);
@@ -148,29 +117,29 @@ namespace Notenverwaltung2014.Tests
             Form1 form = Programm.starten();
             try
             {
-                KlassenHilfe.feld<ToolStripMenuItem>(form, "neueKlasseErstellenToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "neueKlasseErstellenToolStripMenuItem").PerformClick();
                 ClassKlasse klasse = form.klassen[form.currentklassenidx];
                 FrmKlassenverwaltung verwaltung = form.frmklassenverwaltung;
                 foreach (string name in new[] { "Muster, Anna", "Beispiel, Ben" })
                 {
-                    Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton2").PerformButtonClick(), (f, text) =>
+                    Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton2").PerformButtonClick(), (f, text) =>
                     {
-                        KlassenHilfe.feld<TextBox>(f, "textBox_input").Text = name;
+                        Programm.feld<TextBox>(f, "textBox_input").Text = name;
                         return DialogResult.OK;
                     });
                 }
                 DataGridView schueler = verwaltung.dataGridView_schueler;
                 int anna = klasse.schueler.Count - 2;
-                KlassenHilfe.eingeben(schueler, 1, anna, "Muster, Anne");
+                Programm.eingeben(schueler, 1, anna, "Muster, Anne");
                 int bday = 0;
                 while (!(schueler.Columns[bday].Tag ?? "").ToString().StartsWith("BDAY")) bday++;
-                KlassenHilfe.eingeben(schueler, bday, anna, DateTime.Today.AddYears(-10).ToShortDateString());
+                Programm.eingeben(schueler, bday, anna, DateTime.Today.AddYears(-10).ToShortDateString());
                 schueler.CurrentCell = schueler[1, anna + 1];
-                KlassenHilfe.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton1").PerformButtonClick();
+                Programm.feld<ToolStripSplitButton>(verwaltung, "toolStripSplitButton1").PerformButtonClick();
                 ClassDatabase.Berechnungstabelle tabelle = form.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx];
-                KlassenHilfe.eingeben(verwaltung.dataGridView_tabellen, 2, 0, "sehr gut plus");
-                KlassenHilfe.warten(() => tabelle.eintraege[0].textnote == "sehr gut plus");
-                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripButton>(verwaltung, "button_close").PerformClick());
+                Programm.eingeben(verwaltung.dataGridView_tabellen, 2, 0, "sehr gut plus");
+                Programm.warten(() => tabelle.eintraege[0].textnote == "sehr gut plus");
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "button_close").PerformClick());
 
                 Assert.Equal("leistungserfassung", form.currentbereich);
                 Assert.Equal(anna + 1, klasse.schueler.Count);
@@ -197,10 +166,10 @@ namespace Notenverwaltung2014.Tests
         private static FrmEigeneListen neueliste(Form1 form)
         {
             Programm.neueklasse(form, "Muster, Anna");
-            Programm.mitantwort(() => KlassenHilfe.feld<Button>(form, "button_eigenelisten").PerformClick());
-            Programm.mitantwort(() => KlassenHilfe.feld<Button>(form.frmeigenelisten, "button_nolisten").PerformClick(), (f, text) =>
+            Programm.mitantwort(() => Programm.feld<Button>(form, "button_eigenelisten").PerformClick());
+            Programm.mitantwort(() => Programm.feld<Button>(form.frmeigenelisten, "button_nolisten").PerformClick(), (f, text) =>
             {
-                KlassenHilfe.feld<TextBox>(f, "textBox_input").Text = "Hausaufgaben";
+                Programm.feld<TextBox>(f, "textBox_input").Text = "Hausaufgaben";
                 return DialogResult.OK;
             });
             return form.frmeigenelisten;
@@ -221,12 +190,12 @@ namespace Notenverwaltung2014.Tests
             {
                 FrmEigeneListen listen = neueliste(form);
                 DataGridView grid = listen.GridView;
-                KlassenHilfe.eingeben(grid, spalte(grid, "Eintragung 1"), 0, "Heft fehlt");
+                Programm.eingeben(grid, spalte(grid, "Eintragung 1"), 0, "Heft fehlt");
                 grid.CurrentCell = grid[spalte(grid, "Eintragung 2"), 0];
-                KlassenHilfe.feld<ToolStripButton>(listen, "menubut_markierung_check_ok").PerformClick();
-                string datei = KlassenHilfe.tempdatei(".html");
+                Programm.feld<ToolStripButton>(listen, "menubut_markierung_check_ok").PerformClick();
+                string datei = Programm.tempdatei(".html");
 
-                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "toolStripMenuItem19").PerformClick(), (f, text) =>
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(listen, "toolStripMenuItem19").PerformClick(), (f, text) =>
                 {
                     Programm.dateiwaehlen(f, datei);
                     return DialogResult.None;
@@ -250,9 +219,9 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 FrmEigeneListen listen = neueliste(form);
-                string datei = KlassenHilfe.tempdatei(".png");
+                string datei = Programm.tempdatei(".png");
 
-                List<string> texte = Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "alsBilddateiSpeichernToolStripMenuItem").PerformClick(), (f, text) =>
+                List<string> texte = Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(listen, "alsBilddateiSpeichernToolStripMenuItem").PerformClick(), (f, text) =>
                 {
                     Programm.dateiwaehlen(f, datei);
                     return DialogResult.None;
@@ -260,7 +229,7 @@ namespace Notenverwaltung2014.Tests
                 Assert.Single(texte);
                 Assert.True(File.Exists(datei));
 
-                Assert.Empty(Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(listen, "inZwischenablageKopierenToolStripMenuItem").PerformClick(), DialogResult.Cancel));
+                Assert.Empty(Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(listen, "inZwischenablageKopierenToolStripMenuItem").PerformClick(), DialogResult.Cancel));
             }
             finally
             {
@@ -279,18 +248,18 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna");
-                Programm.mitantwort(() => KlassenHilfe.feld<Button>(form, "button_kursheft").PerformClick());
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
                 FrmKursheft kursheft = form.frmkursheft;
                 foreach (string titel in new[] { "Bruchrechnung", "Dezimalzahlen" })
                 {
-                    Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(kursheft, "mi_add").PerformButtonClick(), (f, text) =>
+                    Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "mi_add").PerformButtonClick(), (f, text) =>
                     {
-                        KlassenHilfe.feld<TextBox>(f, "textBox_titel").Text = titel;
+                        Programm.feld<TextBox>(f, "textBox_titel").Text = titel;
                         return DialogResult.OK;
                     });
                     kursheft.textBox_text.Text = "Thema " + titel;
                 }
-                string datei = KlassenHilfe.tempdatei(".nvdbx");
+                string datei = Programm.tempdatei(".nvdbx");
                 Assert.True(form.savefile(datei, false));
                 form.closedatenbank(false, false);
                 form.loadfile(datei);
@@ -300,12 +269,12 @@ namespace Notenverwaltung2014.Tests
                 Assert.Contains("Thema Dezimalzahlen", new Common().rtftoplaintext(eintraege[1].text));
 
                 kursheft.tabControl_kursheft.SelectedIndex = 1;
-                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
-                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
                 {
-                    KlassenHilfe.feld<TextBox>(f, "textBox_caption").Text = "Mathe";
+                    Programm.feld<TextBox>(f, "textBox_caption").Text = "Mathe";
                     foreach (string[] zeit in new[] { new[] { "textbox_startzeit_von", "10" }, new[] { "textbox_startzeit_bis", "00" }, new[] { "textbox_endezeit_von", "11" }, new[] { "textbox_endezeit_bis", "30" } })
-                        KlassenHilfe.feld<MaskedTextBox>(f, zeit[0]).Text = zeit[1];
+                        Programm.feld<MaskedTextBox>(f, zeit[0]).Text = zeit[1];
                     return DialogResult.OK;
                 });
 
@@ -337,12 +306,12 @@ namespace Notenverwaltung2014.Tests
                 string eintrag = bereich.eintragungen[0].id;
                 klasse.schueler[0].editeintrag(bereich.bereichsid, eintrag, true, "12");
                 klasse.berechnenoten(form.database.berechnungstabellen);
-                Assert.True(form.savefile(KlassenHilfe.tempdatei(".nvdbx"), false));
+                Assert.True(form.savefile(Programm.tempdatei(".nvdbx"), false));
 
-                Programm.mitantwort(() => KlassenHilfe.feld<ToolStripMenuItem>(form, "assistentZumEinrichtenDesNächstenSemestersToolStripMenuItem").PerformClick(), (f, text) =>
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "assistentZumEinrichtenDesNächstenSemestersToolStripMenuItem").PerformClick(), (f, text) =>
                 {
-                    KlassenHilfe.klicken(KlassenHilfe.feld<CheckBox>(f, "checkBox_save"));
-                    KlassenHilfe.klicken(KlassenHilfe.feld<CheckBox>(f, "checkBox_vornote"));
+                    KlassenHilfe.klicken(Programm.feld<CheckBox>(f, "checkBox_save"));
+                    KlassenHilfe.klicken(Programm.feld<CheckBox>(f, "checkBox_vornote"));
                     return DialogResult.OK;
                 });
 
@@ -368,9 +337,9 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
-                KlassenHilfe.feld<Button>(form, "button_notizblock").PerformClick();
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
                 form.frmnotizblock.textBox_notes.Text = "Elternabend am Dienstag";
-                KlassenHilfe.feld<ToolStripMenuItem>(form, "suchfunktionToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "suchfunktionToolStripMenuItem").PerformClick();
 
                 Assert.Equal(new[] { "Schüler: Beispiel, Ben" }, KlassenHilfe.suchen(form, "Beispiel"));
                 Assert.StartsWith("Notizblock: Elternabend am Dienstag", Assert.Single(KlassenHilfe.suchen(form, "Elternabend")));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Notenverwaltung2014;
@@ -23,14 +24,55 @@ namespace Notenverwaltung2014.Tests
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();
+            // The program's timer that opens the last database runs first, so that it does not open a database the
+            // test saves meanwhile.
+            warten(() => !feld<Timer>(form, "timer_loadlastfile").Enabled);
             return form;
+        }
+
+        /// <summary>A control or other member of a form, by its field name.</summary>
+        public static T feld<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>Lets the program's timers and events run until <paramref name="bis"/> holds (10 s at most).</summary>
+        public static void warten(Func<bool> bis)
+        {
+            DateTime ende = DateTime.Now.AddSeconds(10);
+            while (!bis() && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        public static string tempdatei(string endung)
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
+        }
+
+        /// <summary>Clicks the item with the given text of a menu or drop-down.</summary>
+        public static void klicken(ToolStripItemCollection items, string text)
+        {
+            items.Cast<ToolStripItem>().First(i => i.Text == text).PerformClick();
+        }
+
+        /// <summary>Types text into a grid cell as a user would.</summary>
+        public static void eingeben(DataGridView grid, int spalte, int zeile, string text)
+        {
+            grid.CurrentCell = grid[spalte, zeile];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
         }
 
         /// <summary>
         /// Runs <paramref name="handlung"/> and answers each modal window that comes up meanwhile, as a user would:
         /// <paramref name="antwort"/> gets the window and its text (a message box's message, else the title) and
         /// returns the button to press, or acts on the window itself and returns DialogResult.None.
-        /// Returns the texts of the windows answered.
+        /// A window shown again (the program keeps some dialogs) is answered again. Returns the texts of the
+        /// windows answered.
         /// </summary>
         public static List<string> mitantwort(Action handlung, Func<Form, string, DialogResult> antwort)
         {
@@ -39,6 +81,7 @@ namespace Notenverwaltung2014.Tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                gesehen.RemoveAll(f => !f.Visible);
                 foreach (Form f in Application.OpenForms)
                 {
                     if (!f.Modal || !f.Visible || gesehen.Contains(f)) continue;
@@ -150,13 +193,13 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna").name = "7b";
-                Programm.mitantwort(() => SpeichernTests.feld<ToolStripMenuItem>(form, "mi_bereiche_database").PerformClick());
-                frmDatenbankmenu menu = SpeichernTests.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "mi_bereiche_database").PerformClick());
+                frmDatenbankmenu menu = Programm.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
                 menu.tabControl1.SelectedTab = menu.tabPage_basicoptions;
-                SpeichernTests.feld<TextBox>(menu, "textBox_password").Text = "Geheim1";
-                SpeichernTests.feld<TextBox>(menu, "textBox_password2").Text = "Geheim1";
-                Programm.mitantwort(() => SpeichernTests.feld<Button>(menu, "button_setpassword").PerformClick());
-                string datei = SpeichernTests.tempdatei(".nvdbx");
+                Programm.feld<TextBox>(menu, "textBox_password").Text = "Geheim1";
+                Programm.feld<TextBox>(menu, "textBox_password2").Text = "Geheim1";
+                Programm.mitantwort(() => Programm.feld<Button>(menu, "button_setpassword").PerformClick());
+                string datei = Programm.tempdatei(".nvdbx");
                 Assert.True(form.savefile(datei, false));
                 string inhalt = System.Text.Encoding.GetEncoding(28591).GetString(File.ReadAllBytes(datei));
                 Assert.DoesNotContain("database.xml", inhalt);
@@ -182,21 +225,13 @@ namespace Notenverwaltung2014.Tests
         static List<string> mitpasswort(Form1 form, Action handlung, params string[] passwoerter)
         {
             Queue<string> rest = new Queue<string>(passwoerter);
-            bool beantwortet = false;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            return Programm.mitantwort(handlung, (f, text) =>
             {
-                Form dialog = form.frminputpassword;
-                if (!dialog.Visible) { beantwortet = false; return; }
-                if (beantwortet) return;
-                beantwortet = true;
-                if (rest.Count == 0) { dialog.DialogResult = DialogResult.Cancel; return; }
-                SpeichernTests.feld<TextBox>(dialog, "textBox_password").Text = rest.Dequeue();
-                dialog.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            try { return Programm.mitantwort(handlung, (f, text) => f == form.frminputpassword ? DialogResult.None : DialogResult.OK); }
-            finally { timer.Stop(); timer.Dispose(); }
+                if (f != form.frminputpassword) return DialogResult.OK;
+                if (rest.Count == 0) return DialogResult.Cancel;
+                Programm.feld<TextBox>(f, "textBox_password").Text = rest.Dequeue();
+                return DialogResult.OK;
+            });
         }
 
         static Bitmap bild(int breite, int hoehe, Color farbe)

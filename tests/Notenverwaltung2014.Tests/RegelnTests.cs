@@ -118,19 +118,19 @@ namespace Notenverwaltung2014.Tests
         [Fact]
         public void BeschaedigteDateiWirdAbgelehntUndDieOffeneDatenbankBleibt()
         {
-            Form1 form = Steuer.starten();
+            Form1 form = Programm.starten();
             try
             {
                 ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
                 klasse.name = "7b";
-                string datei = Steuer.tempdatei(".nvdbx");
+                string datei = Programm.tempdatei(".nvdbx");
                 Assert.True(form.savefile(datei, false));
 
                 // The same file with a part of database.xml overwritten, as a faulty disk would leave it.
                 byte[] inhalt = File.ReadAllBytes(datei);
                 int stelle = Encoding.GetEncoding(28591).GetString(inhalt).IndexOf("<KLASSEN");
                 Encoding.ASCII.GetBytes("<<<< >>>>").CopyTo(inhalt, stelle);
-                string beschaedigt = Steuer.tempdatei(".nvdbx");
+                string beschaedigt = Programm.tempdatei(".nvdbx");
                 File.WriteAllBytes(beschaedigt, inhalt);
 
                 List<string> meldungen = Programm.mitantwort(() => form.loadfile(beschaedigt));

@@ -13,12 +13,6 @@ namespace Notenverwaltung2014.Tests
     [Collection("Programm")]
     public class SpeichernTests
     {
-        /// <summary>A control or other field of a form, as the designer declared it.</summary>
-        internal static T feld<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>Raises a mouse event (OnMouseDown, OnMouseMove, ...) on a control as the mouse would.</summary>
         static void maus(Control c, string ereignis, Point p, int klicks = 1)
         {
@@ -26,14 +20,9 @@ namespace Notenverwaltung2014.Tests
                 .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, klicks, p.X, p.Y, 0) });
         }
 
-        internal static string tempdatei(string endung)
-        {
-            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
-        }
-
         static void speichernundoeffnen(Form1 form)
         {
-            string datei = tempdatei(".nvdbx");
+            string datei = Programm.tempdatei(".nvdbx");
             Assert.True(form.savefile(datei, false));
             form.closedatenbank(false, false);
             form.loadfile(datei);
@@ -46,30 +35,30 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
-                string foto = tempdatei(".png");
+                string foto = Programm.tempdatei(".png");
                 using (Bitmap b = new Bitmap(400, 300))
                 {
                     using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Tomato);
                     b.Save(foto, ImageFormat.Png);
                 }
-                feld<ToolStripMenuItem>(form, "mi_bereiche_sitzplan").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "mi_bereiche_sitzplan").PerformClick();
                 FrmSitzplanFoto sitzplan = form.frmsitzplanfoto;
                 ClassKlasse klasse = form.klassen[form.currentklassenidx];
                 ClassKlasse.SitzPlanItem platz = klasse.sitzplan.sitzplanitems.Find(x => x.schueleridx == 1);
                 Assert.NotNull(platz);
 
                 sitzplan.tabControl1.SelectedIndex = 1;
-                Programm.mitantwort(() => feld<ToolStripButton>(sitzplan, "but_fotoladen").PerformClick(),
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(sitzplan, "but_fotoladen").PerformClick(),
                     (f, text) => { Programm.dateiwaehlen(f, foto); return DialogResult.None; });
                 Assert.NotNull(klasse.sitzplan.klassenfoto);
 
                 // A double click on the student's seat opens the details, which cut the portrait from the class photo.
                 sitzplan.tabControl1.SelectedIndex = 0;
                 maus(sitzplan.pictureBox1, "OnMouseDoubleClick", new Point(platz.drawrect.X + 5, platz.drawrect.Y + 5), 2);
-                Programm.mitantwort(() => feld<Button>(form.frmschuelerdetails, "button_portrait_ausschneiden").PerformClick(), (f, text) =>
+                Programm.mitantwort(() => Programm.feld<Button>(form.frmschuelerdetails, "button_portrait_ausschneiden").PerformClick(), (f, text) =>
                 {
-                    feld<Button>(f, "button_klassenfoto").PerformClick();
-                    PictureBox bild = feld<PictureBox>(f, "pictureBox_bild");
+                    Programm.feld<Button>(f, "button_klassenfoto").PerformClick();
+                    PictureBox bild = Programm.feld<PictureBox>(f, "pictureBox_bild");
                     maus(bild, "OnMouseDown", new Point(bild.Width / 4, bild.Height / 4));
                     maus(bild, "OnMouseMove", new Point(bild.Width / 2, bild.Height / 2));
                     maus(bild, "OnMouseUp", new Point(bild.Width / 2, bild.Height / 2));
@@ -98,17 +87,17 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
-                feld<ToolStripButton>(form.frmklassenverwaltung, "toolStripButton_schuelerdetails").PerformClick();
+                Programm.feld<ToolStripButton>(form.frmklassenverwaltung, "toolStripButton_schuelerdetails").PerformClick();
                 DateTime geburtstag = new DateTime(2010, 12, 24);
-                feld<TextBox>(form.frmschuelerdetails, "textBox_bday").Text = geburtstag.ToShortDateString();
+                Programm.feld<TextBox>(form.frmschuelerdetails, "textBox_bday").Text = geburtstag.ToShortDateString();
                 Assert.Equal(geburtstag, klasse.schueler[0].schuelerinfo.bday);
-                feld<Button>(form.frmschuelerdetails, "button_schliessen").PerformClick();
+                Programm.feld<Button>(form.frmschuelerdetails, "button_schliessen").PerformClick();
 
                 // The grade grid's student menu holds the student's row in its Tag.
                 form.contextMenu_Schuelermenu.Tag = 1;
-                feld<ToolStripMenuItem>(form, "protokollErstellenToolStripMenuItem").PerformClick();
-                string datei = tempdatei(".png");
-                Programm.mitantwort(() => feld<ToolStripMenuItem>(form.frmschuelerprotokoll, "alsBilddateiSpeichernToolStripMenuItem").PerformClick(),
+                Programm.feld<ToolStripMenuItem>(form, "protokollErstellenToolStripMenuItem").PerformClick();
+                string datei = Programm.tempdatei(".png");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmschuelerprotokoll, "alsBilddateiSpeichernToolStripMenuItem").PerformClick(),
                     (f, text) => { Programm.dateiwaehlen(f, datei); return DialogResult.None; });
                 using (Bitmap bild = new Bitmap(datei))
                 {
@@ -128,16 +117,16 @@ namespace Notenverwaltung2014.Tests
             Form1 form = Programm.starten();
             try
             {
-                feld<Button>(form, "button_notizblock").PerformClick();
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
                 RichTextBox notiz = form.frmnotizblock.textBox_notes;
                 notiz.Text = "Förderung planen";
                 notiz.Focus();
                 notiz.Select(0, 9);
-                feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
-                feld<ToolStripMenuItem>(form.frmnotizblock, "rotToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "rotToolStripMenuItem").PerformClick();
 
                 speichernundoeffnen(form);
-                feld<Button>(form, "button_notizblock").PerformClick();
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
 
                 notiz = form.frmnotizblock.textBox_notes;
                 // Mono's RichTextBox adds a final paragraph mark on each RTF round trip; the text before it counts.
@@ -148,8 +137,8 @@ namespace Notenverwaltung2014.Tests
                 notiz.Select(10, 6);
                 Assert.False(notiz.SelectionFont.Bold);
 
-                string datei = tempdatei(".rtf");
-                Programm.mitantwort(() => feld<ToolStripMenuItem>(form.frmnotizblock, "export_rtf").PerformClick(),
+                string datei = Programm.tempdatei(".rtf");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "export_rtf").PerformClick(),
                     (f, text) => { Programm.dateiwaehlen(f, datei); return DialogResult.None; });
                 string rtf = File.ReadAllText(datei);
                 Assert.Contains("\\b", rtf);

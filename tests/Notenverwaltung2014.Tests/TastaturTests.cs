@@ -9,17 +9,12 @@ namespace Notenverwaltung2014.Tests
     [Collection("Programm")]
     public class TastaturTests
     {
-        static T feld<T>(object objekt, string name)
-        {
-            return (T)objekt.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(objekt);
-        }
-
         /// <summary>A new class with two students, its grade grid shown through the main menu's "Leistungen",
         /// with the first student's cell of the area's first entry selected.</summary>
         static ClassKlasse notentabelle(Form1 form)
         {
             ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
-            Programm.mitantwort(() => feld<Button>(form, "button_leistungserfassung").PerformClick());
+            Programm.mitantwort(() => Programm.feld<Button>(form, "button_leistungserfassung").PerformClick());
             DataGridView grid = form.frmleistungserfassung.GridView;
             string eintrag = klasse.leistungserfassung.leistungsbereiche.Find(b => b.bereichsid == form.frmleistungserfassung.currentleistungsbereich).eintragungen[0].id;
             for (int spalte = 0; spalte < grid.ColumnCount; spalte++)
@@ -41,8 +36,8 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 ClassKlasse klasse = notentabelle(form);
-                feld<ToolStripSplitButton>(form, "toolStripButton_keyboard").PerformButtonClick();
-                ToolStrip tastatur = feld<ToolStrip>(form, "toolStrip_keyboard");
+                Programm.feld<ToolStripSplitButton>(form, "toolStripButton_keyboard").PerformButtonClick();
+                ToolStrip tastatur = Programm.feld<ToolStrip>(form, "toolStrip_keyboard");
                 tastatur.Items.Cast<ToolStripItem>().First(t => t.Text == "13").PerformClick();
 
                 Assert.Equal("13", note(form, klasse, 0));
@@ -62,7 +57,7 @@ namespace Notenverwaltung2014.Tests
             {
                 ClassKlasse klasse = notentabelle(form);
                 Clipboard.SetText("11\r\n9");
-                Programm.mitantwort(() => feld<ToolStripItem>(form.frmleistungserfassung, "menubutton_paste").PerformClick());
+                Programm.mitantwort(() => Programm.feld<ToolStripItem>(form.frmleistungserfassung, "menubutton_paste").PerformClick());
 
                 Assert.Equal("11", note(form, klasse, 0));
                 Assert.Equal("9", note(form, klasse, 1));
