@@ -112,10 +112,7 @@ namespace Notenverwaltung2014.Tests
                 leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
                 Programm.feld<ToolStripButton>(bereicheditor(form), "toolStripButton7").PerformClick();
 
-                string datei = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".nvdbx");
-                Assert.True(form.savefile(datei, false));
-                form.closedatenbank(false, false);
-                form.loadfile(datei);
+                Programm.speichernundoeffnen(form);
 
                 Assert.Equal(new[] { "Mündliche Leistungen", "Schriftliche Leistungen", "Zusätzliche Leistungen", "Vornote" },
                     form.klassen[0].leistungserfassung.leistungsbereiche.ConvertAll(b => b.caption).ToArray());

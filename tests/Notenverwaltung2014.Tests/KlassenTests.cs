@@ -90,7 +90,7 @@ namespace Notenverwaltung2014.Tests
             try
             {
                 Programm.neueklasse(form, "Muster, Anna").name = "7b";
-                string ordner = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+                string ordner = Programm.tempdatei("");
                 Directory.CreateDirectory(ordner);
                 File.WriteAllText(Path.Combine(ordner, "database.xml"), "<DATABASE><INFO>");
                 string kaputt = Programm.tempdatei(".nvdb");
@@ -259,10 +259,7 @@ namespace Notenverwaltung2014.Tests
                     });
                     kursheft.textBox_text.Text = "Thema " + titel;
                 }
-                string datei = Programm.tempdatei(".nvdbx");
-                Assert.True(form.savefile(datei, false));
-                form.closedatenbank(false, false);
-                form.loadfile(datei);
+                Programm.speichernundoeffnen(form);
 
                 List<ClassKlasse.KursheftItem> eintraege = Assert.Single(form.klassen).kursheft.items;
                 Assert.Equal(new[] { "Bruchrechnung", "Dezimalzahlen" }, eintraege.ConvertAll(e => e.titel).ToArray());

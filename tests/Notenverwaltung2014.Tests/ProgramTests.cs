@@ -52,6 +52,15 @@ namespace Notenverwaltung2014.Tests
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + endung);
         }
 
+        /// <summary>Saves the database into a new file, closes it and opens that file again.</summary>
+        public static void speichernundoeffnen(Form1 form)
+        {
+            string datei = tempdatei(".nvdbx");
+            Assert.True(form.savefile(datei, false));
+            form.closedatenbank(false, false);
+            form.loadfile(datei);
+        }
+
         /// <summary>Clicks the item with the given text of a menu or drop-down.</summary>
         public static void klicken(ToolStripItemCollection items, string text)
         {

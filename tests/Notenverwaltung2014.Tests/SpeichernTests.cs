@@ -20,14 +20,6 @@ namespace Notenverwaltung2014.Tests
                 .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, klicks, p.X, p.Y, 0) });
         }
 
-        static void speichernundoeffnen(Form1 form)
-        {
-            string datei = Programm.tempdatei(".nvdbx");
-            Assert.True(form.savefile(datei, false));
-            form.closedatenbank(false, false);
-            form.loadfile(datei);
-        }
-
         [Fact]
         public void SitzplanUndAusgeschnittenesPortraitBleibenErhalten()
         {
@@ -65,7 +57,7 @@ namespace Notenverwaltung2014.Tests
                     return DialogResult.OK;
                 });
 
-                speichernundoeffnen(form);
+                Programm.speichernundoeffnen(form);
 
                 ClassKlasse geladen = Assert.Single(form.klassen);
                 Assert.Equal(platz.drawrect, geladen.sitzplan.sitzplanitems.Find(x => x.schueleridx == 1).drawrect);
@@ -125,7 +117,7 @@ namespace Notenverwaltung2014.Tests
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "rotToolStripMenuItem").PerformClick();
 
-                speichernundoeffnen(form);
+                Programm.speichernundoeffnen(form);
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
 
                 notiz = form.frmnotizblock.textBox_notes;
