@@ -761,6 +761,7 @@ namespace Notenverwaltung2014
                 }
                 if (frmeigenelisten.Visible == true)
                 {
+                    frmeigenelisten.GridView.CancelEdit();
                     frmeigenelisten.pastefromclipboard();
                 }
             }

@@ -781,12 +781,12 @@ namespace Notenverwaltung2014
                 ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
 
                 string cliptxt = Clipboard.GetText();
-                cliptxt = common.getcleanstring(cliptxt, true);
+                cliptxt = common.getcleanstring(cliptxt.Replace("\r\n", "\r").Replace('\n', '\r'));
 
 
-                // The split uses only the first character of NewLine ('\r' on Windows). The '\n'
-                // left at the start of each line is removed by Trim below.
-                string[] rows = cliptxt.Split(System.Environment.NewLine[0]);
+                // getcleanstring keeps '\r' and removes '\n', so line ends (CR LF on Windows, LF
+                // under Mono) become '\r' first and the rows are split on it.
+                string[] rows = cliptxt.Split('\r');
                     
 
                 int rowidx = GridView.SelectedCells[0].RowIndex;

@@ -261,6 +261,9 @@ namespace Notenverwaltung2014
                     toolstriptemplate.Click += new EventHandler(addeigeneliste);
                     toolStrip_eigenelisten.Items.Add(toolstriptemplate);
                     toolStrip_eigenelisten.Items.Add(new ToolStripSeparator());
+                    // Under Mono, buttons added while the form is hidden stay at X = 0 and hidden
+                    // until the strip is laid out.
+                    toolStrip_eigenelisten.PerformLayout();
                    // Returning here skips loadliste, so the grid keeps whatever it last showed
                    // while the toolstrips stay disabled.
                    return;
@@ -493,7 +496,8 @@ namespace Notenverwaltung2014
                     toolStrip_eigenelisten.Items.Add(new ToolStripSeparator());
 
                 }
-
+                // Laid out as in the branch without lists (loadeigenelisten).
+                toolStrip_eigenelisten.PerformLayout();
             }
             catch (Exception ex)
             {

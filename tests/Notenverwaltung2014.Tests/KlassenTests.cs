@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Deployment.Compression;
@@ -162,10 +163,10 @@ namespace Notenverwaltung2014.Tests
     [Collection("Programm")]
     public class EigeneListenTests
     {
-        /// <summary>A class with one student and a new own list "Hausaufgaben", shown in its area.</summary>
-        private static FrmEigeneListen neueliste(Form1 form)
+        /// <summary>A class with two students and a new own list "Hausaufgaben", shown in its area.</summary>
+        internal static FrmEigeneListen neueliste(Form1 form)
         {
-            Programm.neueklasse(form, "Muster, Anna");
+            Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
             Programm.mitantwort(() => Programm.feld<Button>(form, "button_eigenelisten").PerformClick());
             Programm.mitantwort(() => Programm.feld<Button>(form.frmeigenelisten, "button_nolisten").PerformClick(), (f, text) =>
             {
@@ -175,11 +176,19 @@ namespace Notenverwaltung2014.Tests
             return form.frmeigenelisten;
         }
 
-        private static int spalte(DataGridView grid, string titel)
+        internal static int spalte(DataGridView grid, string titel)
         {
             foreach (DataGridViewColumn c in grid.Columns)
                 if (c.HeaderText == titel) return c.Index;
             return -1;
+        }
+
+        /// <summary>The value the student has in the shown list's column with that title.</summary>
+        internal static string wert(Form1 form, int schueler, string titel)
+        {
+            DataGridView grid = form.frmeigenelisten.GridView;
+            ClassSchueler.EigeneListeEintragung e = form.klassen[form.currentklassenidx].schueler[schueler].geteigenelisteneintragung(form.frmeigenelisten.currentliste, grid.Columns[spalte(grid, titel)].Tag);
+            return e == null ? "" : e.wert;
         }
 
         [Fact]
@@ -205,6 +214,48 @@ namespace Notenverwaltung2014.Tests
                 Assert.Contains("<th>Eintragung 1</th><th>Eintragung 2</th>", html);
                 // The check mark, as it is or as the encoder writes it (&#10003;).
                 Assert.Matches("<td[^>]*>Heft fehlt</td><td[^>]*>(\u2713|&#10003;)</td>", html);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ZweiEingefuegteZeilenLandenBeiZweiSchuelern()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                FrmEigeneListen listen = neueliste(form);
+                listen.GridView.CurrentCell = listen.GridView[spalte(listen.GridView, "Eintragung 1"), 0];
+                Clipboard.SetText("Heft\r\nBuch");
+                Programm.mitantwort(() => Programm.feld<ToolStripItem>(listen, "toolStripSplitButton2").PerformClick());
+
+                Assert.Equal("Heft", wert(form, 0, "Eintragung 1"));
+                Assert.Equal("Buch", wert(form, 1, "Eintragung 1"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ListenknopfStehtNachBereichswechselInDerLeiste()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                FrmEigeneListen listen = neueliste(form);
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_leistungserfassung").PerformClick());
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_eigenelisten").PerformClick());
+
+                ToolStrip leiste = Programm.feld<ToolStrip>(listen, "toolStrip_eigenelisten");
+                ToolStripItem knopf = leiste.Items.Cast<ToolStripItem>().First(i => listen.currentliste.Equals(i.Tag));
+                Assert.Equal("Hausaufgaben", knopf.Text);
+                Assert.True(knopf.Visible);
+                Assert.True(knopf.Bounds.X > 0);
             }
             finally
             {
