@@ -680,15 +680,23 @@ namespace Notenverwaltung2014
                         SendKeys.Send("{DOWN}");
                     special = true;
                 }
-                // "X" deletes the cell content and moves one row down.
+                // "X" deletes the cell content and moves one row down. The own list's cells are
+                // deleted as its Delete key does, since Mono's SendKeys sends {DELETE} as '.'.
                 if (string.Compare(key, "X", true) == 0)
                 {
-                    SendKeys.Send("{DELETE}");
+                    if (frmeigenelisten.Visible)
+                        frmeigenelisten.deletecells();
+                    else
+                        SendKeys.Send("{DELETE}");
                     SendKeys.Send("{DOWN}");
                     special = true;
                 }
                 if (!special && frmleistungserfassung.Visible)
                     keyboardkeyingrid(frmleistungserfassung.GridView, key);
+                else if (!special && frmeigenelisten.Visible)
+                    keyboardkeyingrid(frmeigenelisten.GridView, key);
+                else if (!special && frmkursheft.Visible)
+                    keyboardkeyintext(frmkursheft.textBox_text, key);
                 else if (!special)
                 {
                     // In SendKeys, '+' means Shift, so it is sent as the literal {+}. The first
@@ -722,6 +730,15 @@ namespace Notenverwaltung2014
             if (grid.CurrentCell.RowIndex + 1 < grid.RowCount) grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + 1];
         }
         /// <summary>
+        /// Enters a key in a text box as typing it and ENTER do ('+' moved to the end, as sent
+        /// below). Under Mono, SendKeys drops the '+'.
+        /// </summary>
+        private void keyboardkeyintext(RichTextBox box, string key)
+        {
+            if (key.IndexOf("+") > -1) key = key.Remove(key.IndexOf("+"), 1) + "+";
+            box.SelectedText = key + "\n";
+        }
+        /// <summary>
         /// User keys get the same handling as grade keys, but without the minus stripping or the
         /// special keys.
         /// </summary>
@@ -746,6 +763,10 @@ namespace Notenverwaltung2014
             }
             if (pressed && frmleistungserfassung.Visible)
                 keyboardkeyingrid(frmleistungserfassung.GridView, key);
+            else if (pressed && frmeigenelisten.Visible)
+                keyboardkeyingrid(frmeigenelisten.GridView, key);
+            else if (pressed && frmkursheft.Visible)
+                keyboardkeyintext(frmkursheft.textBox_text, key);
             else if (pressed)
             {
                 if (key.IndexOf("+") > -1)

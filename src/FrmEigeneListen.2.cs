@@ -983,7 +983,7 @@ namespace Notenverwaltung2014
             }
         }
 
-        private void deletecells(string delflag = "")
+        public void deletecells(string delflag = "")
         {
             this.Cursor = Cursors.WaitCursor;
 

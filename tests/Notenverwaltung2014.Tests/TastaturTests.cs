@@ -49,6 +49,58 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
+        /// <summary>Shows the virtual keyboard through its button and presses the key with that text.</summary>
+        static void taste(Form1 form, string text)
+        {
+            ToolStripSplitButton knopf = Programm.feld<ToolStripSplitButton>(form, "toolStripButton_keyboard");
+            if (!Programm.feld<Panel>(form, "panel_bildschirmtastatur").Visible) knopf.PerformButtonClick();
+            Programm.feld<ToolStrip>(form, "toolStrip_keyboard").Items.Cast<ToolStripItem>().First(t => t.Text == text).PerformClick();
+        }
+
+        [Fact]
+        public void TastenDerBildschirmtastaturFuellenDieEigeneListeUndXLoescht()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                DataGridView grid = EigeneListenTests.neueliste(form).GridView;
+                grid.CurrentCell = grid[EigeneListenTests.spalte(grid, "Eintragung 1"), 0];
+                taste(form, "13");
+                Assert.Equal("13", EigeneListenTests.wert(form, 0, "Eintragung 1"));
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+
+                grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, 0];
+                taste(form, "X");
+                Assert.Equal("", EigeneListenTests.wert(form, 0, "Eintragung 1"));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EigeneTasteMitPlusLandetImKursheft()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                form.database.keyboard.userkeys.Add("+2");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(form.frmkursheft, "mi_add").PerformButtonClick());
+                form.frmkursheft.textBox_text.Text = "Note ";
+                form.frmkursheft.textBox_text.Select(5, 0);
+                taste(form, "+2");
+
+                Assert.Equal("Note 2+\n", form.frmkursheft.textBox_text.Text);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void ZweiEingefuegteZeilenLandenBeiZweiSchuelern()
         {
