@@ -691,52 +691,30 @@ namespace Notenverwaltung2014
                     SendKeys.Send("{DOWN}");
                     special = true;
                 }
-                if (!special && frmleistungserfassung.Visible)
-                    keyboardkeyingrid(frmleistungserfassung.GridView, key);
-                else if (!special && frmeigenelisten.Visible)
-                    keyboardkeyingrid(frmeigenelisten.GridView, key);
-                else if (!special && frmkursheft.Visible)
-                    keyboardkeyintext(frmkursheft.textBox_text, key);
-                else if (!special)
-                {
-                    // In SendKeys, '+' means Shift, so it is sent as the literal {+}. The first
-                    // '+' is moved to the end: "2+" and "+2" both arrive as "2" followed by "+". A
-                    // second '+' would still be read as Shift.
-                    if (key.IndexOf("+") > -1)
-                    {
-                        key = key.Remove(key.IndexOf("+"), 1);
-                        SendKeys.Send(key);
-                        SendKeys.Send("{+}");
-                    }
-                    else
-                        SendKeys.Send(key);
-                    // ENTER commits the value, so a grade key enters the mark in a single click.
-                    SendKeys.Send("{ENTER}");
-                }
+                if (!special)
+                    keyboardkeyenter(key);
             }
         }
         /// <summary>
-        /// Enters a key in the grid's current cell as typing it and ENTER do: a cell that can be
-        /// edited takes the text ('+' moved to the end, as sent below), and the cursor moves one row
-        /// down. SendKeys cannot do this under Mono: it sends only to the active window, which an X
-        /// server without a window manager never has, and it queues the key's characters behind
-        /// its ENTER.
+        /// Enters a key in the grade grid's or own list's current cell, or in the course diary's
+        /// text, as typing it and ENTER do: the first '+' is moved to the end ("2+" and "+2" both
+        /// give "2+"), a cell that can be edited takes the text and the cursor moves one row down.
+        /// SendKeys cannot do this under Mono: it sends only to the active window, which an X
+        /// server without a window manager never has, queues the key's characters behind its
+        /// ENTER and drops the '+'.
         /// </summary>
-        private void keyboardkeyingrid(DataGridView grid, string key)
+        private void keyboardkeyenter(string key)
         {
-            if (grid.CurrentCell == null) return;
             if (key.IndexOf("+") > -1) key = key.Remove(key.IndexOf("+"), 1) + "+";
+            if (frmkursheft.Visible)
+            {
+                frmkursheft.textBox_text.SelectedText = key + "\n";
+                return;
+            }
+            DataGridView grid = frmleistungserfassung.Visible ? frmleistungserfassung.GridView : frmeigenelisten.GridView;
+            if (grid.CurrentCell == null) return;
             if (grid.BeginEdit(false)) { grid.EditingControl.Text = key; grid.EndEdit(); }
             if (grid.CurrentCell.RowIndex + 1 < grid.RowCount) grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + 1];
-        }
-        /// <summary>
-        /// Enters a key in a text box as typing it and ENTER do ('+' moved to the end, as sent
-        /// below). Under Mono, SendKeys drops the '+'.
-        /// </summary>
-        private void keyboardkeyintext(RichTextBox box, string key)
-        {
-            if (key.IndexOf("+") > -1) key = key.Remove(key.IndexOf("+"), 1) + "+";
-            box.SelectedText = key + "\n";
         }
         /// <summary>
         /// User keys get the same handling as grade keys, but without the minus stripping or the
@@ -761,24 +739,8 @@ namespace Notenverwaltung2014
                 frmkursheft.textBox_text.Focus();
                 pressed = true;
             }
-            if (pressed && frmleistungserfassung.Visible)
-                keyboardkeyingrid(frmleistungserfassung.GridView, key);
-            else if (pressed && frmeigenelisten.Visible)
-                keyboardkeyingrid(frmeigenelisten.GridView, key);
-            else if (pressed && frmkursheft.Visible)
-                keyboardkeyintext(frmkursheft.textBox_text, key);
-            else if (pressed)
-            {
-                if (key.IndexOf("+") > -1)
-                {
-                    key = key.Remove(key.IndexOf("+"), 1);
-                    SendKeys.Send(key);
-                    SendKeys.Send("{+}");
-                }
-                else
-                    SendKeys.Send(key);
-                SendKeys.Send("{ENTER}");
-            }
+            if (pressed)
+                keyboardkeyenter(key);
         }
 
         private void button12_Click(object sender, EventArgs e)
