@@ -1038,7 +1038,8 @@ namespace Notenverwaltung2014
                         this.printsettings.printpages.Clear();
 
                         this.printsettings.printdocument.DocumentName = parsevariables(this.printsettings.title, flags);
-                        this.printsettings.printdocument.PrinterSettings.Copies = (Int16)savedprintsettings.exemplare;
+                        // The copies are printed as one job each by doprint, so the document
+                        // itself prints one copy.
                         // Colour printing is off for greyscale; the renderers also turn their page
                         // bitmaps grey.
                         this.printsettings.printdocument.DefaultPageSettings.Color = !savedprintsettings.greyscale;
@@ -1052,7 +1053,8 @@ namespace Notenverwaltung2014
                 else
                 {
                     // Refresh keeps name, orientation, colour, margins and printer, but starts a
-                    // new PrintDocument without the old handlers.
+                    // new PrintDocument without the old handlers, on A4 with the origin at the
+                    // margins as above.
                     bool tempbool = this.printsettings.printdocument.DefaultPageSettings.Landscape;
 
                     this.printsettings.printdocument.DocumentName = parsevariables(this.printsettings.title, flags);
@@ -1092,6 +1094,9 @@ namespace Notenverwaltung2014
                     this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins = new Margins(left.X, right.Y, left.Y, right.X);
 
                     this.printsettings.printdocument.PrinterSettings.PrinterName = docPrinter;
+                    this.printsettings.printdocument.DefaultPageSettings.PaperSize = paperSize;
+                    this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.PaperSize = paperSize;
+                    this.printsettings.printdocument.OriginAtMargins = true;
                 }
 
                 // Thumbnail size follows the orientation.
@@ -1375,8 +1380,8 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// Draws the title centred over the full printrect, at its top, with an ellipsis and a
-        /// silver rule under it. Returns the title height plus 0.5 cm, which callers add to
-        /// currenty.
+        /// silver rule under it; an ampersand is printed as it is, not taken as a mnemonic.
+        /// Returns the title height plus 0.5 cm, which callers add to currenty.
         /// </summary>
         private decimal printueberschrift(string text, Font font, Rectangle printrect, Graphics mygraph)
         {
@@ -1388,7 +1393,7 @@ namespace Notenverwaltung2014
             Rectangle tempcapt = new Rectangle(printrect.Left, printrect.Top, printrect.Width, (int)Convert.ToInt16(Math.Round(tempheight)));
 
             System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, font, //ÜBERSCHRIFT-LEISTUNGSBEREICH
-                printrect, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter); //Leistungsbereich
+                printrect, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix); //Leistungsbereich
 
             mygraph.DrawLine(new Pen(Brushes.Silver, 2), new Point(tempcapt.Left, tempcapt.Bottom), new Point(tempcapt.Right, tempcapt.Bottom));
             return tempcapt.Height + this.common.CentimeterToPixel(0.5, mygraph, false);
@@ -1701,7 +1706,7 @@ namespace Notenverwaltung2014
 
                                 Rectangle temprctx2 = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
                                 mygraph.FillRectangle(Brushes.Gainsboro, temprctx2);
-                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, einheitenname, printfont_titel, temprctx2, Color.Black, Color.Gainsboro, TextFormatFlags.EndEllipsis);
+                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, einheitenname, printfont_titel, temprctx2, Color.Black, Color.Gainsboro, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                 currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                 idx = 0;
                             }
@@ -1763,7 +1768,7 @@ namespace Notenverwaltung2014
                                         if (this.previouspagebottomreached)
                                         {
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis);
+                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
 
                                             currenty = currenty + s.Height;
                                             this.printsettings.currenteintragung++;
@@ -1773,7 +1778,7 @@ namespace Notenverwaltung2014
 
 
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty) - Convert.ToInt16(ueberschrifth));
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak);
+                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                                             currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
 
                                             bottomreached = true;
@@ -1788,7 +1793,7 @@ namespace Notenverwaltung2014
                                         }
                                     }
                                     currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
-                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis);
+                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                     currenty = currenty + s.Height;
 
                                     if (!String.IsNullOrEmpty(text))
@@ -1822,7 +1827,7 @@ namespace Notenverwaltung2014
 
 
                                                     currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, (printrect.Height - Convert.ToInt16(currenty) - Convert.ToInt16(ueberschrifth)));
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak);
+                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                                                     currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                                     bottomreached = true;
                                                     break;
@@ -1840,7 +1845,7 @@ namespace Notenverwaltung2014
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
 
                                         System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound
-                                            , Color.Black, Color.White, TextFormatFlags.EndEllipsis);
+                                            , Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                         currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                     }
                                     else
@@ -1974,7 +1979,7 @@ namespace Notenverwaltung2014
                     currenty = currenty + ueberschrifth;
                     Rectangle rct = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(ueberschrifth));
                     System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.common.getrtftext(this.mainform.database.notes)
-                        , this.printsettings.printfont, rct, Color.Black, Color.White, TextFormatFlags.WordBreak);
+                        , this.printsettings.printfont, rct, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                 }
 
                 if (this.doprintkommentar(e))
@@ -2453,9 +2458,9 @@ namespace Notenverwaltung2014
             this.printsettings.currentpage++;
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
 
-            decimal currenty = this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph) + (decimal)this.common.CentimeterToPixel(1.5, mygraph, false);
+            decimal currenty = printrect.Top + this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph) + (decimal)this.common.CentimeterToPixel(1.5, mygraph, false);
             Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty));
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.parsevariables(this.printsettings.kommentar), this.printsettings.printfont, temp, Color.Black, Color.White, TextFormatFlags.WordBreak);
+            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.parsevariables(this.printsettings.kommentar), this.printsettings.printfont, temp, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>
@@ -2471,10 +2476,10 @@ namespace Notenverwaltung2014
         {
             try
             {
-                // currentpage only advances when a page starts at column 0. Continuation slices
-                // keep the number of the page they continue, and printseitenzahl adds a letter
-                // from currentsubpage.
-                if (this.printsettings.currenteintragung == 0)
+                // currentpage only advances when a table page starts at column 0. Continuation
+                // slices keep the number of the page they continue, and printseitenzahl adds a
+                // letter from currentsubpage. Notenspiegel and comment pages count themselves.
+                if (this.printsettings.currenteintragung == 0 && this.printsettings.currentprintstate == 0)
                     this.printsettings.currentpage++;
                 Rectangle printrect = this.preparepage(e);
                 Bitmap printbitmap;
@@ -3108,7 +3113,8 @@ namespace Notenverwaltung2014
                                     }
                                     else if (this.printsettings.erweiterteoptionen.printkommentar && !String.IsNullOrEmpty(this.printsettings.kommentar))
                                     {
-                                        this.printsettings.currentsubpage = 0;
+                                        // This page keeps its letter in the footer drawn below;
+                                        // the comment page clears it.
                                         this.printsettings.currentprintstate = 2;
                                         e.HasMorePages = true;
                                     }
@@ -3903,8 +3909,9 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// Runs at the start of every pass, the preview's and each real print's, so each pass
-        /// starts at row 0, column 0, state 0. maxprintstate 2 makes the comment page the last
-        /// state. The print button stays disabled until EndPrint.
+        /// starts at row 0, column 0, state 0, with no page letter left from an earlier pass.
+        /// maxprintstate 2 makes the comment page the last state. The print button stays disabled
+        /// until EndPrint.
         /// </summary>
         private void BeginPrint(object sender, PrintEventArgs e)
         {
@@ -3912,6 +3919,7 @@ namespace Notenverwaltung2014
             this.printsettings.currentschueler = 0;
             this.printsettings.currenteintragung = 0;
             this.printsettings.currentpage = 0;
+            this.printsettings.currentsubpage = 0;
             this.printsettings.currenttag = 0;
             this.printsettings.currentabsolutepage = 0;
             this.printsettings.currentprintstate = 0;

@@ -68,6 +68,26 @@ namespace Notenverwaltung2014.Tests
             return form.frmprintpreview.printsettings;
         }
 
+        /// <summary>Opens the preview's page setup, lets <paramref name="einrichten"/> set its controls, presses OK and lets the preview make its pages again.</summary>
+        static void seiteeinrichten(Form1 form, Action<FrmPageSetup> einrichten)
+        {
+            Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucker einrichten").PerformClick(), (f, text) =>
+            {
+                if (f is FrmPageSetup) einrichten((FrmPageSetup)f);
+                return DialogResult.OK;
+            });
+            form.frmprintpreview.Controls.Find("printpreview", true)[0].Refresh();
+        }
+
+        /// <summary>The number of copies the printer stand-in was asked for in the job's control file (the IPP attribute "copies").</summary>
+        static int kopien(string steuerdatei)
+        {
+            byte[] daten = File.ReadAllBytes(steuerdatei);
+            string text = System.Text.Encoding.GetEncoding(28591).GetString(daten);
+            int i = text.IndexOf("copies") + "copies".Length + 2;
+            return (daten[i] << 24) | (daten[i + 1] << 16) | (daten[i + 2] << 8) | daten[i + 3];
+        }
+
         /// <summary>A field of the print preview's table column (a private class) by name.</summary>
         static object feld(object spalte, string name)
         {
@@ -156,6 +176,84 @@ namespace Notenverwaltung2014.Tests
 
                 Assert.Equal("sitzplan", druck.bereich);
                 Assert.Single(druck.printpages);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ZweiExemplareWerdenZweimalGedruckt()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                string bereich = klasse.leistungserfassung.leistungsbereiche[2].bereichsid;
+                vorschau(form, "leistungserfassung", bereich, () => form.frmleistungserfassung, "Drucken");
+                seiteeinrichten(form, s => Programm.feld<NumericUpDown>(s, "numericUpDown_exemplare").Value = 2);
+                // A new preview takes the settings stored by the page setup.
+                vorschau(form, "leistungserfassung", bereich, () => form.frmleistungserfassung, "Drucken");
+                string spool = Path.Combine(Drucker.ordner, "spool");
+                string[] vorher = Directory.GetFiles(spool);
+
+                Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+
+                // Each job has its document (d…) and, once the daemon has taken it, its control file (c…).
+                Func<string, string[]> neue = muster => Directory.GetFiles(spool, muster).Except(vorher).ToArray();
+                Programm.warten(() => neue("d*").Length > 0 && neue("c*").Length == neue("d*").Length);
+                Assert.Equal(2, neue("c*").Sum(a => kopien(a)));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void KommentarseiteFolgtAlsSeiteZweiAufA4()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                vorschau(form, "leistungserfassung", klasse.leistungserfassung.leistungsbereiche[2].bereichsid, () => form.frmleistungserfassung, "Drucken");
+
+                seiteeinrichten(form, s =>
+                {
+                    Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = true;
+                    Programm.feld<TextBox>(s, "textBox_kommentar").Text = "Bitte unterschreiben";
+                });
+
+                // The table's page and the comment page, numbered 1 and 2; the page is still A4 with the origin at the
+                // margins, as the first preview set it.
+                ClassMyPrintSettings druck = form.frmprintpreview.printsettings;
+                Assert.Equal(2, druck.printpages.Count);
+                Assert.Equal(2, druck.currentpage);
+                Assert.Equal("A4", druck.printdocument.DefaultPageSettings.PaperSize.PaperName);
+                Assert.True(druck.printdocument.OriginAtMargins);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SeitenbuchstabeDerSchuelerlisteGiltNichtFuerDenSitzplan()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+                ClassMyPrintSettings druck = vorschau(form, "optionen", "schuelerverwaltung", () => form.frmklassenverwaltung, "Drucken ...");
+                // The student list is wider than the page: its last page is "Seite 1a".
+                Assert.Equal(1, druck.currentsubpage);
+
+                vorschau(form, "sitzplan", "", () => form.frmsitzplanfoto.tabControl1.TabPages[0], "Drucken");
+
+                Assert.Equal(0, druck.currentsubpage);
             }
             finally
             {
