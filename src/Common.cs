@@ -1442,7 +1442,8 @@ namespace Notenverwaltung2014
             using(MemoryStream memory = new MemoryStream()) {
                chart.SaveImage(memory, ChartImageFormat.Bmp);
                Bitmap mybitmap = new Bitmap((System.IO.Stream)memory);
-               Clipboard.SetImage(mybitmap);
+               // A copy of its own, which Mono's clipboard still has when it is pasted.
+               Clipboard.SetImage(new Bitmap(mybitmap));
                mybitmap.Dispose();
             }
             return true;
@@ -1607,6 +1608,16 @@ namespace Notenverwaltung2014
             if(String.Compare(printer, printername, true) == 0) return true;
          }
          return false;
+      }
+
+      /// <summary>
+      /// Opens a folder or web address with the program the system has for it. Mono's shell
+      /// start finds no such program on Linux, so there xdg-open is started with it.
+      /// </summary>
+      public void shellopen(string path)
+      {
+         if(Type.GetType("Mono.Runtime") != null) System.Diagnostics.Process.Start("xdg-open", "\"" + path + "\"");
+         else System.Diagnostics.Process.Start(path);
       }
 
       private void setflowpanelsize(FlowLayoutPanel panel)

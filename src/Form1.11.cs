@@ -525,7 +525,7 @@ namespace Notenverwaltung2014
 
         public void launchhelp()
         {
-            System.Diagnostics.Process.Start("http://www.software-vendor.example/index.php?side_id=support&sub_id=support_notenverwaltung");
+            common.shellopen("http://www.software-vendor.example/index.php?side_id=support&sub_id=support_notenverwaltung");
         }
 
         private void mi_schueler_symbol_sonstige_Click(object sender, EventArgs e)

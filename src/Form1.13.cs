@@ -446,7 +446,7 @@ namespace Notenverwaltung2014
         {
             if (!string.IsNullOrEmpty(database.filename) && File.Exists(database.filename))
             {
-                Process.Start(Path.GetDirectoryName(database.filename));
+                common.shellopen(Path.GetDirectoryName(database.filename));
             }
         }
 

@@ -334,7 +334,9 @@ namespace Notenverwaltung2014
                 {
                     try
                     {
-                        Clipboard.SetImage(imagedrawed);
+                        // The clipboard gets a copy of its own: under Mono it keeps the image and
+                        // hands it out only when it is pasted, after imagedrawed is disposed.
+                        Clipboard.SetImage(new Bitmap(imagedrawed));
                     }
                     catch
                     {

@@ -217,6 +217,27 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
+        public void KopierterNotenspiegelLaesstSichEinfuegen()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = annamit15und6(form);
+                leistungen(form, klasse.leistungserfassung.leistungsbereiche[0].bereichsid);
+
+                // "In Zwischenablage kopieren" of the grade distribution's context menu.
+                Programm.feld<ToolStripMenuItem>(form, "inZwischenablageKopierenToolStripMenuItem1").PerformClick();
+
+                // Pasting asks the clipboard for the image it was given; under Mono it keeps that image until then.
+                Assert.Null(Record.Exception(() => Clipboard.GetImage()));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void JedesSchliessenfeldBlendetSeinInfopanelAus()
         {
             Form1 form = Programm.starten();

@@ -205,23 +205,54 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
-        [Fact]
-        public void TaschenrechnerStartetDasProgrammDesMenues()
+        /// <summary>
+        /// Puts a stand-in program of that name first on PATH; it writes its arguments into the returned file.
+        /// <paramref name="pfad"/> is the PATH before, to be set again afterwards.
+        /// </summary>
+        static string standin(string name, out string pfad)
         {
             string ordner = Programm.tempdatei("");
             Directory.CreateDirectory(ordner);
             string protokoll = Path.Combine(ordner, "aufruf.txt");
-            string programm = Path.Combine(ordner, "calc.exe");
-            File.WriteAllText(programm, "#!/bin/sh\necho gestartet > '" + protokoll + "'\n");
+            string programm = Path.Combine(ordner, name);
+            File.WriteAllText(programm, "#!/bin/sh\necho \"$*\" > '" + protokoll + "'\n");
             Process.Start("chmod", "+x '" + programm + "'").WaitForExit();
-            string pfad = Environment.GetEnvironmentVariable("PATH");
+            pfad = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", ordner + Path.PathSeparator + pfad);
+            return protokoll;
+        }
+
+        [Fact]
+        public void TaschenrechnerStartetDasProgrammDesMenues()
+        {
+            string pfad;
+            string protokoll = standin("calc.exe", out pfad);
             Form1 form = Programm.starten();
             try
             {
                 Programm.feld<ToolStripMenuItem>(form, "taschenrechnerToolStripMenuItem").PerformClick();
                 Programm.warten(() => File.Exists(protokoll));
                 Assert.True(File.Exists(protokoll));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", pfad);
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void OnlineHilfeOeffnetDieSeiteDesHerstellers()
+        {
+            string pfad;
+            // Under Mono the page is handed to xdg-open.
+            string protokoll = standin("xdg-open", out pfad);
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.feld<ToolStripMenuItem>(form, "ersteSchritteonlineHilfe9ToolStripMenuItem").PerformClick();
+                Programm.warten(() => File.Exists(protokoll));
+                Assert.StartsWith("http://", File.ReadAllText(protokoll));
             }
             finally
             {
