@@ -190,6 +190,7 @@ namespace Notenverwaltung2014
             // 
             // toolStrip_drucken
             // 
+            this.toolStrip_drucken.AutoSize = false;
             this.toolStrip_drucken.BackColor = System.Drawing.Color.Lavender;
             this.toolStrip_drucken.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip_drucken.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
@@ -280,6 +281,7 @@ namespace Notenverwaltung2014
             // 
             // toolStrip_vorschau
             // 
+            this.toolStrip_vorschau.AutoSize = false;
             this.toolStrip_vorschau.BackColor = System.Drawing.Color.Lavender;
             this.toolStrip_vorschau.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip_vorschau.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;

@@ -184,6 +184,28 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
+        public void KnoepfeDerVorschauSindGanzZuSehen()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                vorschau(form, "leistungserfassung", klasse.leistungserfassung.leistungsbereiche[2].bereichsid, () => form.frmleistungserfassung, "Drucken");
+
+                // Page setup and zoom stand in one row with the other buttons, inside the bar that shows them.
+                foreach (string name in new[] { "toolStrip_drucken", "toolStrip_vorschau" })
+                {
+                    ToolStrip leiste = Programm.feld<ToolStrip>(form.frmprintpreview, name);
+                    Assert.All(leiste.Items.Cast<ToolStripItem>(), k => Assert.True(leiste.Top + k.Bounds.Bottom <= leiste.Parent.Height, k.Text));
+                }
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void ZweiExemplareWerdenZweimalGedruckt()
         {
             Form1 form = Programm.starten();
