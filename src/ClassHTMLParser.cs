@@ -391,7 +391,7 @@ namespace Notenverwaltung2014
 
             try
             {
-                Process.Start(filename);
+                common.shellopen(filename);
             }
             catch (Exception ex)
             {

@@ -715,7 +715,7 @@ namespace Notenverwaltung2014
             {
                 // The folder opened is savepath\<databasename>, the same folder dobackup writes
                 // to.
-                System.Diagnostics.Process.Start(common.getabsolutepath(this.database.backupoptions.savepath) + "\\" + databasename + "");
+                common.shellopen(Path.Combine(common.getabsolutepath(this.database.backupoptions.savepath), databasename));
             }
             catch (Exception e)
             {

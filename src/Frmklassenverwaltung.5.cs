@@ -720,7 +720,7 @@ namespace Notenverwaltung2014
             erg = erg.Trim();
             // Opens the default mail program with all the addresses joined by ";" in a mailto
             // link. The trailing ";" stays.
-            if (!string.IsNullOrEmpty(erg)) Process.Start("mailto:" + erg);
+            if (!string.IsNullOrEmpty(erg)) common.shellopen("mailto:" + erg);
         }
 
         private void flowLayoutPanel3_SizeChanged(object sender, EventArgs e)
