@@ -297,6 +297,8 @@ namespace Notenverwaltung2014
                 //programm muss auf dem Bildschirm abgebildet werden können
                 if (wa.Contains(programoptions.formoptions.formlocation))
                 {
+                    // Mono centres a CenterScreen form only after Load, over the place set here.
+                    StartPosition = FormStartPosition.Manual;
                     Left = programoptions.formoptions.formlocation.X;
                     Top = programoptions.formoptions.formlocation.Y;
                 }

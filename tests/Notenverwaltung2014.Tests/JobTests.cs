@@ -24,6 +24,7 @@ namespace Notenverwaltung2014.Tests
                 klasse.name = "7b";
                 klasse.schueler[0].schuelerinfo.bday = DateTime.Today.AddYears(-13);
                 Assert.True(form.savefile(Programm.tempdatei(".nvdbx"), false));
+                form.Location = new System.Drawing.Point(40, 30);
                 form.Close();
             }
             finally
@@ -31,11 +32,12 @@ namespace Notenverwaltung2014.Tests
                 form.Dispose();
             }
 
-            // Started again with the same program options: the last database comes back.
+            // Started again with the same program options: the last database and the window's place come back.
             form = new Form1();
             try
             {
                 form.Show();
+                Assert.Equal(new System.Drawing.Point(40, 30), form.Location);
                 Programm.warten(() => form.klassen.Count > 0);
                 Programm.feld<Button>(form, "button_start").PerformClick();
 
