@@ -55,7 +55,7 @@ namespace Notenverwaltung2014
             // marking state.
             mainform.saveundopoint(mainform.debuginfo);
             mainform.database.options.schueleru18markieren = !mainform.database.options.schueleru18markieren;
-            thisklasse.schuelermarkieren(true, "UNTER18", "DEACTIVATE");
+            thisklasse.schuelermarkieren(true, "UNTER18", mainform.database.options.schueleru18markieren ? "" : "DEACTIVATE");
             // Reloads the class options so the controls reflect the toggled setting.
             loadklassenoptions(currentklassenidx);
         }

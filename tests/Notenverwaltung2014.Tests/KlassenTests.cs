@@ -157,6 +157,26 @@ namespace Notenverwaltung2014.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void U18MarkierungFolgtDerOptionDerSchuelerliste()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                klasse.schueler[0].schuelerinfo.bday = DateTime.Today.AddYears(-10);
+                ToolStripMenuItem option = Programm.feld<ToolStripMenuItem>(form.frmklassenverwaltung, "mi_opt_schueler");
+                Programm.mitantwort(() => option.PerformClick());
+                Assert.Equal("", klasse.schueler[0].imagename);
+                Programm.mitantwort(() => option.PerformClick());
+                Assert.Equal("spezialsymbol3", klasse.schueler[0].imagename);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 
     [Collection("Programm")]
