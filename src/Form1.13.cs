@@ -243,6 +243,7 @@ namespace Notenverwaltung2014
             {
                 setupgui();
                 setunsavedchanges(true);
+                loadbereich("start", "");
             }
         }
         #endregion

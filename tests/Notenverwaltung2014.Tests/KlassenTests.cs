@@ -336,6 +336,7 @@ namespace Notenverwaltung2014.Tests
                 Assert.Equal("12", klasse.schueler[0].geteintrag(vornoten.bereichsid, vornoten.eintragungen[0].id).wert);
                 Assert.Null(klasse.schueler[0].geteintrag(bereich.bereichsid, eintrag));
                 Assert.True(form.unsavedchanges);
+                Assert.Contains("Datei: (ungespeichert)", Programm.feld<TextBox>(form.frmstart, "textBox_info").Text);
             }
             finally
             {
