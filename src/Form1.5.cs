@@ -87,6 +87,7 @@ namespace Notenverwaltung2014
                 // DateTime.ToString without a format uses the current culture. A file saved under
                 // one regional setting may therefore not parse under another.
                 write.WriteElementString("created", database.created.ToString());
+                database.changed = DateTime.Today;
                 write.WriteElementString("changed", database.changed.ToString());
                 // The running application version is stored, not the version of the file that was
                 // loaded. After a save, the file always carries the current version.
@@ -94,10 +95,6 @@ namespace Notenverwaltung2014
                 
                 write.WriteEndElement(); // INFO
 
-                // The change date is set after "changed" has already been written. The file
-                // therefore holds the previous value, and the in-memory date becomes today only
-                // for the next save.
-                database.changed = DateTime.Today;
                 // save_to_rtf returns a file name that is tested with File.Exists before use. A
                 // name with no file behind it means nothing gets copied.
                 String tfilename = common.save_to_rtf(database.notes, "");

@@ -43,6 +43,7 @@ namespace Notenverwaltung2014.Tests
 
                 string info = Programm.feld<TextBox>(form.frmstart, "textBox_info").Text;
                 Assert.Contains("Muster, Anna (7b): heute, wird 13 Jahre", info);
+                Assert.Contains("Zuletzt geändert: " + DateTime.Today.ToString("dd.MM.yyyy"), info);
             }
             finally
             {
