@@ -2331,10 +2331,11 @@ namespace Notenverwaltung2014
       if (this.kursheft.items.Count >= maxkursheftitems) { return -1; }
       KursheftItem item = new KursheftItem(_titel);
       item.iseinheit = true;
-      // The initial text is RTF with the current date and the unit title.
+      // The initial text is RTF with the current date and the unit title; letters beyond ASCII are
+      // written as \u escapes, as Mono reads RTF text as ASCII.
       item.text = "{\\rtf1\\ansi\\deff0{\\fonttbl{\\f0\\fnil\\fcharset0 Segoe UI;}}" + Environment.NewLine;
       item.text += "\\viewkind4\\uc1\\pard\\lang1031\\f0\\fs20 " + DateTime.Today.ToString(dateformat) + "\\par" + Environment.NewLine;
-      item.text += "Neue Einheit begonnen: \\" + '"' + _titel + '"' + "\\par" + Environment.NewLine;
+      item.text += "Neue Einheit begonnen: " + '"' + string.Concat(_titel.Select(c => c > 127 ? "\\u" + (int)c + "?" : c.ToString())) + '"' + "\\par" + Environment.NewLine;
       item.text += "}";
       bool idvorhanden = true;
       while (idvorhanden) {

@@ -44,10 +44,10 @@ namespace Notenverwaltung2014
             {
                 if (sstarttime >= timemarker[i].starttime)
                 {
-                    // The offset from the marker's start time is added directly as pixels, plus
+                    // The offset from the marker's start time in minutes is added as pixels, plus
                     // one pixel to keep clear of the marker line. Example: a marker at Y=100
-                    // starting at 800 and an item starting at 815 gives Y=116.
-                    ypos = timemarker[i].leftcorner.Y + (sstarttime - timemarker[i].starttime) + 1;
+                    // starting at 730 and an item starting at 815 gives Y=146.
+                    ypos = timemarker[i].leftcorner.Y + (zeitinminuten(sstarttime) - zeitinminuten(timemarker[i].starttime)) + 1;
                     break;
                 }
             }

@@ -101,7 +101,8 @@ namespace Notenverwaltung2014
                 if (p.Y >= timemarker[i].leftcorner.Y && p.Y <= timemarker[i].leftcorner.Y + timemarker[i].height)
                 {
                     // One pixel is one minute, as getitemdrawpoint places the items.
-                    time = timemarker[i].starttime + Math.Min(59, p.Y - timemarker[i].leftcorner.Y);
+                    int minuten = zeitinminuten(timemarker[i].starttime) + Math.Min(59, p.Y - timemarker[i].leftcorner.Y);
+                    time = minuten / 60 * 100 + minuten % 60;
                 }
             }
             return day > -1 && time > -1;
