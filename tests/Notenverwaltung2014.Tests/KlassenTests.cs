@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Deployment.Compression;
@@ -281,6 +282,63 @@ namespace Notenverwaltung2014.Tests
                 ClassDatabase.StundenplanItem mathe = Assert.Single(form.database.stundenplaene.stundenplan[0].items);
                 Assert.Equal(154, mathe.drawpoint.Y);
                 Assert.Equal(89, mathe.drawsize.Height);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void EinheitMitUmlautZeigtSichNachDemOeffnen()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                FrmKursheft kursheft = form.frmkursheft;
+                ToolStrip einheiten = Programm.feld<ToolStrip>(kursheft, "toolStrip_einheiten");
+                Programm.mitantwort(() => einheiten.Items[0].PerformClick(), (f, text) =>
+                {
+                    Programm.feld<TextBox>(f, "textBox_titel").Text = "Wärmelehre";
+                    return DialogResult.OK;
+                });
+                Programm.speichernundoeffnen(form);
+
+                ClassKlasse.KursheftItem einheit = Assert.Single(form.klassen).kursheft.items[0];
+                Assert.Contains("Neue Einheit begonnen: \"Wärmelehre\"", new RichTextBox { Rtf = einheit.text }.Text);
+                ToolStripItem knopf = einheiten.Items.Cast<ToolStripItem>().First(i => i.Text == "Wärmelehre [0]");
+                Assert.True(knopf.Bounds.X > einheiten.Items[0].Bounds.Right);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void StundenplanAbHalbAchtSetztEintragBeiSeinerZeit()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                FrmKursheft kursheft = form.frmkursheft;
+                kursheft.tabControl_kursheft.SelectedIndex = 1;
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
+                form.database.stundenplaene.stundenplan[0].starttime = 730;
+                form.database.stundenplaene.stundenplan[0].endtime = 1530;
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
+                {
+                    foreach (string[] zeit in new[] { new[] { "textbox_startzeit_von", "09" }, new[] { "textbox_startzeit_bis", "00" }, new[] { "textbox_endezeit_von", "10" }, new[] { "textbox_endezeit_bis", "00" } })
+                        Programm.feld<MaskedTextBox>(f, zeit[0]).Text = zeit[1];
+                    return DialogResult.OK;
+                });
+
+                // The rows start at 7:30 and 8:30; 9:00 is 30 minutes into the second row: 31 + 61 + 30 + 1.
+                Assert.Equal(123, Assert.Single(form.database.stundenplaene.stundenplan[0].items).drawpoint.Y);
             }
             finally
             {
