@@ -649,8 +649,10 @@ namespace Notenverwaltung2014
                     if (string.Compare(bereichsid, "notizblock") == 0)
                     {
                         this.basepanel.Controls.Add(frmnotizblock);
-                        frmnotizblock.loaddata();
+                        // Shown before loading: under Mono, RTF set into a box that has no handle yet
+                        // loses its formatting.
                         this.frmnotizblock.Show();
+                        frmnotizblock.loaddata();
                         loadok = true;
                         currentbereich = bereichsid;
                     }
@@ -741,8 +743,10 @@ namespace Notenverwaltung2014
                             // the exception is caught below and the panel is cleared.
                             sort = Convert.ToInt16(flags);
                         }
-                        frmkursheft.loadkursheft(sort, "");
+                        // Shown before loading, as the notepad: under Mono, strip buttons added while
+                        // the form is hidden stay unlaid-out, and RTF set then loses its formatting.
                         this.frmkursheft.Show();
+                        frmkursheft.loadkursheft(sort, "");
                         currentbereich = bereichsid;
                         loadok = true;
                         frmloading.hideloading();

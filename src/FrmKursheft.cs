@@ -333,10 +333,6 @@ namespace Notenverwaltung2014
                     textBox_text.Visible = !button_noentries.Visible;
                     loadeintrag(klasse.kursheft.selectedidx);
                 }
-                // Under Mono, buttons added while the form is hidden stay at X = 0 and hidden until
-                // the strips are laid out.
-                toolStrip_einheiten.PerformLayout();
-                toolstrip_eintragungen.PerformLayout();
                 // Notes that contain "\rtf" in any letter case are loaded as RTF; otherwise they
                 // are loaded as plain text.
                 if (klasse.notes.IndexOf("\\rtf", StringComparison.CurrentCultureIgnoreCase) > -1)
