@@ -1447,6 +1447,7 @@ namespace Notenverwaltung2014
             this.button_stundenplan_edit.Size = new System.Drawing.Size(55, 30);
             this.button_stundenplan_edit.Text = "Bearbeiten";
             this.button_stundenplan_edit.ButtonClick += new System.EventHandler(this.button_stundenplan_edit_ButtonClick);
+            this.button_stundenplan_edit.MouseUp += new System.Windows.Forms.MouseEventHandler(this.button_stundenplan_edit_MouseUp);
             this.button_stundenplan_edit.MouseEnter += new System.EventHandler(this.mi_add_MouseEnter);
             this.button_stundenplan_edit.MouseLeave += new System.EventHandler(this.mi_add_MouseLeave);
             // 

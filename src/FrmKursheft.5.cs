@@ -341,6 +341,16 @@ namespace Notenverwaltung2014
             einstellungenBearbeitenToolStripMenuItem_Click(sender, e);
         }
 
+        /// <summary>
+        /// Mono finds a split button's arrow only on the strip's first row; this one is on the second,
+        /// so under Mono its drop-down is opened here.
+        /// </summary>
+        private void button_stundenplan_edit_MouseUp(object sender, MouseEventArgs e)
+        {
+            Point p = toolStrip2.PointToClient(Cursor.Position);
+            if (Type.GetType("Mono.Runtime") != null && !button_stundenplan_edit.DropDown.Visible && p.X >= button_stundenplan_edit.Bounds.Right - button_stundenplan_edit.DropDownButtonWidth) button_stundenplan_edit.ShowDropDown();
+        }
+
         private void combobox_stundenplan_DropDownClosed(object sender, EventArgs e)
         {
             if (combobox_stundenplan.SelectedIndex > -1 && combobox_stundenplan.SelectedIndex != currentstundenplan) loadstundenplan(combobox_stundenplan.SelectedIndex);
