@@ -774,7 +774,10 @@ namespace Notenverwaltung2014
          if(source.IndexOf("\\rtf", System.StringComparison.CurrentCultureIgnoreCase) > -1) t.Rtf = source;
          else t.Text = source;
          try {
-            t.SaveFile(tmppath, RichTextBoxStreamType.RichText);
+            // RTF is written as it is: under Mono each pass through a RichTextBox adds an empty
+            // paragraph, so every saving and opening would lengthen the text.
+            if(source.IndexOf("\\rtf", System.StringComparison.CurrentCultureIgnoreCase) > -1) File.WriteAllText(tmppath, source, System.Text.Encoding.GetEncoding(1252));
+            else t.SaveFile(tmppath, RichTextBoxStreamType.RichText);
          } catch {
             tmppath = "";
          }
@@ -786,14 +789,11 @@ namespace Notenverwaltung2014
       {
          if(File.Exists(filename) == false) return "";
          string result = "";
-         RichTextBox t = new RichTextBox();
          try {
-            t.LoadFile(filename, RichTextBoxStreamType.RichText);
-            result = t.Rtf;
+            result = File.ReadAllText(filename, System.Text.Encoding.GetEncoding(1252));
          } catch {
             result = "";
          }
-         t.Dispose();
          return result;
       }
 

@@ -134,8 +134,34 @@ namespace Notenverwaltung2014.Tests
                     (f, text) => { Programm.dateiwaehlen(f, datei); return DialogResult.None; });
                 string rtf = File.ReadAllText(datei);
                 Assert.Contains("\\b", rtf);
-                Assert.Contains("F\\'f6rderung", rtf, StringComparison.OrdinalIgnoreCase);
+                RichTextBox export = new RichTextBox();
+                export.LoadFile(datei, RichTextBoxStreamType.RichText);
+                Assert.StartsWith("Förderung planen", export.Text);
                 Assert.Contains("\\red255\\green0\\blue0", rtf);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NotizBleibtBeimOeffnenGleichUndZeigtSichFormatiert()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                RichTextBox notiz = new RichTextBox { Text = "Förderung planen" };
+                notiz.Select(0, 9);
+                notiz.SelectionFont = new Font(notiz.Font, FontStyle.Bold);
+                form.database.notes = notiz.Rtf;
+
+                Programm.speichernundoeffnen(form);
+                Assert.Equal(notiz.Rtf, form.database.notes);
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
+
+                form.frmnotizblock.textBox_notes.Select(0, 9);
+                Assert.True(form.frmnotizblock.textBox_notes.SelectionFont.Bold);
             }
             finally
             {
