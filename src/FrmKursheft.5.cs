@@ -101,7 +101,8 @@ namespace Notenverwaltung2014
                 if (p.Y >= timemarker[i].leftcorner.Y && p.Y <= timemarker[i].leftcorner.Y + timemarker[i].height)
                 {
                     // One pixel is one minute, as getitemdrawpoint places the items.
-                    time = timemarker[i].starttime + Math.Min(59, p.Y - timemarker[i].leftcorner.Y);
+                    int minuten = zeitinminuten(timemarker[i].starttime) + Math.Min(59, p.Y - timemarker[i].leftcorner.Y);
+                    time = minuten / 60 * 100 + minuten % 60;
                 }
             }
             return day > -1 && time > -1;
@@ -338,6 +339,16 @@ namespace Notenverwaltung2014
         private void button_stundenplan_edit_ButtonClick(object sender, EventArgs e)
         {
             einstellungenBearbeitenToolStripMenuItem_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Mono finds a split button's arrow only on the strip's first row; this one is on the second,
+        /// so under Mono its drop-down is opened here.
+        /// </summary>
+        private void button_stundenplan_edit_MouseUp(object sender, MouseEventArgs e)
+        {
+            Point p = toolStrip2.PointToClient(Cursor.Position);
+            if (Type.GetType("Mono.Runtime") != null && !button_stundenplan_edit.DropDown.Visible && p.X >= button_stundenplan_edit.Bounds.Right - button_stundenplan_edit.DropDownButtonWidth) button_stundenplan_edit.ShowDropDown();
         }
 
         private void combobox_stundenplan_DropDownClosed(object sender, EventArgs e)
