@@ -266,19 +266,12 @@ namespace Notenverwaltung2014
                         }
                     }
                 }
-                // A database.xml that does not parse is refused before the open database is closed.
-                if (!errorloading)
-                {
-                    try { System.Xml.Linq.XDocument.Load(filejobname); }
-                    catch { errorloading = true; }
-                }
                 if (!errorloading)
                 {
                     this.frmloading.showloading("Datenbank wird geladen...", Notenverwaltung2014.Properties.Resources.database_open, null, true);
-                    // The old database is closed only after the new file has been opened and
-                    // decrypted, so a wrong password or a bad file leaves the current database
-                    // untouched.
-                    closedatenbank(false, false);
+                    // The old database is closed by loaddatabase only after the new file has been
+                    // opened, decrypted and parsed, so a wrong password or a bad file leaves the
+                    // current database untouched.
                     errorloading = !loaddatabase(currenttempdir, filejobname, "");
                     if (!errorloading)
                     {

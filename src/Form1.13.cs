@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using Microsoft.Deployment.Compression.Cab;
 
 namespace Notenverwaltung2014
@@ -387,9 +386,7 @@ namespace Notenverwaltung2014
                 {
                     return false;
                 }
-                // The open database is closed only once database.xml has been read.
-                XDocument.Load(xml);
-                closedatenbank(false, false);
+                // loaddatabase closes the open database only once database.xml has been read.
                 return loaddatabase(tempdir, xml);
             }
             catch (Exception ex)

@@ -20,7 +20,7 @@ namespace Notenverwaltung2014
         /// <summary>
         /// Rebuilds the whole in-memory database and the class list from one XML file. Returns
         /// false, with nothing changed, when the file is missing or XDocument.Load throws. Once
-        /// parsing has succeeded, the global settings are filled in before the classes are read,
+        /// parsing has succeeded, the open database is closed, and the global settings are filled in before the classes are read,
         /// and the per-class and per-student fields are then assigned in place. An exception
         /// partway through leaves a partly loaded state, because no step here catches it. The flags
         /// parameter is never read in this body.
@@ -51,6 +51,8 @@ namespace Notenverwaltung2014
             // just above. If the file changes or gets locked between the two loads, this call can
             // throw, and the catch above does not cover it.
             tool = XDocument.Load(filename);
+            // The open database is closed only once the new file has been read.
+            closedatenbank(false, false);
           
 
             //lade datenbank
