@@ -671,24 +671,33 @@ namespace Notenverwaltung2014
             if (pressed)
             {
                 bool special = false;
-                // The arrow keys only move the cursor and send no ENTER.
+                // The arrow keys only move the cursor and send no ENTER; in a grid they move its
+                // current cell, as SendKeys reaches no grid under Mono.
                 if (key.IndexOf('▲') > -1 || key.IndexOf('▼') > -1)
                 {
-                    if (key.IndexOf('▲') > -1)
-                        SendKeys.Send("{UP}");
-                    if (key.IndexOf('▼') > -1)
-                        SendKeys.Send("{DOWN}");
+                    if (frmkursheft.Visible)
+                        SendKeys.Send(key.IndexOf('▲') > -1 ? "{UP}" : "{DOWN}");
+                    else
+                        gridzeile(key.IndexOf('▲') > -1 ? -1 : 1);
                     special = true;
                 }
                 // "X" deletes the cell content and moves one row down. The own list's cells are
-                // deleted as its Delete key does, since Mono's SendKeys sends {DELETE} as '.'.
+                // deleted as its Delete key does, since Mono's SendKeys sends {DELETE} as '.';
+                // the grade grid's cell is emptied through its edit.
                 if (string.Compare(key, "X", true) == 0)
                 {
                     if (frmeigenelisten.Visible)
+                    {
                         frmeigenelisten.deletecells();
+                        gridzeile(1);
+                    }
+                    else if (frmleistungserfassung.Visible)
+                        keyboardkeyenter("");
                     else
+                    {
                         SendKeys.Send("{DELETE}");
-                    SendKeys.Send("{DOWN}");
+                        SendKeys.Send("{DOWN}");
+                    }
                     special = true;
                 }
                 if (!special)
@@ -714,7 +723,18 @@ namespace Notenverwaltung2014
             DataGridView grid = frmleistungserfassung.Visible ? frmleistungserfassung.GridView : frmeigenelisten.GridView;
             if (grid.CurrentCell == null) return;
             if (grid.BeginEdit(false)) { grid.EditingControl.Text = key; grid.EndEdit(); }
-            if (grid.CurrentCell.RowIndex + 1 < grid.RowCount) grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex + 1];
+            gridzeile(1);
+        }
+        /// <summary>
+        /// Moves the current cell of the grade grid or the own list by the given number of rows,
+        /// as the arrow keys do; past the first or last row it stays.
+        /// </summary>
+        private void gridzeile(int zeilen)
+        {
+            DataGridView grid = frmleistungserfassung.Visible ? frmleistungserfassung.GridView : frmeigenelisten.GridView;
+            if (grid.CurrentCell == null) return;
+            int zeile = grid.CurrentCell.RowIndex + zeilen;
+            if (zeile >= 0 && zeile < grid.RowCount) grid.CurrentCell = grid[grid.CurrentCell.ColumnIndex, zeile];
         }
         /// <summary>
         /// User keys get the same handling as grade keys, but without the minus stripping or the

@@ -74,6 +74,11 @@ namespace Notenverwaltung2014
             saveeintragung("KOMMENTAR");
         }
 
+        private void textbox_eintragung_gewichtung_Leave(object sender, EventArgs e)
+        {
+            saveeintragung("GEWICHTUNG");
+        }
+
         private void checkBox_fehlquote_Click(object sender, EventArgs e)
         {
             saveeintragung("FQ");

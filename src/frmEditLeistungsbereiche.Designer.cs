@@ -302,6 +302,7 @@ namespace Notenverwaltung2014
             // comboBox_leistungsbereiche
             // 
             this.comboBox_leistungsbereiche.AutoSize = false;
+            this.comboBox_leistungsbereiche.ComboBox.MaximumSize = new System.Drawing.Size(250, 0);
             this.comboBox_leistungsbereiche.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_leistungsbereiche.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_leistungsbereiche.Margin = new System.Windows.Forms.Padding(1, 4, 1, 0);
@@ -769,7 +770,7 @@ namespace Notenverwaltung2014
             // 
             // toolStrip3
             // 
-            this.toolStrip3.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip3.BackColor = System.Drawing.SystemColors.Control;
             this.toolStrip3.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip3.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -830,7 +831,7 @@ namespace Notenverwaltung2014
             // 
             // toolstrip_anderegewichtung
             // 
-            this.toolstrip_anderegewichtung.BackColor = System.Drawing.Color.Transparent;
+            this.toolstrip_anderegewichtung.BackColor = System.Drawing.SystemColors.Control;
             this.toolstrip_anderegewichtung.Dock = System.Windows.Forms.DockStyle.None;
             this.toolstrip_anderegewichtung.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolstrip_anderegewichtung.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -896,12 +897,14 @@ namespace Notenverwaltung2014
             this.toolStripButton2.Name = "toolStripButton2";
             this.toolStripButton2.Text = "1:1";
             this.toolStripButton2.ToolTipText = "Gleiche Gewichtung";
+            this.toolStripButton2.Visible = false;
             this.toolStripButton2.MouseEnter += new System.EventHandler(this.toolStripButtoMouseEnter);
             this.toolStripButton2.MouseLeave += new System.EventHandler(this.toolStripButtoMouseLeave);
             // 
             // toolStripSeparator9
             // 
             this.toolStripSeparator9.Name = "toolStripSeparator9";
+            this.toolStripSeparator9.Visible = false;
             // 
             // toolStripButton16
             // 
@@ -1094,7 +1097,7 @@ namespace Notenverwaltung2014
             // 
             // toolStrip_gewichtungsselect2
             // 
-            this.toolStrip_gewichtungsselect2.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip_gewichtungsselect2.BackColor = System.Drawing.SystemColors.Control;
             this.toolStrip_gewichtungsselect2.Dock = System.Windows.Forms.DockStyle.None;
             this.toolStrip_gewichtungsselect2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip_gewichtungsselect2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -1117,6 +1120,7 @@ namespace Notenverwaltung2014
             this.textbox_eintragung_gewichtung.Size = new System.Drawing.Size(50, 25);
             this.textbox_eintragung_gewichtung.Click += new System.EventHandler(this.textbox_eintragung_gewichtung_Click);
             this.textbox_eintragung_gewichtung.Enter += new System.EventHandler(this.textbox_eintragung_gewichtung_Enter);
+            this.textbox_eintragung_gewichtung.Leave += new System.EventHandler(this.textbox_eintragung_gewichtung_Leave);
             // 
             // toolStripLabel2
             // 
@@ -1217,7 +1221,7 @@ namespace Notenverwaltung2014
             // 
             // toolStrip_breite
             // 
-            this.toolStrip_breite.BackColor = System.Drawing.Color.Transparent;
+            this.toolStrip_breite.BackColor = System.Drawing.SystemColors.Control;
             this.toolStrip_breite.Dock = System.Windows.Forms.DockStyle.Right;
             this.toolStrip_breite.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip_breite.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {

@@ -273,6 +273,9 @@ namespace Notenverwaltung2014
                 if (wert.Equals("e")) { wert = ""; flag = "MRK_FEHLTERMIN_ENTSCHULDIGT"; }
                 if (!string.IsNullOrEmpty(wert)) wert = klasse.setnotentext(mainform.database.berechnungstabellen, wert);
                 schueler.editeintrag(currentleistungsbereich, tag, !schueler.haseintragung(currentleistungsbereich, tag), wert, null, flag);
+                // On a filled cell the update clears the absence flags with the grade, so the
+                // flag is set once more without a value, as on an empty cell.
+                if (flag != "") schueler.editeintrag(currentleistungsbereich, tag, false, null, null, flag);
             }
             klasse.berechnenoten(mainform.database.berechnungstabellen);
             GridView.Invalidate();

@@ -565,10 +565,7 @@ namespace Notenverwaltung2014
                     DataGridViewColumn column = createnewgridviewcolumn(value, new Size(width, 100), eintragungid, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.TopCenter, false);
 
                     int insertpos = -1;
-                    // This loop stops one before the last column, unlike the matching loops in the
-                    // batch branches, so the last column is never chosen as the first entry
-                    // column.
-                    for (int i = 0; i < GridView.Columns.Count - 1; i++)
+                    for (int i = 0; i < GridView.Columns.Count; i++)
                     {
                         if (iscolumeintragung(i))
                         {
@@ -581,8 +578,10 @@ namespace Notenverwaltung2014
                         insertpos = getinsertcolumnidx(inseraftereintragung, insertpos);
 
                         // A position at or past the last index appends instead of inserting,
-                        // matching what getinsertcolumnidx returns for "at the end".
-                        if (insertpos >= GridView.Columns.Count - 1)
+                        // matching what getinsertcolumnidx returns for "at the end". Without an
+                        // entry to insert after, the new entry is stored first and its column goes
+                        // before the first entry column, even when that is the last column.
+                        if (insertpos >= GridView.Columns.Count - 1 && !String.IsNullOrEmpty(inseraftereintragung))
                             GridView.Columns.Add(column);
                         else
                             GridView.Columns.Insert(insertpos, column);
@@ -641,7 +640,7 @@ namespace Notenverwaltung2014
                         {
                             insertpos = getinsertcolumnidx(inseraftereintragung, insertpos);
 
-                            if (insertpos >= GridView.Columns.Count - 1)
+                            if (insertpos >= GridView.Columns.Count - 1 && !String.IsNullOrEmpty(inseraftereintragung))
                                 GridView.Columns.Add(fc);
                             else
                                 GridView.Columns.Insert(insertpos, fc);

@@ -263,6 +263,10 @@ namespace Notenverwaltung2014
                         getcolumtag(GridView.SelectedCells[0].ColumnIndex),                    
                         !klasse.schueler[rowindex].haseintragung(currentleistungsbereich, getcolumtag(GridView.SelectedCells[0].ColumnIndex)),
                         rows[i].Trim(), null, s2);
+                        // On a filled cell the update clears the absence flags with the grade, so
+                        // the flag is set once more without a value, as on an empty cell.
+                        if (s2 != "")
+                            klasse.schueler[rowindex].editeintrag(currentleistungsbereich, getcolumtag(GridView.SelectedCells[0].ColumnIndex), false, null, null, s2);
                     }
 
                     // weiter zur naechsten zeile -------
@@ -284,6 +288,9 @@ namespace Notenverwaltung2014
                         lastcell = null;
                     }
                 }
+                // The averages and the panels follow the pasted values, as after typing.
+                klasse.berechnenoten(mainform.database.berechnungstabellen);
+                mainform.updatemultipanel();
                 mainform.addoktolog();
             }
             catch (Exception excep5)

@@ -773,7 +773,7 @@ namespace Notenverwaltung2014
 
         private void toolStripMenuItem19_Click_1(object sender, EventArgs e)
         {
-            mainform.myhtml.tohtml_leistungen(currentleistungsbereich);
+            mainform.myhtml.tohtml_leistungen(((ToolStripButton)contextMenu_leistungsbereich.Tag).Tag.ToString());
         }
 
         private void menuitem_inserttrennzeichen_Click(object sender, EventArgs e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Notenverwaltung2014;
@@ -123,8 +124,14 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
+        /// <summary>Leaves a tool strip text box, as clicking elsewhere does.</summary>
+        static void verlassen(ToolStripTextBox feld)
+        {
+            typeof(ToolStripControlHost).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(feld, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
-        public void NegativeGewichtungWirdAufDieDesBereichsZurueckgesetzt()
+        public void GewichtungenDesEditorsGeltenBeimVerlassenDesFelds()
         {
             Form1 form = Programm.starten();
             try
@@ -135,11 +142,56 @@ namespace Notenverwaltung2014.Tests
                 ToolStripTextBox gewichtung = Programm.feld<ToolStripTextBox>(editor, "textbox_leistung_gewichtung");
                 gewichtung.Text = "-1";
 
-                List<string> meldungen = Programm.mitantwort(() => typeof(ToolStripControlHost).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gewichtung, new object[] { EventArgs.Empty }));
+                List<string> meldungen = Programm.mitantwort(() => verlassen(gewichtung));
 
+                // A negative area weight is set back to the area's.
                 Assert.Single(meldungen);
                 Assert.Equal("1", gewichtung.Text);
                 Assert.Equal(1m, klasse.leistungserfassung.leistungsbereiche[2].gewichtung);
+
+                // A weight typed into an entry's box is stored, and kept after saving and opening.
+                Programm.feld<ListBox>(editor, "listBox_eintragungen").SelectedIndex = 0;
+                gewichtung = Programm.feld<ToolStripTextBox>(editor, "textbox_eintragung_gewichtung");
+                gewichtung.Text = "3";
+                verlassen(gewichtung);
+                Programm.speichernundoeffnen(form);
+                Assert.Equal(3m, form.klassen[0].leistungserfassung.leistungsbereiche[2].eintragungen[0].gewichtung);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void HtmlExportDesBereichsknopfsUndNeueEintragungAnIhrerStelle()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse.Leistungsbereich schriftlich = Programm.neueklasse(form, "Muster, Anna").leistungserfassung.leistungsbereiche[2];
+                leistungen(form, "ENDNOTE");
+
+                // "Als HTML-Datei exportieren" of the menu of the area button right-clicked in the final-grade view.
+                ToolStripItem knopf = Programm.feld<ToolStrip>(form.frmleistungserfassung, "toolStrip_bereiche").Items.Cast<ToolStripItem>().First(i => schriftlich.bereichsid.Equals(i.Tag));
+                Programm.feld<ContextMenuStrip>(form.frmleistungserfassung, "contextMenu_leistungsbereich").Tag = knopf;
+                string datei = Programm.tempdatei(".html");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmleistungserfassung, "toolStripMenuItem19").PerformClick(), (f, text) =>
+                {
+                    Programm.dateiwaehlen(f, datei);
+                    return DialogResult.None;
+                });
+                Assert.Contains("<h1>Neue Klasse - Schriftliche Leistungen", File.ReadAllText(datei));
+
+                // A new entry in the area with one entry is stored first and shown left of the old one.
+                DataGridView grid = leistungen(form, schriftlich.bereichsid);
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(form.frmleistungserfassung, "menubut_createeintragung").PerformButtonClick(), (f, text) =>
+                {
+                    Programm.feld<TextBox>(f, "textBox_input").Text = "Test";
+                    return DialogResult.OK;
+                });
+                Assert.Equal("Test", schriftlich.eintragungen[0].caption);
+                Assert.Equal(new[] { schriftlich.eintragungen[0].id, schriftlich.eintragungen[1].id }, grid.Columns.Cast<DataGridViewColumn>().Skip(grid.ColumnCount - 2).Select(c => c.Tag).ToArray());
             }
             finally
             {

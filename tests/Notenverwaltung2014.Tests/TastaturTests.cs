@@ -80,6 +80,35 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
+        public void PfeileXUndEDerBildschirmtastaturInDerNotentabelle()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = notentabelle(form);
+                DataGridView grid = form.frmleistungserfassung.GridView;
+                Programm.eingeben(grid, grid.CurrentCell.ColumnIndex, 0, "7");
+                taste(form, "▼");
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+                taste(form, "▲");
+                Assert.Equal(0, grid.CurrentCell.RowIndex);
+
+                // "-e-" on the cell with 7 leaves an excused mark without a grade.
+                taste(form, "-e-");
+                Assert.Equal("", note(form, klasse, 0));
+                Assert.True(klasse.schueler[0].isflagset(form.frmleistungserfassung.currentleistungsbereich, form.frmleistungserfassung.getcolumtag(grid.CurrentCell.ColumnIndex), "MRK_FEHLTERMIN_ENTSCHULDIGT"));
+
+                taste(form, "13");
+                taste(form, "X");
+                Assert.Equal("", note(form, klasse, 1));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void EigeneTasteMitPlusLandetImKursheft()
         {
             Form1 form = Programm.starten();
@@ -113,6 +142,10 @@ namespace Notenverwaltung2014.Tests
 
                 Assert.Equal("11", note(form, klasse, 0));
                 Assert.Equal("9", note(form, klasse, 1));
+                // The averages follow at once, as after typing.
+                string bereich = form.frmleistungserfassung.currentleistungsbereich;
+                Assert.Equal(11m, klasse.schueler[0].getleistungsbereichsnote(bereich, false, false));
+                Assert.Equal(9m, klasse.schueler[1].getleistungsbereichsnote(bereich, false, false));
             }
             finally
             {
