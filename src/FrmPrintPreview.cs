@@ -2381,19 +2381,20 @@ namespace Notenverwaltung2014
                             Rectangle tempf;
                             for (int i = 0; i < klasse.sitzplan.klassenfotolabels.Count; i++)
                             {
-                                Font printfontschülerbezeichnungen = new Font("Arial", klasse.sitzplan.klassenfotolabels[i].fontsize, FontStyle.Regular);
+                                // Labels keep their place and size on the photo, which is drawn scaled into temp.
+                                Font printfontschülerbezeichnungen = new Font("Arial", (float)(klasse.sitzplan.klassenfotolabels[i].fontsize * zoomfactorfit), FontStyle.Regular);
                                 Size tempsize = System.Windows.Forms.TextRenderer.MeasureText(klasse.sitzplan.klassenfotolabels[i].caption, printfontschülerbezeichnungen);
 
                                 string schuelername = klasse.sitzplan.klassenfotolabels[i].caption;
-                                tempf = new Rectangle(klasse.sitzplan.klassenfotolabels[i].location.X, klasse.sitzplan.klassenfotolabels[i].location.Y,
+                                tempf = new Rectangle(temp.Left + (int)(klasse.sitzplan.klassenfotolabels[i].location.X * zoomfactorfit), temp.Top + (int)(klasse.sitzplan.klassenfotolabels[i].location.Y * zoomfactorfit),
                                     tempsize.Width + 2, tempsize.Height + 2);
 
                                 mygraph.FillRectangle(new SolidBrush(klasse.sitzplan.klassenfotolabels[i].fillcolor), tempf);
                                 mygraph.DrawRectangle(new Pen(new SolidBrush(klasse.sitzplan.klassenfotolabels[i].linecolor), 1), tempf);
 
                                 System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, schuelername, printfontschülerbezeichnungen
-                                    , new Point(klasse.sitzplan.klassenfotolabels[i].location.X + 1, klasse.sitzplan.klassenfotolabels[i].location.Y + 1)
-                                    , klasse.sitzplan.klassenfotolabels[i].linecolor, Color.White, TextFormatFlags.Default);
+                                    , new Point(tempf.X + 1, tempf.Y + 1)
+                                    , klasse.sitzplan.klassenfotolabels[i].linecolor, Color.White, TextFormatFlags.NoPrefix);
                                 printfontschülerbezeichnungen.Dispose();
                             }
                         }
@@ -2593,13 +2594,13 @@ namespace Notenverwaltung2014
                             if (this.printsettings.erweiterteoptionen.printkommentar && !String.IsNullOrEmpty(this.printsettings.kommentar))
                             {
                                 this.printsettings.currentprintstate = 2;
-                                e.HasMorePages = true;
+                                e.HasMorePages = !this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage);
                             }
                             else
                                 e.HasMorePages = false;
                         }
                         else
-                            e.HasMorePages = true;
+                            e.HasMorePages = !this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage);
                     }
 
                     while (true)
@@ -2953,16 +2954,16 @@ namespace Notenverwaltung2014
                                             if (klasse.schueler[this.printsettings.currentschueler].aktiv)
                                             {
                                                 if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.Default);
+                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
                                                 else
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter);
+                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
                                             }
                                             else
                                             {
                                                 if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.Default);
+                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
                                                 else
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter);
+                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
                                             }
 
 
@@ -3107,7 +3108,7 @@ namespace Notenverwaltung2014
                                         {
                                             // Not enough room: this page ends with the table and
                                             // the Notenspiegel starts on the next page in state 1.
-                                            e.HasMorePages = true;
+                                            e.HasMorePages = !this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage);
                                             this.printsettings.currentprintstate = 1;
                                         }
                                     }
@@ -3116,7 +3117,7 @@ namespace Notenverwaltung2014
                                         // This page keeps its letter in the footer drawn below;
                                         // the comment page clears it.
                                         this.printsettings.currentprintstate = 2;
-                                        e.HasMorePages = true;
+                                        e.HasMorePages = !this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage);
                                     }
                                     else
                                     {

@@ -234,7 +234,7 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
-        public void KommentarseiteFolgtAlsSeiteZweiAufA4()
+        public void KommentarseiteFolgtAlsSeiteZweiAufA4UndLaesstSichAuslassen()
         {
             Form1 form = Programm.starten();
             try
@@ -255,6 +255,17 @@ namespace Notenverwaltung2014.Tests
                 Assert.Equal(2, druck.currentpage);
                 Assert.Equal("A4", druck.printdocument.DefaultPageSettings.PaperSize.PaperName);
                 Assert.True(druck.printdocument.OriginAtMargins);
+
+                // "Seiten: 1" leaves out the comment page: the printer gets one page.
+                seiteeinrichten(form, s =>
+                {
+                    Programm.feld<RadioButton>(s, "radioButton_pages").Checked = true;
+                    Programm.feld<TextBox>(s, "textBox_printpages").Text = "1";
+                });
+                string[] vorher = Directory.GetFiles(Path.Combine(Drucker.ordner, "spool"), "d*");
+                Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+                string auftrag = Assert.Single(Directory.GetFiles(Path.Combine(Drucker.ordner, "spool"), "d*").Except(vorher));
+                Assert.Single(File.ReadAllLines(auftrag), z => z.StartsWith("%%Page:"));
             }
             finally
             {
