@@ -476,13 +476,12 @@ namespace Notenverwaltung2014
 
         private void mi_schuelerportrait_klassenfoto_Click(object sender, EventArgs e)
         {
-            this.specialloadbereich = "";
-            this.loadbereich("sitzplan", "selectfoto");
+            ausDateiAusschneidenToolStripMenuItem_Click(sender, e);
         }
 
         private void ausDateiAusschneidenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Bitmap tmpbmp = frmschuelerpiccut.getportrait();
+            Bitmap tmpbmp = frmschuelerpiccut.getportrait(sender == mi_schuelerportrait_klassenfoto ? this.klassen[this.currentklassenidx].sitzplan.klassenfoto : null);
             if (tmpbmp != null)
             {
                 int sidx = Convert.ToInt32(this.contextMenu_Schuelermenu.Tag.ToString());

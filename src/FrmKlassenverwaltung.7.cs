@@ -259,10 +259,8 @@ namespace Notenverwaltung2014
 
         private void mi_schuelerportrait_klassenfoto_Click(object sender, System.EventArgs e)
         {
-            // The special target is cleared so that loadbereich opens the seating plan in
-            // photo-selection mode only.
-            mainform.specialloadbereich = "";
-            mainform.loadbereich("sitzplan", "selectfoto");
+            // Cut as from a file, with the class photo already in the cut dialog.
+            ausDateiAusschneidenToolStripMenuItem_Click(sender, e);
         }
 
         private void ausDateiLadenToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -295,7 +293,7 @@ namespace Notenverwaltung2014
         {
             // The cut dialog is shown before the selection and class are checked, so the user
             // picks the image first.
-            var picturetocut = mainform.frmschuelerpiccut.getportrait();
+            var picturetocut = mainform.frmschuelerpiccut.getportrait(sender == mi_schuelerportrait_klassenfoto ? mainform.klassen[currentklassenidx].sitzplan.klassenfoto : null);
             if (picturetocut != null)
             {
                 if (dataGridView_schueler.SelectedCells.Count == 0)

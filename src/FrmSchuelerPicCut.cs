@@ -31,11 +31,11 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// Lets the user pick a picture file or the class photo and drag a rectangle on it. Returns
-        /// the cut portrait, or null when cancelled.
+        /// the cut portrait, or null when cancelled. Given a class photo, the dialog opens with it.
         /// </summary>
-        public Bitmap getportrait()
+        public Bitmap getportrait(Image klassenfoto = null)
         {
-            setquellbild(null);
+            setquellbild(klassenfoto != null ? new Bitmap(klassenfoto) : null);
             button_klassenfoto.Enabled = getklassenfoto() != null;
             Bitmap result = null;
             if (this.ShowDialog(mainform) == DialogResult.OK && quellbild != null && schnitt.Width > 0 && schnitt.Height > 0)

@@ -57,14 +57,29 @@ namespace Notenverwaltung2014.Tests
                     return DialogResult.OK;
                 });
 
+                // "Aus dem Klassenfoto ausschneiden ..." of the class administration, for the student selected there:
+                // the cut dialog opens with the class photo.
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "mi_klassenverwaltung").PerformClick());
+                form.frmklassenverwaltung.dataGridView_schueler.CurrentCell = form.frmklassenverwaltung.dataGridView_schueler[1, 0];
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmklassenverwaltung, "mi_schuelerportrait_klassenfoto").PerformClick(), (f, text) =>
+                {
+                    PictureBox bild = Programm.feld<PictureBox>(f, "pictureBox_bild");
+                    maus(bild, "OnMouseDown", new Point(bild.Width / 2, bild.Height / 2));
+                    maus(bild, "OnMouseMove", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
+                    maus(bild, "OnMouseUp", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
+                    return DialogResult.OK;
+                });
+
                 Programm.speichernundoeffnen(form);
 
                 ClassKlasse geladen = Assert.Single(form.klassen);
                 Assert.Equal(platz.drawrect, geladen.sitzplan.sitzplanitems.Find(x => x.schueleridx == 1).drawrect);
-                Bitmap portrait = (Bitmap)geladen.schueler[1].schuelerinfo.image;
-                Assert.Equal(new Size(160, 200), portrait.Size);
-                Assert.Equal(Color.Tomato.ToArgb(), portrait.GetPixel(80, 100).ToArgb());
-                Assert.Null(geladen.schueler[0].schuelerinfo.image);
+                foreach (ClassSchueler schueler in geladen.schueler)
+                {
+                    Bitmap portrait = (Bitmap)schueler.schuelerinfo.image;
+                    Assert.Equal(new Size(160, 200), portrait.Size);
+                    Assert.Equal(Color.Tomato.ToArgb(), portrait.GetPixel(80, 100).ToArgb());
+                }
             }
             finally
             {
