@@ -569,7 +569,7 @@ namespace Notenverwaltung2014
                 }
 
                 // nicht gültig
-                if (starttime_from * 100 < mainform.database.stundenplaene.stundenplan[stundenplanidx].starttime || endtime_to * 100 > mainform.database.stundenplaene.stundenplan[stundenplanidx].endtime)
+                if (starttime_from * 100 + Convert.ToInt32(textbox_startzeit_bis.Text) < mainform.database.stundenplaene.stundenplan[stundenplanidx].starttime || endtime_to * 100 + Convert.ToInt32(textbox_endezeit_bis.Text) > mainform.database.stundenplaene.stundenplan[stundenplanidx].endtime)
                 {
                     MessageBox.Show(this, "Die eingegebene Uhrzeit muss innerhalb der Zeitspanne des Stundenplans liegen.", "Ungültige Eingabe", MessageBoxButtons.OK, MessageBoxIcon.Error);
 

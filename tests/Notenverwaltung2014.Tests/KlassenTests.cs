@@ -400,15 +400,21 @@ namespace Notenverwaltung2014.Tests
                 Programm.mitantwort(() => Programm.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
                 form.database.stundenplaene.stundenplan[0].starttime = 730;
                 form.database.stundenplaene.stundenplan[0].endtime = 1530;
+                // 7:45 to 8:30 through the dialog's OK, which takes it as within 7:30 to 15:30.
+                Form eintrag = null;
                 Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
                 {
-                    foreach (string[] zeit in new[] { new[] { "textbox_startzeit_von", "09" }, new[] { "textbox_startzeit_bis", "00" }, new[] { "textbox_endezeit_von", "10" }, new[] { "textbox_endezeit_bis", "00" } })
+                    // A message refuses the time: the dialog is left.
+                    if (eintrag != null) { eintrag.DialogResult = DialogResult.Cancel; return DialogResult.OK; }
+                    eintrag = f;
+                    foreach (string[] zeit in new[] { new[] { "textbox_startzeit_von", "07" }, new[] { "textbox_startzeit_bis", "45" }, new[] { "textbox_endezeit_von", "08" }, new[] { "textbox_endezeit_bis", "30" } })
                         Programm.feld<MaskedTextBox>(f, zeit[0]).Text = zeit[1];
-                    return DialogResult.OK;
+                    f.BeginInvoke(new Action(() => Programm.feld<Button>(f, "button1").PerformClick()));
+                    return DialogResult.None;
                 });
 
-                // The rows start at 7:30 and 8:30; 9:00 is 30 minutes into the second row: 31 + 61 + 30 + 1.
-                Assert.Equal(123, Assert.Single(form.database.stundenplaene.stundenplan[0].items).drawpoint.Y);
+                // The rows start at 7:30 and 8:30; 7:45 is 15 minutes into the first row: 31 + 15 + 1.
+                Assert.Equal(47, Assert.Single(form.database.stundenplaene.stundenplan[0].items).drawpoint.Y);
             }
             finally
             {
