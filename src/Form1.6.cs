@@ -294,7 +294,8 @@ namespace Notenverwaltung2014
             }
             if (copymode == 1)
             {
-                Clipboard.SetImage(this.exportbitmap);
+                // A copy of its own: the caller disposes exportbitmap right after.
+                Clipboard.SetImage(new Bitmap(this.exportbitmap));
             }
         }
         /// <summary>

@@ -217,7 +217,7 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
-        public void KopierterNotenspiegelLaesstSichEinfuegen()
+        public void KopierteBilderLassenSichOhneFehlerAbfragen()
         {
             Form1 form = Programm.starten();
             try
@@ -227,8 +227,11 @@ namespace Notenverwaltung2014.Tests
 
                 // "In Zwischenablage kopieren" of the grade distribution's context menu.
                 Programm.feld<ToolStripMenuItem>(form, "inZwischenablageKopierenToolStripMenuItem1").PerformClick();
+                // Asking the clipboard for the image it was given.
+                Assert.Null(Record.Exception(() => Clipboard.GetImage()));
 
-                // Pasting asks the clipboard for the image it was given; under Mono it keeps that image until then.
+                // "Als Bild in Zwischenablage kopieren" of the grade grid, whose picture is disposed after copying.
+                Assert.Empty(Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmleistungserfassung, "inZwischenablageKopierenToolStripMenuItem").PerformClick()));
                 Assert.Null(Record.Exception(() => Clipboard.GetImage()));
             }
             finally
