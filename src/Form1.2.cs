@@ -438,7 +438,7 @@ namespace Notenverwaltung2014
             result.filename = source.filename;
 
             result.kommentar = source.kommentar;
-            result.multifunktionspaneleinstellungen.multipanelorder = source.multifunktionspaneleinstellungen.multipanelorder;
+            result.multifunktionspaneleinstellungen.multipanelorder = new List<int>(source.multifunktionspaneleinstellungen.multipanelorder);
             // Multipanels are copied by index into entries that already exist in the result. This
             // assumes the constructor creates at least as many entries as source has.
             for (int i = 0; i < source.multifunktionspaneleinstellungen.multipanels.Count; i++)
@@ -595,6 +595,8 @@ namespace Notenverwaltung2014
                 // fails.
                 database = clonedatabase(undo.undodata[id].database);
                 klassen = cloneklassen(undo.undodata[id].klassen);
+                // updatemultipanel, run by loadbereich below, sets the panels anew from the restored order and flags.
+                multipanels.Controls.Clear();
               
                 currentklassenidx = undo.undodata[id].klassenidx;
                 currentbereich = undo.undodata[id].currentbereich;

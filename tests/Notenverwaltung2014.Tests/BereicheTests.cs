@@ -263,5 +263,38 @@ namespace Notenverwaltung2014.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void RueckgaengigNachDemInfopanelManagerStelltDiePanelsWiederHer()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Control foto = form.database.multifunktionspaneleinstellungen.multipanels.Find(p => p.title == "Schülerfoto").control;
+                FlowLayoutPanel panels = Programm.feld<FlowLayoutPanel>(form, "multipanels");
+                List<int> reihenfolge = new List<int>(form.database.multifunktionspaneleinstellungen.multipanelorder);
+
+                // "Infopanels konfigurieren": the photo panel moved down one place and unticked.
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "infopanelsKonfigurierenToolStripMenuItem").PerformClick(), (f, text) =>
+                {
+                    CheckedListBox liste = ((FrmMultipanelManager)f).listbox_multipanels;
+                    for (int i = 0; i < liste.Items.Count; i++)
+                        if (liste.Items[i].ToString() == "Schülerfoto") liste.SelectedIndex = i;
+                    Programm.feld<Button>(f, "button_down").PerformClick();
+                    liste.SetItemChecked(liste.SelectedIndex, false);
+                    return DialogResult.OK;
+                });
+                Assert.False(panels.Controls.Contains(foto));
+
+                Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
+                Assert.Equal(reihenfolge, form.database.multifunktionspaneleinstellungen.multipanelorder);
+                Assert.True(panels.Controls.Contains(foto));
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
