@@ -269,7 +269,7 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
-        public void KopierterNotenspiegelLaesstSichEinfuegen()
+        public void KopierteBilderLassenSichOhneFehlerAbfragen()
         {
             Form1 form = Programm.starten();
             try
@@ -279,8 +279,11 @@ namespace Notenverwaltung2014.Tests
 
                 // "In Zwischenablage kopieren" of the grade distribution's context menu.
                 Programm.feld<ToolStripMenuItem>(form, "inZwischenablageKopierenToolStripMenuItem1").PerformClick();
+                // Asking the clipboard for the image it was given.
+                Assert.Null(Record.Exception(() => Clipboard.GetImage()));
 
-                // Pasting asks the clipboard for the image it was given; under Mono it keeps that image until then.
+                // "Als Bild in Zwischenablage kopieren" of the grade grid, whose picture is disposed after copying.
+                Assert.Empty(Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmleistungserfassung, "inZwischenablageKopierenToolStripMenuItem").PerformClick()));
                 Assert.Null(Record.Exception(() => Clipboard.GetImage()));
             }
             finally
@@ -306,6 +309,39 @@ namespace Notenverwaltung2014.Tests
 
                 Programm.feld<Button>(form, "button4").PerformClick();
                 Assert.False(foto.visible);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void RueckgaengigNachDemInfopanelManagerStelltDiePanelsWiederHer()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Control foto = form.database.multifunktionspaneleinstellungen.multipanels.Find(p => p.title == "Schülerfoto").control;
+                FlowLayoutPanel panels = Programm.feld<FlowLayoutPanel>(form, "multipanels");
+                List<int> reihenfolge = new List<int>(form.database.multifunktionspaneleinstellungen.multipanelorder);
+
+                // "Infopanels konfigurieren": the photo panel moved down one place and unticked.
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "infopanelsKonfigurierenToolStripMenuItem").PerformClick(), (f, text) =>
+                {
+                    CheckedListBox liste = ((FrmMultipanelManager)f).listbox_multipanels;
+                    for (int i = 0; i < liste.Items.Count; i++)
+                        if (liste.Items[i].ToString() == "Schülerfoto") liste.SelectedIndex = i;
+                    Programm.feld<Button>(f, "button_down").PerformClick();
+                    liste.SetItemChecked(liste.SelectedIndex, false);
+                    return DialogResult.OK;
+                });
+                Assert.False(panels.Controls.Contains(foto));
+
+                Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
+                Assert.Equal(reihenfolge, form.database.multifunktionspaneleinstellungen.multipanelorder);
+                Assert.True(panels.Controls.Contains(foto));
             }
             finally
             {
