@@ -476,6 +476,8 @@ namespace Notenverwaltung2014
 
         private void mi_schuelerportrait_klassenfoto_Click(object sender, EventArgs e)
         {
+            this.specialloadbereich = "";
+            this.loadbereich("sitzplan", "selectfoto");
             ausDateiAusschneidenToolStripMenuItem_Click(sender, e);
         }
 

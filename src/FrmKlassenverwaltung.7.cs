@@ -259,7 +259,10 @@ namespace Notenverwaltung2014
 
         private void mi_schuelerportrait_klassenfoto_Click(object sender, System.EventArgs e)
         {
-            // Cut as from a file, with the class photo already in the cut dialog.
+            // The special target is cleared so that loadbereich opens the seating plan in
+            // photo-selection mode only; there the portrait is cut from the class photo.
+            mainform.specialloadbereich = "";
+            mainform.loadbereich("sitzplan", "selectfoto");
             ausDateiAusschneidenToolStripMenuItem_Click(sender, e);
         }
 
