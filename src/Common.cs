@@ -785,6 +785,26 @@ namespace Notenverwaltung2014
          return tmppath;
       }
 
+      /// <summary>
+      /// The RTF of a box as it is stored. Under Mono the box writes a character beyond U+00FF as \'
+      /// with four hex digits, which RTF reads as two, so it becomes \uN?; and the closing \par it
+      /// writes is read back as one more line, so it is left out.
+      /// </summary>
+      public string getrtf(RichTextBox box)
+      {
+         string rtf = box.Rtf;
+         if(Type.GetType("Mono.Runtime") == null) return rtf;
+         int pos = 0;
+         foreach(char c in box.Text.Where(z => z > 127)) {
+            string hex = "\\'" + ((int)c).ToString("X2");
+            pos = rtf.IndexOf(hex, pos, StringComparison.Ordinal);
+            if(pos < 0) break;
+            if(c > 255) rtf = rtf.Remove(pos, hex.Length).Insert(pos, "\\u" + (int)c + "?");
+            pos += 2;
+         }
+         return Regex.Replace(rtf, @"\\par(\s*\}\s*)$", "$1");
+      }
+
       public string load_from_rtf(string filename)
       {
          if(File.Exists(filename) == false) return "";
@@ -833,10 +853,10 @@ namespace Notenverwaltung2014
                //Clean up unusual characters from the input. Characters that cannot be displayed.
                restart = false;
                int i = 0;
-               foreach (byte b in System.Text.UTF8Encoding.UTF8.GetBytes(inputstring.ToCharArray()))
+               foreach (char b in inputstring)
                {
                   if (i < inputstring.Length) { 
-                     if(b < 32 && (removereturns || b != 13)) {
+                     if(b < 32 && (removereturns || (b != 13 && b != 10))) {
                         inputstring = inputstring.Remove(i, 1);
                         restart = true;
                         break;

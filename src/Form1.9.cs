@@ -649,7 +649,8 @@ namespace Notenverwaltung2014
                     tempklasse.userdata.currentleistungsbereich = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/USERDATA", "currentleistungsbereich", "ENDNOTE", "ENDNOTE");
 
                     //NOTES
-                    j = getelementcount(tool, "KLASSEN/KLASSE" + q.ToString() + "/NOTES");
+                    // One child of NOTES is linecount; the others are the lines.
+                    j = getelementcount(tool, "KLASSEN/KLASSE" + q.ToString() + "/NOTES") - 1;
                     // The shared line list is cleared before reuse, so each class gets only its
                     // own lines.
                     tempstrlist.Clear();

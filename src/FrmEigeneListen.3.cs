@@ -784,8 +784,8 @@ namespace Notenverwaltung2014
                 cliptxt = common.getcleanstring(cliptxt.Replace("\r\n", "\r").Replace('\n', '\r'));
 
 
-                // getcleanstring keeps '\r' and removes '\n', so line ends (CR LF on Windows, LF
-                // under Mono) become '\r' first and the rows are split on it.
+                // Line ends (CR LF on Windows, LF under Mono) become '\r' before cleaning, and the
+                // rows are split on it.
                 string[] rows = cliptxt.Split('\r');
                     
 

@@ -266,7 +266,7 @@ namespace Notenverwaltung2014
             }
             else
             {
-                thisklasse.kursheft.items[thisklasse.kursheft.selectedidx].text = textBox_text.Rtf;
+                thisklasse.kursheft.items[thisklasse.kursheft.selectedidx].text = common.getrtf(textBox_text);
             }
         }
         void button9_Click(System.Object sender, System.EventArgs e)
@@ -493,6 +493,16 @@ namespace Notenverwaltung2014
             // Setting the selection length to 0 collapses the selection.
             working_richtextbox.SelectionLength = 0;
             working_richtextbox.Focus();
+            formatspeichern(working_richtextbox);
+        }
+        /// <summary>
+        /// Stores the box a format button has changed: under Mono, setting the selection's font or
+        /// colour raises no TextChanged.
+        /// </summary>
+        void formatspeichern(RichTextBox box)
+        {
+            if (box == textBox_text) textBox_text_TextChanged(box, EventArgs.Empty);
+            else textBox_notes_TextChanged(box, EventArgs.Empty);
         }
         void wählenToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
@@ -557,6 +567,7 @@ namespace Notenverwaltung2014
                 // family in the selection to the box's font.
                 working_richtextbox.SelectionFont = new Font(working_richtextbox.Font.Name, myfntsize, myfntstyle);
                 working_richtextbox.Focus();
+                formatspeichern(working_richtextbox);
             }
             catch
             {
@@ -585,6 +596,7 @@ namespace Notenverwaltung2014
             }
             working_richtextbox.SelectionFont = new Font(working_richtextbox.Font.Name, myfntsize, myfntstyle);
             working_richtextbox.Focus();
+            formatspeichern(working_richtextbox);
         }
         void toolStripButton4_Click(System.Object sender, System.EventArgs e)
         {
@@ -608,6 +620,7 @@ namespace Notenverwaltung2014
             }
             working_richtextbox.SelectionFont = new Font(working_richtextbox.Font.Name, myfntsize, myfntstyle);
             working_richtextbox.Focus();
+            formatspeichern(working_richtextbox);
         }
         void toolStripButton6_Click(System.Object sender, System.EventArgs e)
         {
@@ -629,6 +642,7 @@ namespace Notenverwaltung2014
             if (myfntsize < 8) myfntsize = 8;
             working_richtextbox.SelectionFont = new Font(working_richtextbox.Font.Name, myfntsize, working_richtextbox.SelectionFont.Style);
             working_richtextbox.Focus();
+            formatspeichern(working_richtextbox);
         }
         void but_clear_Click(System.Object sender, System.EventArgs e)
         {
@@ -646,6 +660,7 @@ namespace Notenverwaltung2014
             working_richtextbox.SelectionColor = Color.Black;
             working_richtextbox.SelectionLength = 0;
             working_richtextbox.Focus();
+            formatspeichern(working_richtextbox);
         }
         void button1_Click(System.Object sender, System.EventArgs e)
         {
@@ -668,7 +683,7 @@ namespace Notenverwaltung2014
             // saved for them.
             if (working) return;
             if (!allesok()) return;
-            mainform.klassen[mainform.currentklassenidx].notes = textBox_notes.Rtf;
+            mainform.klassen[mainform.currentklassenidx].notes = common.getrtf(textBox_notes);
             mainform.setunsavedchanges(true);
 
         }

@@ -1040,9 +1040,12 @@ namespace Notenverwaltung2014 {
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectionLength;
 				// Walks the selection one character at a time because SelectionFont is null when a
-				// range mixes fonts. With an empty selection the loop does not run.
-				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos++) {
-					cbo.Select(pos, 1);
+				// range mixes fonts; a selection of one font is styled in one step, as Mono's RTF
+				// reader drops the style of one-character runs. With an empty selection the loop does
+				// not run.
+				int schritt = cbo.SelectionFont != null ? selection_length : 1;
+				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos += schritt) {
+					cbo.Select(pos, schritt);
 					if (cbo.SelectionFont != null) {
 						FontStyle fs = cbo.SelectionFont.Style;
 						float size = cbo.SelectionFont.Size;
@@ -1371,7 +1374,7 @@ namespace Notenverwaltung2014 {
 			if (this.working) return;
 			// Stores RTF, not plain text, so formatting survives. loaddata then recognises it by
 			// "\rtf".
-			this.mainform.database.notes = textBox_notes.Rtf;
+			this.mainform.database.notes = common.getrtf(textBox_notes);
 			this.mainform.setunsavedchanges(true);
         }
 
@@ -1412,7 +1415,7 @@ namespace Notenverwaltung2014 {
 		}
 
 		private void but_color2_ButtonClick(object sender, EventArgs e) {
-
+			changetextbackcolor(ColorTranslator.FromHtml(but_color2.Tag.ToString()));
 		}
 
 		private void alsRTFDateiSpeichernToolStripMenuItem_Click(object sender, EventArgs e) {

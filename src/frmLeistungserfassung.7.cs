@@ -188,8 +188,8 @@ namespace Notenverwaltung2014
                 clipboardtext = common.getcleanstring(clipboardtext.Replace("\r\n", "\r").Replace('\n', '\r')); // cleaning it
                 decimal dec;
                 string s2;
-                // getcleanstring keeps '\r' and removes '\n', so line ends (CR LF on Windows, LF
-                // under Mono) become '\r' first and the rows are split on it.
+                // Line ends (CR LF on Windows, LF under Mono) become '\r' before cleaning, and the
+                // rows are split on it.
                 string[] rows = clipboardtext.Split('\r');
                 // Pasting starts at the row of the first selected cell and moves down one grid row
                 // per clipboard line, always in the column of SelectedCells[0].

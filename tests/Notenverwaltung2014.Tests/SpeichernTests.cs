@@ -145,6 +145,73 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
+        /// <summary>Types a character at the end of a box, as a user would.</summary>
+        static void anhaengen(TextBoxBase box)
+        {
+            box.Select(box.TextLength, 0);
+            box.SelectedText = "!";
+        }
+
+        [Fact]
+        public void ZeilenZeichenUndFormateBleibenUeberDreiRunden()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                string notizen = klasse.notes;
+                string adresse = "Königstr. 3" + Environment.NewLine + "54321 Müllheim";
+                Programm.feld<ToolStripButton>(form.frmklassenverwaltung, "toolStripButton_schuelerdetails").PerformClick();
+                // A form feed, as a pasted text may hold, is removed; the line break stays.
+                Programm.feld<TextBox>(form.frmschuelerdetails, "textBox_adresse").Text = adresse.Insert(11, "\f");
+                Programm.feld<Button>(form.frmschuelerdetails, "button_schliessen").PerformClick();
+                Programm.mitantwort(() => Programm.speichernundoeffnen(form));
+                Assert.Equal(notizen, form.klassen[0].notes);
+
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(form.frmkursheft, "mi_add").PerformButtonClick());
+                RichTextBox eintrag = form.frmkursheft.textBox_text;
+                eintrag.Text = "Pfeil → Strich – Euro € fett";
+                eintrag.Focus();
+                eintrag.Select(24, 4);
+                Programm.feld<ToolStripButton>(form.frmkursheft, "but_fontstyle_bold").PerformClick();
+
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
+                RichTextBox notiz = form.frmnotizblock.textBox_notes;
+                notiz.Text = "Elternabend" + Environment.NewLine + "am Dienstag";
+                notiz.Focus();
+                notiz.Select(15, 8);
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_italic").PerformClick();
+
+                // Three rounds of saving, opening and typing in the diary's notes and the notepad.
+                for (int runde = 0; runde < 3; runde++)
+                {
+                    Programm.speichernundoeffnen(form);
+                    Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                    anhaengen(Programm.feld<RichTextBox>(form.frmkursheft, "textBox_notes"));
+                    Programm.feld<Button>(form, "button_notizblock").PerformClick();
+                    anhaengen(form.frmnotizblock.textBox_notes);
+                }
+                Programm.speichernundoeffnen(form);
+
+                form.loadbereich("schuelerdetails", "0");
+                Assert.Equal(adresse, Programm.feld<TextBox>(form.frmschuelerdetails, "textBox_adresse").Text);
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                Assert.Equal(notizen + "!!!", Programm.feld<RichTextBox>(form.frmkursheft, "textBox_notes").Text);
+                Assert.Equal("Pfeil → Strich – Euro € fett", eintrag.Text);
+                eintrag.Select(24, 4);
+                Assert.True(eintrag.SelectionFont.Bold);
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
+                Assert.Equal("Elternabend" + Environment.NewLine + "am Dienstag!!!", notiz.Text);
+                notiz.Select(15, 8);
+                Assert.True(notiz.SelectionFont.Italic);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         [Fact]
         public void NotizBleibtBeimOeffnenGleichUndZeigtSichFormatiert()
         {
