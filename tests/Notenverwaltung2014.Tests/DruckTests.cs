@@ -222,8 +222,9 @@ namespace Notenverwaltung2014.Tests
 
                 Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
 
-                // Each job has its document (d…) and, once the daemon has taken it, its control file (c…).
-                Func<string, string[]> neue = muster => Directory.GetFiles(spool, muster).Except(vorher).ToArray();
+                // Each job has its document (d…) and, once the daemon has taken it, its control file (c…; the daemon
+                // writes it as c….N first).
+                Func<string, string[]> neue = muster => Directory.GetFiles(spool, muster).Except(vorher).Where(a => !a.EndsWith(".N")).ToArray();
                 Programm.warten(() => neue("d*").Length > 0 && neue("c*").Length == neue("d*").Length);
                 Assert.Equal(2, neue("c*").Sum(a => kopien(a)));
             }
