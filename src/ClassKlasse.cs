@@ -1160,7 +1160,7 @@ namespace Notenverwaltung2014
             offsety = offsety + r.Height + 2;
           }
         }
-        offsety = margins.Y + shadowoffset.Y + imageheight + 8;
+        offsety = Math.Max(offsety, margins.Y + shadowoffset.Y + imageheight) + 8;
         if (!analyzephase) { g.FillRectangle(Brushes.DimGray, new Rectangle(margins.X + shadowoffset.X, offsety, adummy.Width - 3 * shadowoffset.X - margins.X, 2)); }
         offsety = offsety + 5;
         
@@ -1847,15 +1847,14 @@ namespace Notenverwaltung2014
         for (int j = 0; j < sbereich.eintragungen.Count; j++) {
           if (sbereich.eintragungen[j].id.Equals(inseraftereintragung)) {
             inseraftereintragungindex = j + 1;
-            // If the named entry is the last or second-to-last item, the new entry is simply
-            // appended.
-            if (inseraftereintragungindex >= sbereich.eintragungen.Count - 1) {
+            // If the named entry is the last item, the new entry is simply appended.
+            if (inseraftereintragungindex >= sbereich.eintragungen.Count) {
               sbereich.eintragungen.Add(eintrag);
             } else {
               bool found = false;
               for (int k = inseraftereintragungindex; k < sbereich.eintragungen.Count; k++) {
                 if (!sbereich.eintragungen[k].separator) {
-                  if (k >= sbereich.eintragungen.Count - 1) {
+                  if (k >= sbereich.eintragungen.Count) {
                     sbereich.eintragungen.Add(eintrag);
                     found = true;
                     break;

@@ -96,6 +96,8 @@ namespace Notenverwaltung2014
         // true: the pages are drawn for the preview and captured; false: printing to the printer.
         public bool printtopreview = true;
         public List<PrintPage> printpages = new List<PrintPage>();
+        // The pages chosen in the page setup (from 0), null for all: a page the preview adds later follows it.
+        public List<int> printpageauswahl = null;
         public List<SchuelerInfo> printschueler = new List<SchuelerInfo>();
         public List<KursheftEinheit> kurshefteinheiten = new List<KursheftEinheit>();
 
@@ -177,12 +179,13 @@ namespace Notenverwaltung2014
         }
 
         /// <summary>
-        /// Whether the absolute page is printed. Pages not captured in the preview are printed.
+        /// Whether the absolute page is printed. A page not captured yet follows the page setup's
+        /// choice in the preview pass and is printed when printing.
         /// </summary>
         public bool doprintpage(int absolutepage)
         {
             if (absolutepage < 0 || absolutepage >= printpages.Count)
-                return true;
+                return !printtopreview || printpageauswahl == null || printpageauswahl.Contains(absolutepage);
             return printpages[absolutepage].printpage;
         }
 

@@ -242,6 +242,8 @@ namespace Notenverwaltung2014
             {
                 setupgui();
                 setunsavedchanges(true);
+                // The wizard may have dropped classes: a class that is left is selected.
+                loadklasse(currentklassenidx, true);
                 loadbereich("start", "");
             }
         }

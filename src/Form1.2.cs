@@ -245,9 +245,10 @@ namespace Notenverwaltung2014
 
           
 
-            // The class and the GUI are set up before the start area is loaded.
-            // setunsavedchanges(false) then clears the flag, so building the start state does not
-            // count as an unsaved change.
+            // The class and the GUI are set up before the start area is loaded, the info panels in
+            // their stored order. setunsavedchanges(false) then clears the flag, so building the
+            // start state does not count as an unsaved change.
+            setmultipanels();
             loadklasse(currentklassenidx);
             setupgui();
 

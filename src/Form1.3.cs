@@ -58,6 +58,15 @@ namespace Notenverwaltung2014
                 frmerror.Dispose();
                 frmuebersicht.Dispose();
                 frmconfigurekeyboard.Dispose();
+                // Every other form kept here too, or Mono's finaliser lays it out once the display is gone.
+                frmschuelerpiccut.Dispose();
+                frmchooseicon.Dispose();
+                frmdatenbankmenu.Dispose();
+                frmnotizblock.Dispose();
+                frmediteigenelisten.Dispose();
+                frmreminder.Dispose();
+                frmportrait.Dispose();
+                frmberechnungstabellenoptionen.Dispose();
                 addoktolog();
             }
             catch (Exception ex)

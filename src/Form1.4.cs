@@ -808,10 +808,7 @@ namespace Notenverwaltung2014
 
                 if(saveFileDialog_database.ShowDialog()==System.Windows.Forms.DialogResult.OK)
                 {
-                    // The recursive call's result is ignored, so the method returns true whenever
-                    // the dialog is confirmed, even if the save itself fails.
-                    savefile(saveFileDialog_database.FileName, showdlg);
-                    return true;
+                    return savefile(saveFileDialog_database.FileName, showdlg);
                 }
                 return false;
             }

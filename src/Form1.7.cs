@@ -672,18 +672,20 @@ namespace Notenverwaltung2014
             {
                 bool special = false;
                 // The arrow keys only move the cursor and send no ENTER; in a grid they move its
-                // current cell, as SendKeys reaches no grid under Mono.
+                // current cell, in the course diary the caret by a line, as SendKeys reaches
+                // neither under Mono.
                 if (key.IndexOf('▲') > -1 || key.IndexOf('▼') > -1)
                 {
                     if (frmkursheft.Visible)
-                        SendKeys.Send(key.IndexOf('▲') > -1 ? "{UP}" : "{DOWN}");
+                        kursheftzeile(key.IndexOf('▲') > -1 ? -1 : 1);
                     else
                         gridzeile(key.IndexOf('▲') > -1 ? -1 : 1);
                     special = true;
                 }
                 // "X" deletes the cell content and moves one row down. The own list's cells are
                 // deleted as its Delete key does, since Mono's SendKeys sends {DELETE} as '.';
-                // the grade grid's cell is emptied through its edit.
+                // the grade grid's cell is emptied through its edit, and in the course diary the
+                // character at the caret is deleted.
                 if (string.Compare(key, "X", true) == 0)
                 {
                     if (frmeigenelisten.Visible)
@@ -695,8 +697,10 @@ namespace Notenverwaltung2014
                         keyboardkeyenter("");
                     else
                     {
-                        SendKeys.Send("{DELETE}");
-                        SendKeys.Send("{DOWN}");
+                        if (frmkursheft.textBox_text.SelectionLength == 0 && frmkursheft.textBox_text.SelectionStart < frmkursheft.textBox_text.TextLength)
+                            frmkursheft.textBox_text.SelectionLength = 1;
+                        frmkursheft.textBox_text.SelectedText = "";
+                        kursheftzeile(1);
                     }
                     special = true;
                 }
@@ -722,8 +726,22 @@ namespace Notenverwaltung2014
             }
             DataGridView grid = frmleistungserfassung.Visible ? frmleistungserfassung.GridView : frmeigenelisten.GridView;
             if (grid.CurrentCell == null) return;
-            if (grid.BeginEdit(false)) { grid.EditingControl.Text = key; grid.EndEdit(); }
+            if (grid.IsCurrentCellInEditMode || grid.BeginEdit(false)) { grid.EditingControl.Text = key; grid.EndEdit(); }
             gridzeile(1);
+        }
+        /// <summary>
+        /// Moves the caret of the course diary's text by the given number of lines, in its column
+        /// as far as the line reaches, as the arrow keys do; past the first or last line it stays.
+        /// </summary>
+        private void kursheftzeile(int zeilen)
+        {
+            RichTextBox text = frmkursheft.textBox_text;
+            int zeile = text.GetLineFromCharIndex(text.SelectionStart);
+            int ziel = zeile + zeilen;
+            int letzte = text.GetLineFromCharIndex(text.TextLength);
+            if (ziel < 0 || ziel > letzte) return;
+            int ende = ziel < letzte ? text.GetFirstCharIndexFromLine(ziel + 1) - 1 : text.TextLength;
+            text.Select(Math.Min(text.GetFirstCharIndexFromLine(ziel) + text.SelectionStart - text.GetFirstCharIndexFromLine(zeile), ende), 0);
         }
         /// <summary>
         /// Moves the current cell of the grade grid or the own list by the given number of rows,

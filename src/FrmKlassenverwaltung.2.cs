@@ -329,8 +329,15 @@ namespace Notenverwaltung2014
             try
             {
                 // The table is removed from the shared data, so every class that uses it is
-                // affected, as the warning above says.
-                mainform.database.berechnungstabellen.RemoveAt(combobox_tabellen.SelectedIndex);
+                // affected, as the warning above says: those classes take the first table, and
+                // the classes on a later table keep theirs at its new index.
+                int geloescht = combobox_tabellen.SelectedIndex;
+                mainform.database.berechnungstabellen.RemoveAt(geloescht);
+                foreach (ClassKlasse k in mainform.klassen)
+                {
+                    if (k.optionen.notenberechnung.berechnungstabellenidx == geloescht) k.optionen.notenberechnung.berechnungstabellenidx = 0;
+                    else if (k.optionen.notenberechnung.berechnungstabellenidx > geloescht) k.optionen.notenberechnung.berechnungstabellenidx--;
+                }
                 // The database entry is removed first while SelectedIndex still points at the same
                 // table; removing the combo item first would change SelectedIndex.
                 combobox_tabellen.Items.RemoveAt(combobox_tabellen.SelectedIndex);

@@ -451,6 +451,7 @@ namespace Notenverwaltung2014
                 {
                     dataGridView_tabellen.CurrentCell = dataGridView_tabellen[x, y];
                 }
+                saveberechnungstabelle();
                 this.saveoptions(currentklassenidx);
             }
             catch (Exception ex)
@@ -717,6 +718,7 @@ namespace Notenverwaltung2014
         private void FrmKlassenverwaltung_Load(object sender, EventArgs e)
         {
             this.frminputunterrichtszeit = new FrmInputUnterrichtszeit(mainform);
+            this.Disposed += (o, a) => frminputunterrichtszeit.Dispose();
             // Both tool strips use the same custom renderer.
             this.toolStrip_berechnungstabellen.Renderer = new MySR();
             this.toolStrip_klassen.Renderer = new MySR();

@@ -932,7 +932,7 @@ namespace Notenverwaltung2014
 
                 ClassKlasse klasse = mainform.klassen[currentklassenidx];
                 string text = Clipboard.GetText();
-                text = common.getcleanstring(text, true);
+                text = common.getcleanstring(text);
 
                 dataGridView_schueler.SuspendLayout();
                 // Only the first character of Environment.NewLine is used as the separator, so on

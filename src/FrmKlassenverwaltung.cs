@@ -650,9 +650,9 @@ namespace Notenverwaltung2014
                 }
                 mydestvals.Clear(); mydestvalstag.Clear();
                 dataGridView_tabellen.Refresh();
-                // Saving after the swap runs the scale check through saveoptions. Any error found
-                // there stops the save and is shown on timer_error.
-                saveoptions(currentklassenidx, false);
+                // The table is stored after the swap; its saveoptions runs the scale check. Any
+                // error found there stops the save and is shown on timer_error.
+                saveberechnungstabelle();
             } catch (Exception ex) {
                 mainform.addtolog("Klassenverwaltung: notendefinition verschieben (" + myoffset.ToString() + ") ERROR: " + ex.Message, false);
             }

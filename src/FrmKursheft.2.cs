@@ -231,6 +231,7 @@ namespace Notenverwaltung2014
             #endregion
             this.frmeditkursheftitem = new FrmEditKursheftItem(mainform);
             this.frmdlgneuerstundenplaneintrag = new FrmDlgNeuerStundenplanEintrag(mainform);
+            this.Disposed += (o, a) => { frmeditkursheftitem.Dispose(); frmdlgneuerstundenplaneintrag.Dispose(); };
         }
         /// <summary>
         /// Funktion steuert unter Berücksichtigung des Textfeldes der einzelnen Kursheftelemente das Erscheinen in der Lupendarstellung.

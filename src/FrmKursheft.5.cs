@@ -554,7 +554,7 @@ namespace Notenverwaltung2014
             if (!allesok()) return;
             ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
             if (klasse.kursheft.selectedidx < 0 || klasse.kursheft.selectedidx >= klasse.kursheft.items.Count) return;
-            mainform.my_rtfexport.savetortf_dlg(klasse.kursheft.items[klasse.kursheft.selectedidx].titel, textBox_text.Rtf);
+            mainform.my_rtfexport.savetortf_dlg(klasse.kursheft.items[klasse.kursheft.selectedidx].titel, common.getrtf(textBox_text));
         }
 
         private void toolStripMenuItem19_Click(object sender, EventArgs e)

@@ -135,7 +135,8 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// Markiert die Seiten der Vorschau als zu drucken: alle, oder die in textBox_printpages
-        /// genannten (z.B. "1-3; 5", Seiten ab 1 gezählt).
+        /// genannten (z.B. "1-3; 5", Seiten ab 1 gezählt); Seiten, die die Vorschau danach
+        /// hinzufügt, ebenso.
         /// </summary>
         private void setprintpages()
         {
@@ -162,6 +163,7 @@ namespace Notenverwaltung2014
             {
                 printsettings.printpages[i].printpage = printsettings.printall || pages.Contains(i);
             }
+            printsettings.printpageauswahl = printsettings.printall ? null : pages;
         }
 
         /// <summary>

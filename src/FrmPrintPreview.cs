@@ -45,6 +45,7 @@ namespace Notenverwaltung2014
             this.mainform = mainform;
 
             this.frmpagesetup = new FrmPageSetup(mainform);
+            this.Disposed += (o, a) => frmpagesetup.Dispose();
             this.printsettings = new ClassMyPrintSettings(mainform.database.printformsettings);
         }
 
@@ -1036,6 +1037,7 @@ namespace Notenverwaltung2014
                         this.printsettings.printdocument.OriginAtMargins = true;
 
                         this.printsettings.printpages.Clear();
+                        this.printsettings.printpageauswahl = null;
 
                         this.printsettings.printdocument.DocumentName = parsevariables(this.printsettings.title, flags);
                         // The copies are printed as one job each by doprint, so the document
@@ -1568,8 +1570,7 @@ namespace Notenverwaltung2014
                 // printpages holds the enabled flag per absolute page from the preview; a page
                 // switched off there is drawn crossed out and grey.
                 bool deactivatepage = false;
-                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                 if (deactivatepage)
                 {
@@ -1607,7 +1608,7 @@ namespace Notenverwaltung2014
 
             this.printsettings.currentabsolutepage++; //wird immer gedruckt
 
-            if (this.doprintkommentar(e))
+            if (this.doprintkommentar(e, this.printsettings.currentabsolutepage - 1))
             {
                 e.HasMorePages = true;
                 this.printsettings.currentprintstate = 2;
@@ -1889,8 +1890,7 @@ namespace Notenverwaltung2014
                 this.printseitenzahl(mygraph, printfontseitenzhal, printrect, (int)ueberschrifth);
 
                 bool deactivatepage = false;
-                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                 if (deactivatepage)
                 {
@@ -1926,7 +1926,7 @@ namespace Notenverwaltung2014
                 printbitmap.Dispose();
             }
 
-            if (this.doprintkommentar(e))
+            if (this.doprintkommentar(e, this.printsettings.currentabsolutepage))
             {
                 e.HasMorePages = true;
                 this.printsettings.currentprintstate = 2;
@@ -1982,7 +1982,7 @@ namespace Notenverwaltung2014
                         , this.printsettings.printfont, rct, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                 }
 
-                if (this.doprintkommentar(e))
+                if (this.doprintkommentar(e, this.printsettings.currentabsolutepage))
                 {
                     e.HasMorePages = true;
                     this.printsettings.currentprintstate = 2;
@@ -1991,8 +1991,7 @@ namespace Notenverwaltung2014
                     e.HasMorePages = false;
 
                 bool deactivatepage = false;
-                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
                 if (deactivatepage)
                     printbitmap = this.deactivatepage(printbitmap, mygraph, printrect);
                 if (this.printsettings.printtopreview)
@@ -2015,12 +2014,14 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// True only after the last content page (HasMorePages false) in state 0, with
-        /// printkommentar on and a non-empty comment. Callers then switch to state 2 and ask for
-        /// one more page.
+        /// printkommentar on, a non-empty comment and, when printing a page choice, a chosen page
+        /// after the absolute page just drawn. Callers then switch to state 2 and ask for one more
+        /// page.
         /// </summary>
-        private bool doprintkommentar(PrintPageEventArgs e)
+        private bool doprintkommentar(PrintPageEventArgs e, int absolutepage)
         {
-            return (!e.HasMorePages && this.printsettings.erweiterteoptionen.printkommentar && !String.IsNullOrEmpty(this.printsettings.kommentar) && this.printsettings.currentprintstate == 0);
+            return (!e.HasMorePages && this.printsettings.erweiterteoptionen.printkommentar && !String.IsNullOrEmpty(this.printsettings.kommentar) && this.printsettings.currentprintstate == 0
+                && !this.printsettings.printselectionendeerreicht(absolutepage));
         }
 
         /// <summary>
@@ -2119,8 +2120,7 @@ namespace Notenverwaltung2014
                 this.printseitenzahl(mygraph, printfontseitenzhal, printrect, 0);
 
                 bool deactivatepage = false;
-                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                 if (deactivatepage)
                 {
@@ -2153,7 +2153,7 @@ namespace Notenverwaltung2014
             mygraph.Dispose();
             this.printsettings.currentabsolutepage++; //wird immer gedruckt
 
-            if (this.doprintkommentar(e))
+            if (this.doprintkommentar(e, this.printsettings.currentabsolutepage - 1))
             {
                 e.HasMorePages = true;
                 this.printsettings.currentprintstate = 2;
@@ -2288,8 +2288,7 @@ namespace Notenverwaltung2014
             this.printseitenzahl(mygraph, printfontseitenzhal, printrect, 0);
 
             bool deactivatepage = false;
-            if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+            deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
             if (deactivatepage)
             {
@@ -2408,8 +2407,7 @@ namespace Notenverwaltung2014
                 this.printseitenzahl(mygraph, printfontseitenzhal, printrect, 0);
 
                 bool deactivatepage = false;
-                if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                    deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                 if (deactivatepage)
                 {
@@ -2442,7 +2440,7 @@ namespace Notenverwaltung2014
             mygraph.Dispose();
             this.printsettings.currentabsolutepage++; //wird immer gedruckt
 
-            if (this.doprintkommentar(e))
+            if (this.doprintkommentar(e, this.printsettings.currentabsolutepage - 1))
             {
                 e.HasMorePages = true;
                 this.printsettings.currentprintstate = 2;
@@ -2924,9 +2922,9 @@ namespace Notenverwaltung2014
                                             currentbounds = new Rectangle(this.getlastcolumnborders(columns, 1, 0).Right + 2 + Convert.ToInt16(widthplus), this.getlastcolumnborders(columns, 0, 0).Top, Convert.ToInt16(colmaxsize.Width), Convert.ToInt16(colmaxsize.Height));
 
                                             if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default); //Leistungsbereich
+                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.NoPrefix); //Leistungsbereich
                                             else
-                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter); //Leistungsbereich
+                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix); //Leistungsbereich
 
                                             this.drawvline(currentbounds.Right, currentbounds.Top, currentbounds.Top + currentbounds.Height, mygraph, colorgray);
 
@@ -3157,8 +3155,7 @@ namespace Notenverwaltung2014
                         this.printseitenzahl(mygraph, printfontseitenzhal, printrect, 0);
 
                         bool deactivatepage = false;
-                        if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                            deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                        deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                         if (deactivatepage)
                         {
@@ -3591,8 +3588,7 @@ namespace Notenverwaltung2014
                     this.printseitenzahl(mygraph, printfontseitenzhal, printrect, 0);
 
                     bool deactivatepage = false;
-                    if (this.printsettings.currentabsolutepage > -1 && this.printsettings.currentabsolutepage < this.printsettings.printpages.Count)
-                        deactivatepage = !this.printsettings.printpages[this.printsettings.currentabsolutepage].printpage;
+                    deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
 
                     if (deactivatepage)
                     {

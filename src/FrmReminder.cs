@@ -17,6 +17,7 @@ namespace Notenverwaltung2014
             InitializeComponent();
             mainform = _mainform;
             frmeditreminder = new FrmEditReminder(_mainform);
+            Disposed += (o, a) => frmeditreminder.Dispose();
         }
         public bool hasreminderalarm()
         {

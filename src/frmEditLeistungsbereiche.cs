@@ -175,6 +175,7 @@ namespace Notenverwaltung2014
             InitializeComponent();
 
            frmnewleistungsbereichtempplate = new FrmNewLeistungsbereichTemplate(_mainform);
+           Disposed += (o, a) => frmnewleistungsbereichtempplate.Dispose();
 
             form_leistungserfassung = theform;
 

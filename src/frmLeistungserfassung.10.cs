@@ -236,7 +236,8 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// A typed value is stored as the paste from the clipboard stores it: "f" and "e" mark a
-        /// missed (excused) date, anything else goes through the grading table.
+        /// missed (excused) date, anything else goes through the grading table. A value equal to
+        /// the one shown changes nothing.
         /// </summary>
         private void GridView_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
@@ -246,6 +247,9 @@ namespace Notenverwaltung2014
             ClassSchueler schueler = klasse.schueler[e.RowIndex];
             string tag = getcolumtag(e.ColumnIndex);
             string wert = e.Value == null ? "" : e.Value.ToString().Trim();
+            DataGridViewCellValueEventArgs gespeichert = new DataGridViewCellValueEventArgs(e.ColumnIndex, e.RowIndex);
+            GridView_CellValueNeeded(sender, gespeichert);
+            if (wert.Equals(gespeichert.Value == null ? "" : gespeichert.Value.ToString().Trim())) return;
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             decimal dec;
@@ -272,10 +276,15 @@ namespace Notenverwaltung2014
                 if (wert.Equals("f")) { wert = ""; flag = "MRK_FEHLTERMIN"; }
                 if (wert.Equals("e")) { wert = ""; flag = "MRK_FEHLTERMIN_ENTSCHULDIGT"; }
                 if (!string.IsNullOrEmpty(wert)) wert = klasse.setnotentext(mainform.database.berechnungstabellen, wert);
-                schueler.editeintrag(currentleistungsbereich, tag, !schueler.haseintragung(currentleistungsbereich, tag), wert, null, flag);
-                // On a filled cell the update clears the absence flags with the grade, so the
-                // flag is set once more without a value, as on an empty cell.
-                if (flag != "") schueler.editeintrag(currentleistungsbereich, tag, false, null, null, flag);
+                ClassSchueler.Eintragung eintrag = schueler.geteintrag(currentleistungsbereich, tag);
+                if (eintrag == null) schueler.editeintrag(currentleistungsbereich, tag, true, wert, null, flag);
+                else
+                {
+                    // A filled cell keeps its markers, check marks and state; the update clears
+                    // the absence flags with the grade, so a typed "f" or "e" sets its flag anew.
+                    schueler.editeintrag(currentleistungsbereich, tag, false, wert, null, eintrag.flags, eintrag.enabled, null, eintrag.haken, eintrag.nohaken);
+                    if (flag != "") schueler.setflag(currentleistungsbereich, tag, flag, false);
+                }
             }
             klasse.berechnenoten(mainform.database.berechnungstabellen);
             GridView.Invalidate();

@@ -349,6 +349,7 @@ namespace Notenverwaltung2014
          {
              frmeditleistungsbereiche = new frmEditLeistungsbereiche(this, mainform);
              frminput = new frmInput(mainform);
+             Disposed += (o, a) => { frmeditleistungsbereiche.Dispose(); frminput.Dispose(); };
          }
 
          /// <summary>

@@ -444,11 +444,11 @@ namespace Notenverwaltung2014
                 if (GridView.Columns[i].Tag != null && !String.IsNullOrEmpty(GridView.Columns[i].Tag.ToString()) && GridView.Columns[i].Tag.ToString().Equals(inseraftereintragung))
                 {
                     int newidx = i + 1;
-                    // When the matching column is the last or second-to-last, the result is the
-                    // last column index, which callers treat as append.
-                    if (newidx >= GridView.Columns.Count - 1)
+                    // When the matching column is the last, the result is the column count, which
+                    // callers treat as append.
+                    if (newidx >= GridView.Columns.Count)
                     {
-                        returnidx = GridView.Columns.Count - 1;
+                        returnidx = GridView.Columns.Count;
                         break;
                     }
                     else
@@ -467,9 +467,9 @@ namespace Notenverwaltung2014
                                 {
                                     if (!currentklasse.geteintragung(currentleistungsbereich, tag).separator)
                                     {
-                                        if (ii >= GridView.Columns.Count - 1)
+                                        if (ii >= GridView.Columns.Count)
                                         {
-                                            returnidx = GridView.Columns.Count - 1;
+                                            returnidx = GridView.Columns.Count;
                                             selecttagok = true;
                                             break;
                                         }
@@ -489,7 +489,7 @@ namespace Notenverwaltung2014
                         {
                             // With no real entry after the match the column is appended at the
                             // end.
-                            returnidx = GridView.Columns.Count - 1;
+                            returnidx = GridView.Columns.Count;
                             break;
                         }
                     }
@@ -577,11 +577,11 @@ namespace Notenverwaltung2014
                     {
                         insertpos = getinsertcolumnidx(inseraftereintragung, insertpos);
 
-                        // A position at or past the last index appends instead of inserting,
+                        // A position past the last index appends instead of inserting,
                         // matching what getinsertcolumnidx returns for "at the end". Without an
                         // entry to insert after, the new entry is stored first and its column goes
                         // before the first entry column, even when that is the last column.
-                        if (insertpos >= GridView.Columns.Count - 1 && !String.IsNullOrEmpty(inseraftereintragung))
+                        if (insertpos >= GridView.Columns.Count && !String.IsNullOrEmpty(inseraftereintragung))
                             GridView.Columns.Add(column);
                         else
                             GridView.Columns.Insert(insertpos, column);
@@ -640,7 +640,7 @@ namespace Notenverwaltung2014
                         {
                             insertpos = getinsertcolumnidx(inseraftereintragung, insertpos);
 
-                            if (insertpos >= GridView.Columns.Count - 1 && !String.IsNullOrEmpty(inseraftereintragung))
+                            if (insertpos >= GridView.Columns.Count && !String.IsNullOrEmpty(inseraftereintragung))
                                 GridView.Columns.Add(fc);
                             else
                                 GridView.Columns.Insert(insertpos, fc);
@@ -710,7 +710,7 @@ namespace Notenverwaltung2014
                             {
                                 insertpos = getinsertcolumnidx(inseraftereintragung, insertpos);
 
-                                if (insertpos >= GridView.Columns.Count - 1)
+                                if (insertpos >= GridView.Columns.Count)
                                     GridView.Columns.Add(fc);
                                 else
                                     GridView.Columns.Insert(insertpos, fc);

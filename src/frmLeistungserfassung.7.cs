@@ -176,8 +176,9 @@ namespace Notenverwaltung2014
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // The undo point is saved before any cell changes, so one undo reverts the whole
-            // paste.
+            // An open edit ends first, or its text is committed over the first pasted value. The
+            // undo point is saved before any cell changes, so one undo reverts the whole paste.
+            GridView.EndEdit();
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             mainform.addtolog("Leistungserfassung: Pastefromclipboard");

@@ -99,7 +99,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -120,7 +120,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -159,7 +159,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -192,10 +192,61 @@ namespace Notenverwaltung2014.Tests
                 });
                 Assert.Equal("Test", schriftlich.eintragungen[0].caption);
                 Assert.Equal(new[] { schriftlich.eintragungen[0].id, schriftlich.eintragungen[1].id }, grid.Columns.Cast<DataGridViewColumn>().Skip(grid.ColumnCount - 2).Select(c => c.Tag).ToArray());
+
+                // "Neue Eintragung nach "Test" einfügen" in the header menu of the second-to-last entry puts it between the two.
+                Programm.feld<ContextMenuStrip>(form.frmleistungserfassung, "contextMenu_header").Tag = schriftlich.eintragungen[0].id;
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmleistungserfassung, "menuitem_inserteintrag").PerformClick(), (f, text) =>
+                {
+                    Programm.feld<TextBox>(f, "textBox_input").Text = "Nachtest";
+                    return DialogResult.OK;
+                });
+                Assert.Equal(new[] { "Test", "Nachtest" }, schriftlich.eintragungen.Take(2).Select(e => e.caption).ToArray());
+                Assert.Equal(schriftlich.eintragungen.Select(e => e.id).ToArray(), grid.Columns.Cast<DataGridViewColumn>().Skip(grid.ColumnCount - 3).Select(c => c.Tag).ToArray());
+                Programm.speichernundoeffnen(form);
+                Assert.Equal(new[] { "Test", "Nachtest" }, form.klassen[0].leistungserfassung.leistungsbereiche[2].eintragungen.Take(2).Select(e => e.caption).ToArray());
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void EingetippteNoteBehaeltMarkierungenUndGleicherWertAendertNichts()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse.Leistungsbereich bereich = Programm.neueklasse(form, "Muster, Anna").leistungserfassung.leistungsbereiche[2];
+                string eintrag = bereich.eintragungen[0].id;
+                ClassSchueler anna = form.klassen[0].schueler[0];
+                // A cell marked "Hausaufgaben vergessen" and "Nicht OK".
+                anna.editeintrag(bereich.bereichsid, eintrag, true, "7", "", "MRK_HAVERGESSEN", true, null, false, true);
+                DataGridView grid = leistungen(form, bereich.bereichsid);
+
+                eintippen(grid, 0, eintrag, "13");
+                ClassSchueler.Eintragung zelle = anna.geteintrag(bereich.bereichsid, eintrag);
+                Assert.Equal("13", zelle.wert);
+                Assert.True(anna.isflagset(bereich.bereichsid, eintrag, "MRK_HAVERGESSEN"));
+                Assert.True(zelle.nohaken);
+
+                // The value shown, and the name, pushed again change nothing.
+                form.setunsavedchanges(false);
+                eintippen(grid, 0, eintrag, "13");
+                eintippen(grid, 0, "SCHUELER", "Muster, Anna");
+                Assert.False(form.unsavedchanges);
+
+                // "e" leaves the excused mark without a grade beside the other marker.
+                eintippen(grid, 0, eintrag, "e");
+                zelle = anna.geteintrag(bereich.bereichsid, eintrag);
+                Assert.Equal("", zelle.wert);
+                Assert.True(anna.isflagset(bereich.bereichsid, eintrag, "MRK_FEHLTERMIN_ENTSCHULDIGT"));
+                Assert.True(anna.isflagset(bereich.bereichsid, eintrag, "MRK_HAVERGESSEN"));
+                Assert.True(zelle.nohaken);
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -215,7 +266,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -239,7 +290,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -264,7 +315,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -288,7 +339,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -312,7 +363,34 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        /// <summary>The info panels shown, in their order, against the order the manager keeps.</summary>
+        static void panelsinreihenfolge(Form1 form)
+        {
+            ClassDatabase.Multifunktionspaneleinstellungen einstellungen = form.database.multifunktionspaneleinstellungen;
+            Assert.Equal(einstellungen.multipanelorder.Select(i => einstellungen.multipanels.Find(p => p.idx == i).control).ToArray(),
+                Programm.feld<FlowLayoutPanel>(form, "multipanels").Controls.Cast<Control>().ToArray());
+        }
+
+        [Fact]
+        public void InfopanelsStehenNachDemStartUndEinerNeuenDatenbankInDerReihenfolgeDesManagers()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                panelsinreihenfolge(form);
+
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "neuToolStripMenuItem").PerformClick(), DialogResult.No);
+                Programm.neueklasse(form, "Muster, Anna");
+                panelsinreihenfolge(form);
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -345,7 +423,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

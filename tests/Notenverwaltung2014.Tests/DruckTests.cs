@@ -116,7 +116,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -135,7 +135,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -160,7 +160,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -179,7 +179,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -201,7 +201,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -230,7 +230,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -270,7 +270,64 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void KommentarseiteUndSeiteEinsGebenInJedemBereichEineSeite()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                klasse.sitzplan.klassenfoto = new Bitmap(400, 300);
+                klasse.addkursheftitem("Stunde", 0, new RichTextBox { Text = "Brüche" }.Rtf);
+                form.database.notes = "Elternabend";
+                form.database.stundenplaene.stundenplan.Add(new ClassDatabase.Stundenplan { caption = "Woche" });
+                form.database.stundenplaene.currentstundenplan = 0;
+                Func<TabControl, int, Control> reiter = (tabs, i) => { tabs.SelectedIndex = i; return tabs.TabPages[i]; };
+                Action[] bereiche =
+                {
+                    () => vorschau(form, "leistungserfassung", klasse.leistungserfassung.leistungsbereiche[2].bereichsid, () => form.frmleistungserfassung, "Drucken"),
+                    () => vorschau(form, "sitzplan", "", () => reiter(form.frmsitzplanfoto.tabControl1, 0), "Drucken"),
+                    () => vorschau(form, "sitzplan", "", () => reiter(form.frmsitzplanfoto.tabControl1, 1), "Drucken"),
+                    () => vorschau(form, "kursheft", "", () => reiter(form.frmkursheft.tabControl_kursheft, 0), "Druckvorschau"),
+                    () => vorschau(form, "kursheft", "", () => reiter(form.frmkursheft.tabControl_kursheft, 1), "Druckvorschau"),
+                    () => vorschau(form, "notizblock", "", () => form.frmnotizblock, "Druckvorschau"),
+                };
+                string spool = Path.Combine(Drucker.ordner, "spool");
+                foreach (Action bereich in bereiche)
+                {
+                    bereich();
+                    // The comment page and "Seiten: 1" in one page setup: the comment page stands crossed out in the preview.
+                    seiteeinrichten(form, s =>
+                    {
+                        Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = true;
+                        Programm.feld<TextBox>(s, "textBox_kommentar").Text = "Bitte unterschreiben";
+                        Programm.feld<RadioButton>(s, "radioButton_pages").Checked = true;
+                        Programm.feld<TextBox>(s, "textBox_printpages").Text = "1";
+                    });
+                    ClassMyPrintSettings druck = form.frmprintpreview.printsettings;
+                    Assert.Equal(new[] { true, false }, druck.printpages.Select(p => p.printpage).ToArray());
+
+                    string[] vorher = Directory.GetFiles(spool, "d*");
+                    Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+                    Programm.warten(() => Directory.GetFiles(spool, "d*").Length > vorher.Length);
+                    string auftrag = Assert.Single(Directory.GetFiles(spool, "d*").Except(vorher));
+                    Assert.Single(File.ReadAllLines(auftrag), z => z.StartsWith("%%Page:"));
+
+                    // Back to all pages without a comment page for the next area.
+                    seiteeinrichten(form, s =>
+                    {
+                        Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = false;
+                        Programm.feld<RadioButton>(s, "radioButton_allpages").Checked = true;
+                    });
+                }
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -291,7 +348,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -312,7 +369,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

@@ -29,7 +29,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
 
             // Started again with the same program options: the last database and the window's place come back.
@@ -47,7 +47,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -112,7 +112,7 @@ namespace Notenverwaltung2014.Tests
             finally
             {
                 Thread.CurrentThread.CurrentCulture = kultur;
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -204,7 +204,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -240,7 +240,7 @@ namespace Notenverwaltung2014.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", pfad);
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Notenverwaltung2014.Tests
             finally
             {
                 Environment.SetEnvironmentVariable("PATH", pfad);
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

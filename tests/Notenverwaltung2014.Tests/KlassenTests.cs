@@ -80,7 +80,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -104,7 +104,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }
@@ -155,7 +155,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -175,7 +175,85 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void DreiEingefuegteZeilenLandenBeiDreiSchuelern()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "A, A", "B, B", "C, C");
+                DataGridView schueler = form.frmklassenverwaltung.dataGridView_schueler;
+                schueler.CurrentCell = schueler[1, 0];
+                Clipboard.SetText("Muster, Anna\r\nBeispiel, Ben\r\nTest, Tom");
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(form.frmklassenverwaltung, "toolStripButton13").PerformClick());
+
+                Assert.Equal(new[] { "Muster, Anna", "Beispiel, Ben", "Test, Tom" }, klasse.schueler.ConvertAll(s => s.getname(false)).ToArray());
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        /// <summary>The points of the rows of the class administration's grading table.</summary>
+        static string[] punkte(DataGridView zeilen)
+        {
+            return zeilen.Rows.Cast<DataGridViewRow>().Select(z => z.Cells[0].Value.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void TabellenzeilenUndKlassenBehaltenNachDemLoeschenIhreTabelle()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse anna = Programm.neueklasse(form, "Muster, Anna");
+                FrmKlassenverwaltung verwaltung = form.frmklassenverwaltung;
+                DataGridView zeilen = verwaltung.dataGridView_tabellen;
+                ToolStripComboBox tabellen = Programm.feld<ToolStripComboBox>(verwaltung, "combobox_tabellen");
+                int idx = anna.optionen.notenberechnung.berechnungstabellenidx;
+                string[] vorher = punkte(zeilen);
+
+                // "Entfernen" of the first row, then "Nach unten" of the new first row, each seen again after choosing
+                // another table and this one.
+                Action wiederwaehlen = () =>
+                {
+                    Programm.mitantwort(() => tabellen.SelectedIndex = 1 - idx);
+                    Programm.mitantwort(() => tabellen.SelectedIndex = idx);
+                };
+                zeilen.CurrentCell = zeilen[0, 0];
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(verwaltung, "toolStripButton15").PerformButtonClick());
+                wiederwaehlen();
+                Assert.Equal(vorher.Skip(1).ToArray(), punkte(zeilen));
+                zeilen.CurrentCell = zeilen[0, 0];
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "toolStripButton5").PerformClick());
+                wiederwaehlen();
+                string[] erwartet = new[] { vorher[2], vorher[1] }.Concat(vorher.Skip(3)).ToArray();
+                Assert.Equal(erwartet, punkte(zeilen));
+                Programm.speichernundoeffnen(form);
+                Assert.Equal(erwartet, form.database.berechnungstabellen[idx].eintraege.ConvertAll(e => e.punktzahl.ToString()).ToArray());
+
+                // Ben on a copy, the third table; Cara on the first, which is deleted.
+                ClassKlasse ben = Programm.neueklasse(form, "Beispiel, Ben");
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "toolStripButton2").PerformClick());
+                ClassDatabase.Berechnungstabelle kopie = form.database.berechnungstabellen[2];
+                Assert.Equal(2, ben.optionen.notenberechnung.berechnungstabellenidx);
+                ClassKlasse cara = Programm.neueklasse(form, "Test, Cara");
+                Programm.mitantwort(() => tabellen.SelectedIndex = 0);
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "toolStripButton19").PerformClick(), DialogResult.Yes);
+
+                Assert.Equal(2, form.database.berechnungstabellen.Count);
+                Assert.Same(kopie, form.database.berechnungstabellen[ben.optionen.notenberechnung.berechnungstabellenidx]);
+                Assert.Equal(0, cara.optionen.notenberechnung.berechnungstabellenidx);
+                Assert.Null(Record.Exception(() => form.loadklasse(form.klassen.IndexOf(ben))));
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
     }
@@ -237,7 +315,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -257,7 +335,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -279,7 +357,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -304,7 +382,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }
@@ -355,7 +433,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -383,7 +461,36 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void EintragMitSonderzeichenWirdAlsRtfGleichGespeichert()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                FrmKursheft kursheft = form.frmkursheft;
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "mi_add").PerformButtonClick(), (f, text) =>
+                {
+                    Programm.feld<TextBox>(f, "textBox_titel").Text = "Preise";
+                    return DialogResult.OK;
+                });
+                kursheft.textBox_text.Text = "→ – € „x“";
+                string datei = Programm.tempdatei(".rtf");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(kursheft, "mi_save_as_rtf").PerformClick(),
+                    (f, text) => { Programm.dateiwaehlen(f, datei); return DialogResult.None; });
+
+                RichTextBox export = new RichTextBox();
+                export.LoadFile(datei, RichTextBoxStreamType.RichText);
+                Assert.Equal("→ – € „x“", export.Text.TrimEnd('\n'));
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -418,7 +525,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }
@@ -437,6 +544,8 @@ namespace Notenverwaltung2014.Tests
                 string eintrag = bereich.eintragungen[0].id;
                 klasse.schueler[0].editeintrag(bereich.bereichsid, eintrag, true, "12");
                 klasse.berechnenoten(form.database.berechnungstabellen);
+                // A second class, the current one, that the wizard leaves out.
+                Programm.neueklasse(form, "Beispiel, Ben");
                 Assert.True(form.savefile(Programm.tempdatei(".nvdbx"), false));
 
                 Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "assistentZumEinrichtenDesNächstenSemestersToolStripMenuItem").PerformClick(), (f, text) =>
@@ -451,10 +560,15 @@ namespace Notenverwaltung2014.Tests
                 Assert.Null(klasse.schueler[0].geteintrag(bereich.bereichsid, eintrag));
                 Assert.True(form.unsavedchanges);
                 Assert.Contains("Datei: (ungespeichert)", Programm.feld<TextBox>(form.frmstart, "textBox_info").Text);
+
+                // Grade entry opens on the class that is left.
+                Assert.Same(klasse, Assert.Single(form.klassen));
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_leistungserfassung").PerformClick());
+                Assert.Equal(1, form.frmleistungserfassung.GridView.RowCount);
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }
@@ -479,7 +593,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

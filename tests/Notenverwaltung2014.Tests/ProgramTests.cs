@@ -30,6 +30,15 @@ namespace Notenverwaltung2014.Tests
             return form;
         }
 
+        /// <summary>
+        /// Ends the main window as the program's own close does, without saving: its FormClosed disposes the
+        /// forms it keeps, which Mono's finaliser would otherwise lay out in a later test.
+        /// </summary>
+        public static void beenden(Form1 form)
+        {
+            mitantwort(() => form.Close(), DialogResult.No);
+        }
+
         /// <summary>A control or other member of a form, by its field name.</summary>
         public static T feld<T>(object form, string name)
         {
@@ -191,7 +200,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -223,7 +232,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -275,7 +284,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -83,7 +84,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -114,7 +115,71 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        /// <summary>The row of the rule under the header of the first student's grade record, as the printout draws it.</summary>
+        static int regel(Form1 form, ClassKlasse klasse)
+        {
+            using (Bitmap bild = klasse.getschuelerprotokoll(klasse.schueler[0], 10, form, new Point(10, 10), Color.White))
+                for (int y = 0; y < bild.Height; y++)
+                    if (bild.GetPixel(bild.Width / 2, y).ToArgb() == Color.DimGray.ToArgb() && bild.GetPixel(bild.Width / 3, y).ToArgb() == Color.DimGray.ToArgb()) return y;
+            return -1;
+        }
+
+        [Fact]
+        public void RegelDesNotenprotokollsLiegtUnterDerZweizeiligenAdresse()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                klasse.schueler[0].schuelerinfo.bday = new DateTime(2010, 12, 24);
+                int ohneadresse = regel(form, klasse);
+                klasse.schueler[0].schuelerinfo.adresse = "Hauptstraße 1\n12345 Musterstadt";
+
+                Assert.True(regel(form, klasse) > ohneadresse);
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void FehlgeschlagenesSpeichernBeimOeffnenBehaeltDieOffeneDatenbank()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna").name = "7a";
+                string andere = Programm.tempdatei(".nvdbx");
+                Assert.True(form.savefile(andere, false));
+                form.closedatenbank(false, false);
+                Programm.neueklasse(form, "Beispiel, Ben").name = "7b";
+
+                // "Öffnen" of the other file, "Ja" to saving, and a file name whose temporary file cannot be made (a
+                // folder stands in its place).
+                string ordner = Programm.tempdatei("");
+                Directory.CreateDirectory(Path.Combine(ordner, "neu.temp"));
+                int dateidialoge = 0;
+                List<string> texte = Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), (f, text) =>
+                {
+                    if (KlassenHilfe.istdateidialog(f))
+                    {
+                        Programm.dateiwaehlen(f, dateidialoge++ == 0 ? andere : Path.Combine(ordner, "neu.nvdbx"));
+                        return DialogResult.None;
+                    }
+                    return text.Contains("Änderungen") ? DialogResult.Yes : DialogResult.OK;
+                });
+
+                Assert.Contains(texte, t => t.Contains("konnte nicht erstellt werden"));
+                Assert.Equal("7b", Assert.Single(form.klassen).name);
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -156,7 +221,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -223,7 +288,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -247,7 +312,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }

@@ -45,7 +45,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -75,7 +75,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -104,7 +104,61 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void TasteUndEinfuegenGeltenAuchInDerOffenenZelle()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = notentabelle(form);
+                DataGridView grid = form.frmleistungserfassung.GridView;
+                int spalte = grid.CurrentCell.ColumnIndex;
+                grid.BeginEdit(true);
+                taste(form, "12");
+                Assert.Equal("12", note(form, klasse, 0));
+
+                grid.CurrentCell = grid[spalte, 0];
+                grid.BeginEdit(true);
+                Clipboard.SetText("11\r\n9");
+                Programm.mitantwort(() => Programm.feld<ToolStripItem>(form.frmleistungserfassung, "menubutton_paste").PerformClick());
+                Assert.Equal("11", note(form, klasse, 0));
+                Assert.Equal("9", note(form, klasse, 1));
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void PfeileUndXDerBildschirmtastaturImKursheft()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(form.frmkursheft, "mi_add").PerformButtonClick());
+                RichTextBox text = form.frmkursheft.textBox_text;
+                text.Text = "abc\ndef\nghi";
+                text.Select(1, 0);
+
+                taste(form, "▼");
+                Assert.Equal(5, text.SelectionStart);
+                taste(form, "▲");
+                Assert.Equal(1, text.SelectionStart);
+                // X deletes the character at the caret and goes one line down.
+                taste(form, "X");
+                Assert.Equal("ac\ndef\nghi", text.Text);
+                Assert.Equal(4, text.SelectionStart);
+            }
+            finally
+            {
+                Programm.beenden(form);
             }
         }
 
@@ -126,7 +180,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
 
@@ -149,7 +203,7 @@ namespace Notenverwaltung2014.Tests
             }
             finally
             {
-                form.Dispose();
+                Programm.beenden(form);
             }
         }
     }
