@@ -1854,15 +1854,9 @@ namespace Notenverwaltung2014
               bool found = false;
               for (int k = inseraftereintragungindex; k < sbereich.eintragungen.Count; k++) {
                 if (!sbereich.eintragungen[k].separator) {
-                  if (k >= sbereich.eintragungen.Count) {
-                    sbereich.eintragungen.Add(eintrag);
-                    found = true;
-                    break;
-                  } else {
-                    sbereich.eintragungen.Insert(k, eintrag);
-                    found = true;
-                    break;
-                  }
+                  sbereich.eintragungen.Insert(k, eintrag);
+                  found = true;
+                  break;
                 }
               }
               if (!found) {

@@ -467,18 +467,9 @@ namespace Notenverwaltung2014
                                 {
                                     if (!currentklasse.geteintragung(currentleistungsbereich, tag).separator)
                                     {
-                                        if (ii >= GridView.Columns.Count)
-                                        {
-                                            returnidx = GridView.Columns.Count;
-                                            selecttagok = true;
-                                            break;
-                                        }
-                                        else
-                                        {
-                                            returnidx = ii;
-                                            selecttagok = true;
-                                            break;
-                                        }
+                                        returnidx = ii;
+                                        selecttagok = true;
+                                        break;
                                     }
                                 }
                             }
