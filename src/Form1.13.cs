@@ -486,6 +486,9 @@ namespace Notenverwaltung2014
         {
             privacymode = !privacymode;
             mi_privacymode.Checked = privacymode;
+            // The current cell is registered before the reload, as for undo, so its row stays current.
+            if (currentbereich.Equals("leistungserfassung")) frmleistungserfassung.jumptoafterloading.setactive(frmleistungserfassung.GridView.CurrentCell, frmleistungserfassung.currentleistungsbereich);
+            if (currentbereich.Equals("eigenelisten")) frmeigenelisten.jumptoafterloading.setactive(frmeigenelisten.GridView.CurrentCell, frmeigenelisten.currentliste);
             loadbereich(currentbereich, "");
         }
 

@@ -547,9 +547,8 @@ namespace Notenverwaltung2014
                         }
                         else
                         {
-                            // With one entry or none the "LAST" id is kept and replaced by "start"
-                            // just below.
-                            if (bereichshistorie.Count > 1)
+                            // With no entry the "LAST" id is kept and replaced by "start" just below.
+                            if (bereichshistorie.Count > 0)
                             {
                                 bereichsid = bereichshistorie[bereichshistorie.Count - 1];
                             }
@@ -735,8 +734,10 @@ namespace Notenverwaltung2014
                         frmloading.showloading("Eigene Listen werden geladen ...");
                         currentbereich = bereichsid;
                         this.basepanel.Controls.Add(frmeigenelisten);
-                        frmeigenelisten.loadeigenelisten();
+                        // Shown before loading, as grade entry: under Mono, showing the form moves
+                        // the grid's current cell to the first.
                         this.frmeigenelisten.Show();
+                        frmeigenelisten.loadeigenelisten();
                         loadok = true;
                         frmloading.hideloading();
                         database.showuniquemessage(this, "allgemein.eigenelisten");
@@ -780,8 +781,10 @@ namespace Notenverwaltung2014
                             frmleistungserfassung.currentleistungsbereich = flags;
                         }
                         klasse._currentflags = frmleistungserfassung.currentleistungsbereich;
-                        frmleistungserfassung.loadleistungen(true);
+                        // Shown before loading: under Mono, showing the form rebinds the grid and
+                        // moves its current cell to the first, which loses the cell to jump to.
                         this.frmleistungserfassung.Show();
+                        frmleistungserfassung.loadleistungen(true);
                         loadok = true;
                         currentbereich = bereichsid;
                         frmloading.hideloading();

@@ -277,6 +277,7 @@ namespace Notenverwaltung2014
             {
                 // Only reached after button1_Click has parsed without error. It fills
                 // multipleitems and then closes with OK.
+                mainform.saveundopoint(System.Reflection.MethodBase.GetCurrentMethod().Name);
                 for (int i = 0; i < multipleitems.Count; i++)
                 {
                     // Bulk entries get white colour, no symbol (-1), and an empty comment and
@@ -368,6 +369,7 @@ namespace Notenverwaltung2014
 
                 if (starttime != 0 && endtime != 0)
                 {
+                    mainform.saveundopoint(System.Reflection.MethodBase.GetCurrentMethod().Name);
                     mainform.database.editstundenplanitem(stundenplanidx, itemidx, textBox_caption.Text.Trim(), this.comboBox_day.SelectedIndex, starttime, endtime, button_color.BackColor, true, comboBox_schuelericons.SelectedIndex, textBox_kommentar.Text.Replace(System.Environment.NewLine, "\n"), textBox_raum.Text);
                     return true;
                 }
@@ -430,6 +432,7 @@ namespace Notenverwaltung2014
 
                 if (starttime != 0 && endtime != 0)
                 {
+                    mainform.saveundopoint(System.Reflection.MethodBase.GetCurrentMethod().Name);
                     mainform.database.addstundenplanitem(stundenplanidx, textBox_caption.Text.Trim(), this.comboBox_day.SelectedIndex, starttime, endtime, button_color.BackColor, true, comboBox_schuelericons.SelectedIndex, textBox_kommentar.Text.Replace(System.Environment.NewLine, "\n"), textBox_raum.Text);
                     return true;
                 }

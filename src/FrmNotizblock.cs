@@ -1188,8 +1188,10 @@ namespace Notenverwaltung2014 {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectionLength;
-				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos++) {
-					cbo.Select(pos, 1);
+				// A selection of one font is coloured in one step, as in setfontstyle.
+				int schritt = cbo.SelectionFont != null ? selection_length : 1;
+				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos += schritt) {
+					cbo.Select(pos, schritt);
 					if (cbo.SelectionFont != null) {
 						cbo.SelectionColor = c;
 					}

@@ -1583,8 +1583,8 @@ namespace Notenverwaltung2014
                 }
 
                 // Preview: every page is stored with its enabled flag, and the loop ends. Print:
-                // doprintpage says whether this absolute page is selected. A rejected page only
-                // moves currentabsolutepage on, and the loop builds the next one.
+                // doprintpage says whether this absolute page is selected. A rejected page is
+                // dropped, and printnextpage draws the next one in its place.
                 if (!this.printsettings.printtopreview)
                 {
                     if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
@@ -1592,7 +1592,10 @@ namespace Notenverwaltung2014
                         break;
                     }
                     else
-                        this.printsettings.currentabsolutepage++;
+                    {
+                        this.printnextpage(sender, e, PrintPage_Sitzplan, mygraph, printbitmap);
+                        return;
+                    }
                 }
                 else
                 {
@@ -1910,7 +1913,10 @@ namespace Notenverwaltung2014
                         break;
                     }
                     else
-                        this.printsettings.currentabsolutepage++;
+                    {
+                        this.printnextpage(sender, e, PrintPage_Kursheft, mygraph, printbitmap);
+                        return;
+                    }
                 }
                 else
                 {
@@ -1926,6 +1932,8 @@ namespace Notenverwaltung2014
                 printbitmap.Dispose();
             }
 
+            if (this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage))
+                e.HasMorePages = false;
             if (this.doprintkommentar(e, this.printsettings.currentabsolutepage))
             {
                 e.HasMorePages = true;
@@ -1992,6 +2000,11 @@ namespace Notenverwaltung2014
 
                 bool deactivatepage = false;
                 deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                if (deactivatepage && !this.printsettings.printtopreview)
+                {
+                    this.printnextpage(sender, e, PrintPage_notizblock, mygraph, printbitmap);
+                    return;
+                }
                 if (deactivatepage)
                     printbitmap = this.deactivatepage(printbitmap, mygraph, printrect);
                 if (this.printsettings.printtopreview)
@@ -2022,6 +2035,20 @@ namespace Notenverwaltung2014
         {
             return (!e.HasMorePages && this.printsettings.erweiterteoptionen.printkommentar && !String.IsNullOrEmpty(this.printsettings.kommentar) && this.printsettings.currentprintstate == 0
                 && !this.printsettings.printselectionendeerreicht(absolutepage));
+        }
+
+        /// <summary>
+        /// While printing, a page left out of the choice is not sent: its bitmap is dropped, and
+        /// the handler draws the next page on a clean one, the comment page once the content is done.
+        /// </summary>
+        private void printnextpage(object sender, PrintPageEventArgs e, PrintPageEventHandler handler, Graphics mygraph, Bitmap printbitmap)
+        {
+            mygraph.Dispose();
+            printbitmap.Dispose();
+            if (this.doprintkommentar(e, this.printsettings.currentabsolutepage))
+                this.printsettings.currentprintstate = 2;
+            this.printsettings.currentabsolutepage++;
+            handler(sender, e);
         }
 
         /// <summary>
@@ -2140,7 +2167,10 @@ namespace Notenverwaltung2014
                         break;
                     }
                     else
-                        this.printsettings.currentabsolutepage++;
+                    {
+                        this.printnextpage(sender, e, PrintPage_Stundenplan, mygraph, printbitmap);
+                        return;
+                    }
                 }
                 else
                 {
@@ -2276,7 +2306,7 @@ namespace Notenverwaltung2014
                 this.printsettings.currentschueler++;
             }
 
-            if (this.printsettings.currentschueler < klasse.schueler.Count)
+            if (this.printsettings.currentschueler < klasse.schueler.Count && !this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage))
                 e.HasMorePages = true;
             else
                 e.HasMorePages = false;
@@ -2305,7 +2335,10 @@ namespace Notenverwaltung2014
             if (!this.printsettings.printtopreview)
             {
                 if (!this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                    this.printsettings.currentabsolutepage++;
+                {
+                    this.printnextpage(sender, e, PrintPage_Protokoll, mygraph, printbitmap);
+                    return;
+                }
             }
             else
             {
@@ -2427,7 +2460,10 @@ namespace Notenverwaltung2014
                         break;
                     }
                     else
-                        this.printsettings.currentabsolutepage++;
+                    {
+                        this.printnextpage(sender, e, PrintPage_Klassenfoto, mygraph, printbitmap);
+                        return;
+                    }
                 }
                 else
                 {
@@ -3174,7 +3210,10 @@ namespace Notenverwaltung2014
                                 break;
                             }
                             else
-                                this.printsettings.currentabsolutepage += 1;
+                            {
+                                this.printnextpage(sender, e, PrintPage_Leistungserfassung, mygraph, printbitmap);
+                                return;
+                            }
                         }
                         else
                         {
@@ -3607,7 +3646,10 @@ namespace Notenverwaltung2014
                             break;
                         }
                         else
-                            this.printsettings.currentabsolutepage += 1;
+                        {
+                            this.printnextpage(sender, e, PrintPage_Uebersicht, mygraph, printbitmap);
+                            return;
+                        }
                     }
                     else
                     {

@@ -500,11 +500,11 @@ namespace Notenverwaltung2014
             {
                 ClassKlasse klasse = mainform.klassen[currentklassenidx];
 
-                // The index is set to -1 while the default tables are rebuilt and then points to
-                // the first new table. On an exception it is forced back to 0.
+                // The index is set to -1 while the default tables are rebuilt; then every class
+                // points to the first new table. On an exception it is forced back to 0.
                 klasse.optionen.notenberechnung.berechnungstabellenidx = -1;
                 mainform.database.createdefaultberechnungstabellen(true);
-                klasse.optionen.notenberechnung.berechnungstabellenidx = 0;
+                foreach (ClassKlasse kl in mainform.klassen) kl.optionen.notenberechnung.berechnungstabellenidx = 0;
                 loadoptions(currentklassenidx, true);
 
                 mainform.setunsavedchanges(true);

@@ -381,6 +381,7 @@ namespace Notenverwaltung2014
                 kl.leistungserfassung.leistungsbereiche.Add(copy);
                 n++;
             }
+            kl.addschuelerleistungsbereichsnoten();
             // selbereichid is never changed, so loadbereiche is always called with "" here.
             this.loadbereiche(selbereichid);
             mainform.setunsavedchanges(true);

@@ -997,6 +997,8 @@ namespace Notenverwaltung2014
                     listBox_eintragungen.Items.Insert(currentidx, moveeintragung);
 
                     klasse.moveeintragung(bereichsid, currentidx, newidx);
+                    listBox_eintragungen.SelectedItems.Clear();
+                    listBox_eintragungen.SelectedIndex = newidx;
 
 
                     mainform.setunsavedchanges(true);

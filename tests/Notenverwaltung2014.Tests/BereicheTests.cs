@@ -124,6 +124,80 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
+        [Fact]
+        public void VorlageGibtNotenVerschobeneEintragungBleibtGewaehltUndSchliessenFuehrtZurueck()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
+                frmEditLeistungsbereiche editor = bereicheditor(form);
+
+                // The class's areas saved as a template and loaded again: a grade typed in then counts.
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(editor, "mi_vorlagenspeichern").PerformClick());
+                ToolStripDropDownItem vorlagen = Programm.feld<ToolStripDropDownItem>(editor, "stripbutton_templates");
+                vorlagen.ShowDropDown();
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(editor, "mi_vorlagenladen").DropDownItems[0].PerformClick());
+                vorlagen.HideDropDown();
+                Programm.feld<ToolStripButton>(editor, "toolStripButton17").PerformClick();
+                ClassKlasse.Leistungsbereich bereich = klasse.leistungserfassung.leistungsbereiche.Find(b => b.bereichsid == form.frmleistungserfassung.currentleistungsbereich);
+                eintippen(form.frmleistungserfassung.GridView, 0, bereich.eintragungen[0].id, "12");
+                Assert.Equal(12m, klasse.schueler[0].noten.endnote);
+                Programm.speichernundoeffnen(form);
+                Assert.Equal(12m, form.klassen[0].schueler[0].noten.endnote);
+
+                // Closing the editor right after opening goes back to the grade entry.
+                editor = bereicheditor(form);
+                Programm.feld<ToolStripButton>(editor, "toolStripButton17").PerformClick();
+                Assert.Equal("leistungserfassung", form.currentbereich);
+
+                // A new entry, the first moved down and renamed: the moved entry gets the name.
+                editor = bereicheditor(form);
+                Programm.feld<ToolStripSplitButton>(editor, "but_add").PerformButtonClick();
+                List<ClassKlasse.Eintragung> eintragungen = form.klassen[0].leistungserfassung.leistungsbereiche[2].eintragungen;
+                string erste = eintragungen[0].id;
+                Programm.feld<ListBox>(editor, "listBox_eintragungen").SelectedIndex = 0;
+                Programm.feld<ToolStripButton>(editor, "toolStripButton19").PerformClick();
+                TextBox name = Programm.feld<TextBox>(editor, "textBox_eintragung_bezeichnung");
+                name.Text = "Referat";
+                typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { EventArgs.Empty });
+                Assert.Equal(erste, eintragungen[1].id);
+                Assert.Equal("Referat", eintragungen[1].caption);
+                Assert.NotEqual("Referat", eintragungen[0].caption);
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void PrivatsphaerenmodusBehaeltDenAktuellenSchueler()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben", "Probe, Paul");
+                DataGridView grid = leistungen(form, klasse.leistungserfassung.leistungsbereiche[2].bereichsid);
+                ToolStripMenuItem modus = Programm.feld<ToolStripMenuItem>(form, "mi_privacymode");
+                grid.CurrentCell = grid[1, 2];
+                Programm.mitantwort(() => modus.PerformClick());
+                Assert.Equal(2, grid.CurrentCell.RowIndex);
+                Programm.mitantwort(() => modus.PerformClick());
+
+                // The same in an own list.
+                grid = EigeneListenTests.neueliste(form).GridView;
+                grid.CurrentCell = grid[1, 1];
+                Programm.mitantwort(() => modus.PerformClick());
+                Assert.Equal(1, grid.CurrentCell.RowIndex);
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
         /// <summary>Leaves a tool strip text box, as clicking elsewhere does.</summary>
         static void verlassen(ToolStripTextBox feld)
         {

@@ -274,19 +274,40 @@ namespace Notenverwaltung2014.Tests
             }
         }
 
+        /// <summary>
+        /// Prints the pages the page setup chooses ("" for all) and returns the pages the printer stand-in got, each
+        /// from after its "%%Page:" line to the next page or the trailer, so that the same page compares equal in two jobs.
+        /// </summary>
+        static string[] drucken(Form1 form, string seiten)
+        {
+            seiteeinrichten(form, s =>
+            {
+                Programm.feld<RadioButton>(s, seiten == "" ? "radioButton_allpages" : "radioButton_pages").Checked = true;
+                Programm.feld<TextBox>(s, "textBox_printpages").Text = seiten;
+            });
+            string spool = Path.Combine(Drucker.ordner, "spool");
+            string[] vorher = Directory.GetFiles(spool, "d*");
+            Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+            Programm.warten(() => Directory.GetFiles(spool, "d*").Length > vorher.Length);
+            string auftrag = File.ReadAllText(Assert.Single(Directory.GetFiles(spool, "d*").Except(vorher)));
+            auftrag = auftrag.Substring(0, auftrag.IndexOf("%%Trailer"));
+            return auftrag.Split(new[] { "%%Page:" }, StringSplitOptions.None).Skip(1).Select(seite => seite.Substring(seite.IndexOf('\n'))).ToArray();
+        }
+
         [Fact]
-        public void KommentarseiteUndSeiteEinsGebenInJedemBereichEineSeite()
+        public void GewaehlteSeitenWerdenInJedemBereichAlleinUndUngestrichenGedruckt()
         {
             Form1 form = Programm.starten();
             try
             {
-                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben", "Probe, Paul");
                 klasse.sitzplan.klassenfoto = new Bitmap(400, 300);
                 klasse.addkursheftitem("Stunde", 0, new RichTextBox { Text = "Brüche" }.Rtf);
                 form.database.notes = "Elternabend";
                 form.database.stundenplaene.stundenplan.Add(new ClassDatabase.Stundenplan { caption = "Woche" });
                 form.database.stundenplaene.currentstundenplan = 0;
                 Func<TabControl, int, Control> reiter = (tabs, i) => { tabs.SelectedIndex = i; return tabs.TabPages[i]; };
+                // Areas of one page, each with the comment page as its second page.
                 Action[] bereiche =
                 {
                     () => vorschau(form, "leistungserfassung", klasse.leistungserfassung.leistungsbereiche[2].bereichsid, () => form.frmleistungserfassung, "Drucken"),
@@ -296,33 +317,40 @@ namespace Notenverwaltung2014.Tests
                     () => vorschau(form, "kursheft", "", () => reiter(form.frmkursheft.tabControl_kursheft, 1), "Druckvorschau"),
                     () => vorschau(form, "notizblock", "", () => form.frmnotizblock, "Druckvorschau"),
                 };
-                string spool = Path.Combine(Drucker.ordner, "spool");
                 foreach (Action bereich in bereiche)
                 {
                     bereich();
-                    // The comment page and "Seiten: 1" in one page setup: the comment page stands crossed out in the preview.
                     seiteeinrichten(form, s =>
                     {
                         Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = true;
                         Programm.feld<TextBox>(s, "textBox_kommentar").Text = "Bitte unterschreiben";
-                        Programm.feld<RadioButton>(s, "radioButton_pages").Checked = true;
-                        Programm.feld<TextBox>(s, "textBox_printpages").Text = "1";
                     });
-                    ClassMyPrintSettings druck = form.frmprintpreview.printsettings;
-                    Assert.Equal(new[] { true, false }, druck.printpages.Select(p => p.printpage).ToArray());
+                    string[] alle = drucken(form, "");
+                    Assert.Equal(2, alle.Length);
+                    // Each choice prints its page alone, as in the job of all pages, not the other one crossed out.
+                    Assert.Equal(new[] { alle[0] }, drucken(form, "1"));
+                    Assert.Equal(new[] { true, false }, form.frmprintpreview.printsettings.printpages.Select(p => p.printpage).ToArray());
+                    Assert.Equal(new[] { alle[1] }, drucken(form, "2"));
 
-                    string[] vorher = Directory.GetFiles(spool, "d*");
-                    Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
-                    Programm.warten(() => Directory.GetFiles(spool, "d*").Length > vorher.Length);
-                    string auftrag = Assert.Single(Directory.GetFiles(spool, "d*").Except(vorher));
-                    Assert.Single(File.ReadAllLines(auftrag), z => z.StartsWith("%%Page:"));
+                    seiteeinrichten(form, s => Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = false);
+                }
 
-                    // Back to all pages without a comment page for the next area.
-                    seiteeinrichten(form, s =>
-                    {
-                        Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = false;
-                        Programm.feld<RadioButton>(s, "radioButton_allpages").Checked = true;
-                    });
+                // Areas of two pages: the record of three students (two to a page), the student list (its second
+                // page holds the columns that did not fit) and a course diary longer than a page.
+                for (int i = 0; i < 12; i++) klasse.addkursheftitem("Stunde " + i, 0, new RichTextBox { Text = "Brüche kürzen und erweitern" }.Rtf);
+                Action[] zweiseitig =
+                {
+                    () => vorschau(form, "schuelerprotokoll", "0", () => form.frmschuelerprotokoll, "Druckvorschau"),
+                    () => vorschau(form, "optionen", "schuelerverwaltung", () => form.frmklassenverwaltung, "Drucken ..."),
+                    () => vorschau(form, "kursheft", "", () => reiter(form.frmkursheft.tabControl_kursheft, 0), "Druckvorschau"),
+                };
+                foreach (Action bereich in zweiseitig)
+                {
+                    bereich();
+                    string[] alle = drucken(form, "");
+                    Assert.Equal(2, alle.Length);
+                    Assert.Equal(new[] { alle[0] }, drucken(form, "1"));
+                    Assert.Equal(new[] { alle[1] }, drucken(form, "2"));
                 }
             }
             finally

@@ -250,6 +250,14 @@ namespace Notenverwaltung2014.Tests
                 Assert.Same(kopie, form.database.berechnungstabellen[ben.optionen.notenberechnung.berechnungstabellenidx]);
                 Assert.Equal(0, cara.optionen.notenberechnung.berechnungstabellenidx);
                 Assert.Null(Record.Exception(() => form.loadklasse(form.klassen.IndexOf(ben))));
+
+                // Cara on a new copy, the third table; restoring the default tables from another class puts every
+                // class on the first.
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "toolStripButton2").PerformClick());
+                Assert.Equal(2, cara.optionen.notenberechnung.berechnungstabellenidx);
+                Programm.neueklasse(form, "Neu, Dora");
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(verwaltung, "standardWiederherstellenToolStripMenuItem").PerformClick());
+                Assert.All(form.klassen, k => Assert.Equal(0, k.optionen.notenberechnung.berechnungstabellenidx));
             }
             finally
             {
@@ -416,6 +424,7 @@ namespace Notenverwaltung2014.Tests
 
                 kursheft.tabControl_kursheft.SelectedIndex = 1;
                 Programm.mitantwort(() => Programm.feld<ToolStripButton>(kursheft, "toolStripButton2").PerformClick(), DialogResult.OK);
+                Assert.True(form.savefile(Programm.tempdatei(".nvdbx"), false));
                 Programm.mitantwort(() => Programm.feld<ToolStripSplitButton>(kursheft, "toolStripButton3").PerformButtonClick(), (f, text) =>
                 {
                     Programm.feld<TextBox>(f, "textBox_caption").Text = "Mathe";
@@ -428,6 +437,8 @@ namespace Notenverwaltung2014.Tests
                 // one pixel a minute: 10:00 is at 31 + 2 * 61 + 1, and 90 minutes and the gap at
                 // 11 Uhr, less 2 px, are 89 px.
                 ClassDatabase.StundenplanItem mathe = Assert.Single(form.database.stundenplaene.stundenplan[0].items);
+                // The item added after saving is a change, so closing asks to save it.
+                Assert.True(form.unsavedchanges);
                 Assert.Equal(154, mathe.drawpoint.Y);
                 Assert.Equal(89, mathe.drawsize.Height);
             }

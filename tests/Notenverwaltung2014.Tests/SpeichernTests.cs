@@ -191,23 +191,29 @@ namespace Notenverwaltung2014.Tests
             {
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
                 RichTextBox notiz = form.frmnotizblock.textBox_notes;
-                notiz.Text = "Förderung planen";
+                notiz.Text = "Förderung planen heute";
                 notiz.Focus();
                 notiz.Select(0, 9);
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "rotToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_underline").PerformClick();
+                notiz.Select(10, 6);
+                Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "blauToolStripMenuItem1").PerformClick();
 
                 Programm.speichernundoeffnen(form);
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
 
                 notiz = form.frmnotizblock.textBox_notes;
                 // Mono's RichTextBox adds a final paragraph mark on each RTF round trip; the text before it counts.
-                Assert.Equal("Förderung planen", notiz.Text.TrimEnd('\n'));
+                Assert.Equal("Förderung planen heute", notiz.Text.TrimEnd('\n'));
                 notiz.Select(0, 9);
                 Assert.True(notiz.SelectionFont.Bold);
+                Assert.True(notiz.SelectionFont.Underline);
                 Assert.Equal(Color.Red.ToArgb(), notiz.SelectionColor.ToArgb());
                 notiz.Select(10, 6);
                 Assert.False(notiz.SelectionFont.Bold);
+                Assert.False(notiz.SelectionFont.Underline);
+                Assert.Equal(Color.Blue.ToArgb(), notiz.SelectionColor.ToArgb());
 
                 string datei = Programm.tempdatei(".rtf");
                 Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "export_rtf").PerformClick(),
