@@ -331,6 +331,7 @@ namespace Notenverwaltung2014.Tests
                     Assert.Equal(new[] { alle[0] }, drucken(form, "1"));
                     Assert.Equal(new[] { true, false }, form.frmprintpreview.printsettings.printpages.Select(p => p.printpage).ToArray());
                     Assert.Equal(new[] { alle[1] }, drucken(form, "2"));
+                    Assert.Equal(new[] { false, true }, form.frmprintpreview.printsettings.printpages.Select(p => p.printpage).ToArray());
 
                     seiteeinrichten(form, s => Programm.feld<CheckBox>(s, "checkBox_printkommentar").Checked = false);
                 }
