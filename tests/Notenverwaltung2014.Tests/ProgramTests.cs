@@ -32,11 +32,15 @@ namespace Notenverwaltung2014.Tests
 
         /// <summary>
         /// Ends the main window as the program's own close does, without saving: its FormClosed disposes the
-        /// forms it keeps, which Mono's finaliser would otherwise lay out in a later test.
+        /// forms it keeps, which Mono's finaliser would otherwise lay out in a later test. The fonts and pictures the
+        /// program left undisposed are then finalised while this thread waits, not during the next test: libgdiplus
+        /// has aborted the test host with a double free while freeing a font on the finaliser thread as the program ran.
         /// </summary>
         public static void beenden(Form1 form)
         {
             mitantwort(() => form.Close(), DialogResult.No);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>A control or other member of a form, by its field name.</summary>
