@@ -1571,6 +1571,11 @@ namespace Notenverwaltung2014
                 // switched off there is drawn crossed out and grey.
                 bool deactivatepage = false;
                 deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                if (deactivatepage && !this.printsettings.printtopreview)
+                {
+                    this.printnextpage(sender, e, PrintPage_Sitzplan, mygraph, printbitmap);
+                    return;
+                }
 
                 if (deactivatepage)
                 {
@@ -1582,26 +1587,12 @@ namespace Notenverwaltung2014
                     printbitmap = this.common.MakeGrayscale3(printbitmap);
                 }
 
-                // Preview: every page is stored with its enabled flag, and the loop ends. Print:
-                // doprintpage says whether this absolute page is selected. A rejected page is
-                // dropped, and printnextpage draws the next one in its place.
-                if (!this.printsettings.printtopreview)
-                {
-                    if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                    {
-                        break;
-                    }
-                    else
-                    {
-                        this.printnextpage(sender, e, PrintPage_Sitzplan, mygraph, printbitmap);
-                        return;
-                    }
-                }
-                else
-                {
+                // Preview: every page is stored with its enabled flag, and the loop ends. Print: a
+                // page that doprintpage rejects was dropped above, and printnextpage drew the next
+                // one in its place.
+                if (this.printsettings.printtopreview)
                     this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                    break;
-                }
+                break;
             }
 
 
@@ -1894,6 +1885,11 @@ namespace Notenverwaltung2014
 
                 bool deactivatepage = false;
                 deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                if (deactivatepage && !this.printsettings.printtopreview)
+                {
+                    this.printnextpage(sender, e, PrintPage_Kursheft, mygraph, printbitmap);
+                    return;
+                }
 
                 if (deactivatepage)
                 {
@@ -1906,23 +1902,9 @@ namespace Notenverwaltung2014
                 }
 
 
-                if (!this.printsettings.printtopreview)
-                {
-                    if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                    {
-                        break;
-                    }
-                    else
-                    {
-                        this.printnextpage(sender, e, PrintPage_Kursheft, mygraph, printbitmap);
-                        return;
-                    }
-                }
-                else
-                {
+                if (this.printsettings.printtopreview)
                     this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                    break;
-                }
+                break;
             }
 
             e.Graphics.DrawImage(printbitmap, new Point(0, 0));
@@ -2148,6 +2130,11 @@ namespace Notenverwaltung2014
 
                 bool deactivatepage = false;
                 deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                if (deactivatepage && !this.printsettings.printtopreview)
+                {
+                    this.printnextpage(sender, e, PrintPage_Stundenplan, mygraph, printbitmap);
+                    return;
+                }
 
                 if (deactivatepage)
                 {
@@ -2160,23 +2147,9 @@ namespace Notenverwaltung2014
                 }
 
 
-                if (!this.printsettings.printtopreview)
-                {
-                    if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                    {
-                        break;
-                    }
-                    else
-                    {
-                        this.printnextpage(sender, e, PrintPage_Stundenplan, mygraph, printbitmap);
-                        return;
-                    }
-                }
-                else
-                {
+                if (this.printsettings.printtopreview)
                     this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                    break;
-                }
+                break;
             }
 
             e.Graphics.DrawImage(printbitmap, new Point(0, 0));
@@ -2319,6 +2292,11 @@ namespace Notenverwaltung2014
 
             bool deactivatepage = false;
             deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+            if (deactivatepage && !this.printsettings.printtopreview)
+            {
+                this.printnextpage(sender, e, PrintPage_Protokoll, mygraph, printbitmap);
+                return;
+            }
 
             if (deactivatepage)
             {
@@ -2332,19 +2310,8 @@ namespace Notenverwaltung2014
 
 
 
-            if (!this.printsettings.printtopreview)
-            {
-                if (!this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                {
-                    this.printnextpage(sender, e, PrintPage_Protokoll, mygraph, printbitmap);
-                    return;
-                }
-            }
-            else
-            {
+            if (this.printsettings.printtopreview)
                 this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-
-            }
 
             e.Graphics.DrawImage(printbitmap, 0, 0);
             mygraph.Dispose();
@@ -2441,6 +2408,11 @@ namespace Notenverwaltung2014
 
                 bool deactivatepage = false;
                 deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                if (deactivatepage && !this.printsettings.printtopreview)
+                {
+                    this.printnextpage(sender, e, PrintPage_Klassenfoto, mygraph, printbitmap);
+                    return;
+                }
 
                 if (deactivatepage)
                 {
@@ -2453,23 +2425,9 @@ namespace Notenverwaltung2014
                 }
 
 
-                if (!this.printsettings.printtopreview)
-                {
-                    if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                    {
-                        break;
-                    }
-                    else
-                    {
-                        this.printnextpage(sender, e, PrintPage_Klassenfoto, mygraph, printbitmap);
-                        return;
-                    }
-                }
-                else
-                {
+                if (this.printsettings.printtopreview)
                     this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                    break;
-                }
+                break;
             }
 
             e.Graphics.DrawImage(printbitmap, 0, 0);
@@ -3192,6 +3150,11 @@ namespace Notenverwaltung2014
 
                         bool deactivatepage = false;
                         deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                        if (deactivatepage && !this.printsettings.printtopreview)
+                        {
+                            this.printnextpage(sender, e, PrintPage_Leistungserfassung, mygraph, printbitmap);
+                            return;
+                        }
 
                         if (deactivatepage)
                         {
@@ -3203,23 +3166,9 @@ namespace Notenverwaltung2014
                             printbitmap = this.common.MakeGrayscale3(printbitmap);
                         }
 
-                        if (!this.printsettings.printtopreview)
-                        {
-                            if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                            {
-                                break;
-                            }
-                            else
-                            {
-                                this.printnextpage(sender, e, PrintPage_Leistungserfassung, mygraph, printbitmap);
-                                return;
-                            }
-                        }
-                        else
-                        {
+                        if (this.printsettings.printtopreview)
                             this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                            break;
-                        }
+                        break;
                     }
 
                     if (notenspiegelaufgleicherseite)
@@ -3628,6 +3577,11 @@ namespace Notenverwaltung2014
 
                     bool deactivatepage = false;
                     deactivatepage = !this.printsettings.doprintpage(this.printsettings.currentabsolutepage);
+                    if (deactivatepage && !this.printsettings.printtopreview)
+                    {
+                        this.printnextpage(sender, e, PrintPage_Uebersicht, mygraph, printbitmap);
+                        return;
+                    }
 
                     if (deactivatepage)
                     {
@@ -3639,23 +3593,9 @@ namespace Notenverwaltung2014
                         printbitmap = this.common.MakeGrayscale3(printbitmap);
                     }
 
-                    if (!this.printsettings.printtopreview)
-                    {
-                        if (this.printsettings.doprintpage(this.printsettings.currentabsolutepage))
-                        {
-                            break;
-                        }
-                        else
-                        {
-                            this.printnextpage(sender, e, PrintPage_Uebersicht, mygraph, printbitmap);
-                            return;
-                        }
-                    }
-                    else
-                    {
+                    if (this.printsettings.printtopreview)
                         this.printsettings.addprintpage(printbitmap, !deactivatepage, this.printsettings.currentabsolutepage);
-                        break;
-                    }
+                    break;
                 }
                 e.Graphics.DrawImage(printbitmap, 0, 0);
                 mygraph.Dispose();
