@@ -479,11 +479,13 @@ namespace Notenverwaltung2014
 
         private void rückgängigToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (gui_locked) return;
             button_undo_Click(sender, e);
         }
 
         private void mi_privacymode_Click(object sender, EventArgs e)
         {
+            if (gui_locked) return;
             privacymode = !privacymode;
             mi_privacymode.Checked = privacymode;
             // The current cell is registered before the reload, as for undo, so its row stays current.

@@ -1013,6 +1013,22 @@ namespace Notenverwaltung2014 {
 		private void but_fontstyle_bold_Click(object sender, EventArgs e) {
 			setfontstyle("BOLD");
 		}
+		/// <summary>
+		/// Selects the run of one font that starts at pos and ends at end at the latest, and returns
+		/// its length: the run grows while SelectionFont stays non-null. A mixed selection is set
+		/// run by run, as Mono's RTF reader misreads runs of one character.
+		/// </summary>
+		private int fontrun(RichTextBox cbo, int pos, int end) {
+			int length = 1;
+			while (pos + length < end) {
+				cbo.Select(pos, length + 1);
+				if (cbo.SelectionFont == null) break;
+				length++;
+			}
+			cbo.Select(pos, length);
+			return length;
+		}
+
 		private void setfontstyle(string style) {
             RichTextBox cbo = null;
 			// Toolbar items take no focus, so a click still finds the notes box focused. If focus
@@ -1039,17 +1055,14 @@ namespace Notenverwaltung2014 {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectionLength;
-				// Walks the selection one character at a time because SelectionFont is null when a
-				// range mixes fonts; a selection of one font is styled in one step, as Mono's RTF
-				// reader drops the style of one-character runs. With an empty selection the loop does
-				// not run.
-				int schritt = cbo.SelectionFont != null ? selection_length : 1;
-				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos += schritt) {
-					cbo.Select(pos, schritt);
+				// Walks the selection one run of one font at a time because SelectionFont is null
+				// when a range mixes fonts. With an empty selection the loop does not run.
+				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
+					schritt = fontrun(cbo, pos, k);
 					if (cbo.SelectionFont != null) {
 						FontStyle fs = cbo.SelectionFont.Style;
 						float size = cbo.SelectionFont.Size;
-						// Toggles each character on its own. In a half-bold range, the bold
+						// Toggles each run on its own. In a half-bold range, the bold
 						// characters lose bold and the others gain it.
 						if ((fs & m_style) == 0) {
 							fs |= m_style;
@@ -1112,8 +1125,8 @@ namespace Notenverwaltung2014 {
 				} else {
 					int selection_start = cbo.SelectionStart;
 					int selection_length = cbo.SelectionLength;
-					for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos++) {
-						cbo.Select(pos, 1);
+					for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
+						schritt = fontrun(cbo, pos, k);
 						if (cbo.SelectionFont != null) {
 							newSize = Convert.ToInt16(cbo.SelectionFont.Size);
 							newSize += fontsize;
@@ -1188,10 +1201,9 @@ namespace Notenverwaltung2014 {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectionLength;
-				// A selection of one font is coloured in one step, as in setfontstyle.
-				int schritt = cbo.SelectionFont != null ? selection_length : 1;
-				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos += schritt) {
-					cbo.Select(pos, schritt);
+				// Coloured one run of one font at a time, as in setfontstyle.
+				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
+					schritt = fontrun(cbo, pos, k);
 					if (cbo.SelectionFont != null) {
 						cbo.SelectionColor = c;
 					}
@@ -1217,14 +1229,14 @@ namespace Notenverwaltung2014 {
 			try {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				// A non-null SelectionFont means one uniform run, so it is coloured in one call.
-				// Otherwise the loop goes character by character.
+				// Otherwise the loop goes one run of one font at a time.
 				if (cbo.SelectionFont != null) {
 					cbo.SelectionBackColor = c;
 				} else {
 					int selection_start = cbo.SelectionStart;
 					int selection_length = cbo.SelectionLength;
-					for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos++) {
-						cbo.Select(pos, 1);
+					for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
+						schritt = fontrun(cbo, pos, k);
 						if (cbo.SelectionFont != null) {
 							cbo.SelectionBackColor = c;
 						}
@@ -1325,7 +1337,7 @@ namespace Notenverwaltung2014 {
 			try {
                 int fs = 0;
                 // Same split as the colour methods: a uniform selection in one call, a mixed one
-                // per character.
+                // per run of one font.
                 if(this.textBox_notes.SelectionFont != null) {
                     fs = 12;
                     // TryParse overwrites fs, and sets it to 0 when parsing fails.
@@ -1335,8 +1347,8 @@ namespace Notenverwaltung2014 {
     				SendMessage(this.textBox_notes.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
     				int selection_start = this.textBox_notes.SelectionStart;
     				int selection_length = this.textBox_notes.SelectionLength;
-    				for (int k = selection_start + selection_length, pos = selection_start; pos < k; pos++) {
-    					textBox_notes.Select(pos, 1);
+    				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
+    					schritt = fontrun(textBox_notes, pos, k);
     					if (textBox_notes.SelectionFont != null) {
                            fs = 12;
                             int.TryParse(combobox_fontsize.Text, out fs);

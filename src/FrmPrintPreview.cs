@@ -1173,10 +1173,19 @@ namespace Notenverwaltung2014
                        , (printablearea.Height - printablearea.Top) - 3 * this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.HardMarginY - this.printsettings.printdocument.PrinterSettings.DefaultPageSettings.Margins.Bottom);
 
 
-            int offsetx = Convert.ToInt32(printrectangle.Left + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, e.Graphics, true));
-            int offsety = Convert.ToInt32(printrectangle.Top + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Top / 100.0, e.Graphics, false));
-            int width = Convert.ToInt32((printrectangle.Width - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, e.Graphics, true)) - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Right / 100.0, e.Graphics, true));
-            int height = Convert.ToInt32((printrectangle.Height - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Top / 100.0, e.Graphics, false)) - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, e.Graphics, false));
+            // The margins are turned into pixels with the printer's resolution, which Windows gives
+            // the preview's graphics too; under Mono the preview's have 96 dpi, so preview and
+            // printer would break pages apart.
+            PrinterResolution printerresolution = this.printsettings.printdocument.DefaultPageSettings.PrinterResolution;
+            Bitmap resolutionbitmap = new Bitmap(1, 1);
+            resolutionbitmap.SetResolution(printerresolution.X, printerresolution.Y);
+            Graphics resolutiongraphics = Graphics.FromImage(resolutionbitmap);
+            int offsetx = Convert.ToInt32(printrectangle.Left + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, resolutiongraphics, true));
+            int offsety = Convert.ToInt32(printrectangle.Top + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Top / 100.0, resolutiongraphics, false));
+            int width = Convert.ToInt32((printrectangle.Width - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, resolutiongraphics, true)) - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Right / 100.0, resolutiongraphics, true));
+            int height = Convert.ToInt32((printrectangle.Height - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Top / 100.0, resolutiongraphics, false)) - this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, resolutiongraphics, false));
+            resolutiongraphics.Dispose();
+            resolutionbitmap.Dispose();
 
             if (this.printsettings.printdocument.DefaultPageSettings.Landscape)
             {
@@ -1853,6 +1862,8 @@ namespace Notenverwaltung2014
                                         }
                                     }
                                     firsteintragung = false;
+                                    // The forced break is only for the first block of a page.
+                                    this.previouspagebottomreached = false;
                                 }
                                 idx++;
                             }

@@ -500,11 +500,13 @@ namespace Notenverwaltung2014
             {
                 ClassKlasse klasse = mainform.klassen[currentklassenidx];
 
-                // The index is set to -1 while the default tables are rebuilt; then every class
-                // points to the first new table. On an exception it is forced back to 0.
+                // The index is set to -1 while the default tables are rebuilt and then points to
+                // the first new table. On an exception it is forced back to 0. Another class keeps
+                // its index where the new list has it; one past its end goes to the first table.
                 klasse.optionen.notenberechnung.berechnungstabellenidx = -1;
                 mainform.database.createdefaultberechnungstabellen(true);
-                foreach (ClassKlasse kl in mainform.klassen) kl.optionen.notenberechnung.berechnungstabellenidx = 0;
+                klasse.optionen.notenberechnung.berechnungstabellenidx = 0;
+                foreach (ClassKlasse kl in mainform.klassen) if (kl.optionen.notenberechnung.berechnungstabellenidx >= mainform.database.berechnungstabellen.Count) kl.optionen.notenberechnung.berechnungstabellenidx = 0;
                 loadoptions(currentklassenidx, true);
 
                 mainform.setunsavedchanges(true);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -353,6 +354,37 @@ namespace Notenverwaltung2014.Tests
                     Assert.Equal(new[] { alle[0] }, drucken(form, "1"));
                     Assert.Equal(new[] { alle[1] }, drucken(form, "2"));
                 }
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void DruckerBekommtDieSeitenDerVorschauUndJedeStundeEinmal()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                // An own list of five columns, two pages wide: the printer breaks its columns where the preview does.
+                FrmEigeneListen listen = EigeneListenTests.neueliste(form);
+                ClassKlasse klasse = form.klassen[form.currentklassenidx];
+                for (int i = 3; i <= 5; i++) klasse.addeigenelisteneintrag(listen.currentliste, "Eintragung " + i, true, new Font(listen.Font.Name, 8f));
+                ClassMyPrintSettings druck = vorschau(form, "eigenelisten", "", () => form.frmeigenelisten, "Drucken");
+                string[] alle = drucken(form, "");
+                Assert.Equal(druck.printpages.Count, alle.Length);
+                Assert.Equal(new[] { alle[0] }, drucken(form, "1"));
+                Assert.Equal(new[] { alle[1] }, drucken(form, "2"));
+
+                // A unit of equal entries longer than two pages: each page goes on after the last entry of the one
+                // before, so the second page, without the unit's heading, holds at least as many as the first.
+                for (int i = 0; i < 40; i++) klasse.addkursheftitem("Stunde " + i, 0, new RichTextBox { Text = "Brüche" }.Rtf);
+                druck = vorschau(form, "kursheft", "", () => form.frmkursheft.tabControl_kursheft.TabPages[0], "Druckvorschau");
+                List<int> weiter = new List<int>();
+                druck.printdocument.PrintPage += (s, e) => weiter.Add(druck.currenteintragung);
+                Programm.mitantwort(() => knopf(form.frmprintpreview, "Drucken beginnen").PerformClick());
+                Assert.True(weiter.Count >= 3 && weiter[1] - weiter[0] >= weiter[0], string.Join(" ", weiter));
             }
             finally
             {

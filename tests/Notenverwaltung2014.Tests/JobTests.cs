@@ -170,6 +170,7 @@ namespace Notenverwaltung2014.Tests
                 Assert.False(form.klassen[form.currentklassenidx].schueler[0].aktiv);
                 Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
                 Assert.True(form.klassen[form.currentklassenidx].schueler[0].aktiv);
+                Programm.feld<ToolStripMenuItem>(form, "aktivierenDeaktivierenToolStripMenuItem").PerformClick();
 
                 Programm.mitantwort(() => Programm.feld<Button>(form, "button_datenbank").PerformClick());
                 frmDatenbankmenu menu = Programm.feld<frmDatenbankmenu>(form, "frmdatenbankmenu");
@@ -194,6 +195,11 @@ namespace Notenverwaltung2014.Tests
                 Assert.True(form.gui_locked);
                 Programm.feld<Button>(form, "button_start").PerformClick();
                 Assert.NotEqual("start", form.currentbereich);
+                // Undo and privacy mode (their shortcuts act under Mono though the menus are disabled) change nothing.
+                Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "mi_privacymode").PerformClick();
+                Assert.False(form.klassen[form.currentklassenidx].schueler[0].aktiv);
+                Assert.False(form.privacymode);
 
                 Programm.mitantwort(() => entsperren.PerformClick(), (f, text) =>
                 {

@@ -251,13 +251,15 @@ namespace Notenverwaltung2014.Tests
                 Assert.Equal(0, cara.optionen.notenberechnung.berechnungstabellenidx);
                 Assert.Null(Record.Exception(() => form.loadklasse(form.klassen.IndexOf(ben))));
 
-                // Cara on a new copy, the third table; restoring the default tables from another class puts every
-                // class on the first.
+                // Cara on a new copy, the third table; restoring the default tables from another class puts Cara, past
+                // the two new tables, and the current class on the first, and Ben stays on the second.
                 Programm.mitantwort(() => Programm.feld<ToolStripButton>(verwaltung, "toolStripButton2").PerformClick());
                 Assert.Equal(2, cara.optionen.notenberechnung.berechnungstabellenidx);
-                Programm.neueklasse(form, "Neu, Dora");
+                ClassKlasse dora = Programm.neueklasse(form, "Neu, Dora");
+                dora.optionen.notenberechnung.berechnungstabellenidx = 1;
                 Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(verwaltung, "standardWiederherstellenToolStripMenuItem").PerformClick());
-                Assert.All(form.klassen, k => Assert.Equal(0, k.optionen.notenberechnung.berechnungstabellenidx));
+                Assert.Equal(new[] { 1, 0, 0 }, new[] { ben, cara, dora }.Select(k => k.optionen.notenberechnung.berechnungstabellenidx));
+                Assert.Null(Record.Exception(() => form.loadklasse(form.klassen.IndexOf(cara))));
             }
             finally
             {

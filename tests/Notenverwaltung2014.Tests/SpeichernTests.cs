@@ -199,6 +199,12 @@ namespace Notenverwaltung2014.Tests
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_underline").PerformClick();
                 notiz.Select(10, 6);
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "blauToolStripMenuItem1").PerformClick();
+                // Selections of mixed fonts made italic and larger, and green.
+                notiz.Select(0, 16);
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_italic").PerformClick();
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_sizeup").PerformClick();
+                notiz.Select(10, 12);
+                Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "grünToolStripMenuItem1").PerformClick();
 
                 Programm.speichernundoeffnen(form);
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
@@ -206,14 +212,22 @@ namespace Notenverwaltung2014.Tests
                 notiz = form.frmnotizblock.textBox_notes;
                 // Mono's RichTextBox adds a final paragraph mark on each RTF round trip; the text before it counts.
                 Assert.Equal("Förderung planen heute", notiz.Text.TrimEnd('\n'));
+                notiz.Select(17, 5);
+                Font heute = notiz.SelectionFont;
+                Assert.False(heute.Italic);
                 notiz.Select(0, 9);
                 Assert.True(notiz.SelectionFont.Bold);
                 Assert.True(notiz.SelectionFont.Underline);
+                Assert.True(notiz.SelectionFont.Italic);
+                Assert.True(notiz.SelectionFont.Size > heute.Size);
                 Assert.Equal(Color.Red.ToArgb(), notiz.SelectionColor.ToArgb());
                 notiz.Select(10, 6);
                 Assert.False(notiz.SelectionFont.Bold);
                 Assert.False(notiz.SelectionFont.Underline);
-                Assert.Equal(Color.Blue.ToArgb(), notiz.SelectionColor.ToArgb());
+                Assert.True(notiz.SelectionFont.Italic);
+                Assert.Equal(Color.SeaGreen.ToArgb(), notiz.SelectionColor.ToArgb());
+                notiz.Select(17, 5);
+                Assert.Equal(Color.SeaGreen.ToArgb(), notiz.SelectionColor.ToArgb());
 
                 string datei = Programm.tempdatei(".rtf");
                 Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "export_rtf").PerformClick(),
