@@ -230,6 +230,11 @@ namespace Notenverwaltung2014
                 // top.
                 int old_textbox_notes_caretpos = textBox_notes.SelectionStart;
                 working = true;
+                // Under Mono, clearing a box whose text needed a scroll bar repaints it before its
+                // selection is reset: a selection left in the first line is drawn on the new empty
+                // line and throws in Document.Draw. The selections are dropped first.
+                textBox_notes.Select(0, 0);
+                textBox_text.Select(0, 0);
                 textBox_notes.Text = "";
                 textBox_notes.Rtf = "";
                 textBox_text.Text = "";

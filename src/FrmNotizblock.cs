@@ -970,6 +970,10 @@ namespace Notenverwaltung2014 {
             }
             
             combobox_fontsize.Text = this.mainform.database.notesoptions.fontsize.ToString();
+            // Under Mono, replacing the text of a box whose text needed a scroll bar repaints it
+            // before its selection is reset: a selection left in the first line is drawn on the
+            // new empty line and throws in Document.Draw. The selection is dropped first.
+            textBox_notes.Select(0, 0);
             // Notes containing "\rtf" anywhere, in any case, are loaded as RTF. Anything else is
             // loaded as plain text.
             if (mainform.database.notes.IndexOf("\\rtf", StringComparison.CurrentCultureIgnoreCase) > -1) {

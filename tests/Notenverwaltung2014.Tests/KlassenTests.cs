@@ -479,6 +479,35 @@ namespace Notenverwaltung2014.Tests
         }
 
         [Fact]
+        public void NachTrefferInDerErstenZeileEinesLangenEintragsLaedtDerNaechste()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                // Longer than the box, so that its scroll bar goes when the short entry is loaded.
+                klasse.addkursheftitem("Lang", 0, new RichTextBox { Text = "Brüche kürzen" + string.Concat(Enumerable.Repeat("\nÜbung", 40)) }.Rtf);
+                klasse.addkursheftitem("Kurz", 0, new RichTextBox { Text = "Dezimalzahlen" }.Rtf);
+                Programm.mitantwort(() => Programm.feld<Button>(form, "button_kursheft").PerformClick());
+                FrmKursheft kursheft = form.frmkursheft;
+                Programm.feld<ToolStripTextBox>(kursheft, "textbox_find").Text = "kürzen";
+                Programm.mitantwort(() => Programm.feld<ToolStripButton>(kursheft, "but_find").PerformClick());
+                Assert.Equal("kürzen", kursheft.textBox_text.SelectedText);
+
+                // Mono repaints the box while it clears it; with the hit still selected that paint
+                // threw, and the program showed its error window.
+                List<string> fenster = Programm.mitantwort(() => Programm.feld<ToolStrip>(kursheft, "toolstrip_eintragungen").Items.Cast<ToolStripItem>().First(i => i.Text == "Kurz").PerformClick());
+
+                Assert.Empty(fenster);
+                Assert.StartsWith("Dezimalzahlen", kursheft.textBox_text.Text);
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
         public void EintragMitSonderzeichenWirdAlsRtfGleichGespeichert()
         {
             Form1 form = Programm.starten();
@@ -603,6 +632,34 @@ namespace Notenverwaltung2014.Tests
                 Assert.Equal(new[] { "Schüler: Beispiel, Ben" }, KlassenHilfe.suchen(form, "Beispiel"));
                 Assert.StartsWith("Notizblock: Elternabend am Dienstag", Assert.Single(KlassenHilfe.suchen(form, "Elternabend")));
                 Assert.Empty(KlassenHilfe.suchen(form, "Zebrastreifen"));
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        [Fact]
+        public void NotizblockTrefferOeffnetDenNotizblockMitMarkierterErsterZeile()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna");
+                form.database.notes = new RichTextBox { Text = "Elternabend am Dienstag" + string.Concat(Enumerable.Repeat("\nNotiz", 60)) }.Rtf;
+                Programm.feld<Button>(form, "button_notizblock").PerformClick();
+                // A word of the first line is left selected, as a double click on it does.
+                form.frmnotizblock.textBox_notes.Select(15, 8);
+                Programm.feld<ToolStripMenuItem>(form, "suchfunktionToolStripMenuItem").PerformClick();
+                Assert.StartsWith("Notizblock: Elternabend", Assert.Single(KlassenHilfe.suchen(form, "Dienstag")));
+                ListView treffer = Programm.feld<ListView>(form.frmsuche, "listView_treffer");
+                treffer.Items[0].Selected = true;
+
+                List<string> fenster = Programm.mitantwort(() => typeof(ListView).GetMethod("OnItemActivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(treffer, new object[] { EventArgs.Empty }));
+
+                Assert.Empty(fenster);
+                Assert.True(form.frmnotizblock.Visible);
+                Assert.StartsWith("Elternabend am Dienstag", form.frmnotizblock.textBox_notes.Text);
             }
             finally
             {
