@@ -1020,9 +1020,12 @@ namespace Notenverwaltung2014 {
 		/// <summary>
 		/// Selects the run of one font that starts at pos and ends at end at the latest, and returns
 		/// its length: the run grows while SelectionFont stays non-null. A mixed selection is set
-		/// run by run, as Mono's RTF reader misreads runs of one character.
+		/// run by run, as Mono's RTF reader misreads runs of one character. The rest of the selection
+		/// is tried first, so a selection of one font is one step.
 		/// </summary>
 		private int fontrun(RichTextBox cbo, int pos, int end) {
+			cbo.Select(pos, end - pos);
+			if (cbo.SelectionFont != null) return end - pos;
 			int length = 1;
 			while (pos + length < end) {
 				cbo.Select(pos, length + 1);
