@@ -1076,9 +1076,8 @@ namespace Notenverwaltung2014 {
 						} else {
 							fs &= ~m_style;
 						}
-						// The new font takes the box's own family name, with the character's size
-						// and toggled style.
-						cbo.SelectionFont = new Font(cbo.Font.Name, size, fs);
+						// The new font keeps the run's family and size, with the toggled style.
+						cbo.SelectionFont = new Font(cbo.SelectionFont.FontFamily, size, fs);
 					}
 				}
 				// Restores the user's selection, which the loop has moved.

@@ -50,16 +50,16 @@ namespace Notenverwaltung2014
         }
 
         /// <summary>
-        /// Copies the stored defaults into printsettings. An empty printer name falls back to the
-        /// system default printer, and orientation is written to both page-settings objects so they
-        /// agree.
+        /// Copies the stored defaults into printsettings. A printer name that is empty or not
+        /// installed here falls back to the system default printer, and orientation is written to
+        /// both page-settings objects so they agree.
         /// </summary>
         public void setprintsettings(ClassDatabase.PrintFormSettings defaultsettings)
         {
             this.printsettings.title = defaultsettings.title;
             this.printsettings.printfont = new Font(defaultsettings.printfont_name, defaultsettings.printfont_size);
             this.printsettings.printall = defaultsettings.printall;
-            if (!String.IsNullOrEmpty(defaultsettings.defaultprintername))
+            if (this.common.validprinter(defaultsettings.defaultprintername))
             {
                 this.printsettings.printdocument.PrinterSettings.PrinterName = defaultsettings.defaultprintername;
             }

@@ -167,6 +167,8 @@ namespace Notenverwaltung2014.Tests
                 klasse.schueler[0].editeintrag(bereich, eintrag, true, "13");
                 klasse.schueler[1].editeintrag(bereich, eintrag, true, "7");
                 form.database.autor = "Frau Lehrerin";
+                // A printer the page setup stored on another machine, which this one lacks.
+                form.database.printformsettings.defaultprintername = "Drucker im Lehrerzimmer";
                 klasse.sitzplan.klassenfoto = bild(400, 300, Color.SteelBlue);
                 klasse.schueler[0].schuelerinfo.image = bild(160, 200, Color.Gold);
                 klasse.schueler[1].schuelerinfo.image = bild(160, 200, Color.Teal);
@@ -186,6 +188,7 @@ namespace Notenverwaltung2014.Tests
                 form.loadfile(datei);
 
                 Assert.Equal("Frau Lehrerin", form.database.autor);
+                Assert.Equal(Programm.feld<Common>(form, "common").getdefaultprinter(), form.frmprintpreview.printsettings.printdocument.PrinterSettings.PrinterName);
                 ClassKlasse geladen = Assert.Single(form.klassen);
                 Assert.Equal("7b", geladen.name);
                 Assert.Equal(new[] { "Muster, Anna", "Beispiel, Ben" }, geladen.schueler.ConvertAll(s => s.getname(false)).ToArray());

@@ -199,6 +199,9 @@ namespace Notenverwaltung2014.Tests
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_underline").PerformClick();
                 notiz.Select(10, 6);
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "blauToolStripMenuItem1").PerformClick();
+                ToolStripComboBox schriften = Programm.feld<ToolStripComboBox>(form.frmnotizblock, "combobox_fonts");
+                schriften.SelectedItem = "DejaVu Serif";
+                typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(schriften, new object[] { EventArgs.Empty });
                 // Selections of mixed fonts made italic and larger, and green.
                 notiz.Select(0, 16);
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_italic").PerformClick();
@@ -225,6 +228,7 @@ namespace Notenverwaltung2014.Tests
                 Assert.False(notiz.SelectionFont.Bold);
                 Assert.False(notiz.SelectionFont.Underline);
                 Assert.True(notiz.SelectionFont.Italic);
+                Assert.Equal("DejaVu Serif", notiz.SelectionFont.FontFamily.Name);
                 Assert.Equal(Color.SeaGreen.ToArgb(), notiz.SelectionColor.ToArgb());
                 notiz.Select(17, 5);
                 Assert.Equal(Color.SeaGreen.ToArgb(), notiz.SelectionColor.ToArgb());
