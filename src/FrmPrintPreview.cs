@@ -1175,10 +1175,12 @@ namespace Notenverwaltung2014
 
             // The margins are turned into pixels with the printer's resolution, which Windows gives
             // the preview's graphics too; under Mono the preview's have 96 dpi, so preview and
-            // printer would break pages apart.
+            // printer would break pages apart. A driver that names its resolution only by kind
+            // (High, Draft, ...) gives no dpi, negative values: the page's graphics then stand.
             PrinterResolution printerresolution = this.printsettings.printdocument.DefaultPageSettings.PrinterResolution;
             Bitmap resolutionbitmap = new Bitmap(1, 1);
-            resolutionbitmap.SetResolution(printerresolution.X, printerresolution.Y);
+            if (printerresolution.X > 0 && printerresolution.Y > 0) resolutionbitmap.SetResolution(printerresolution.X, printerresolution.Y);
+            else resolutionbitmap.SetResolution(e.Graphics.DpiX, e.Graphics.DpiY);
             Graphics resolutiongraphics = Graphics.FromImage(resolutionbitmap);
             int offsetx = Convert.ToInt32(printrectangle.Left + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Left / 100.0, resolutiongraphics, true));
             int offsety = Convert.ToInt32(printrectangle.Top + this.common.CentimeterToPixel(this.printsettings.printdocument.DefaultPageSettings.Margins.Top / 100.0, resolutiongraphics, false));
