@@ -1020,10 +1020,20 @@ namespace Notenverwaltung2014 {
 		/// <summary>
 		/// Selects the run of one font that starts at pos and ends at end at the latest, and returns
 		/// its length: the run grows while SelectionFont stays non-null. A mixed selection is set
-		/// run by run, as Mono's RTF reader misreads runs of one character. The rest of the selection
-		/// is tried first, so a selection of one font is one step.
+		/// run by run, as Mono's RTF reader misreads runs of one character. The rest of the line
+		/// is tried first, so a selection of one font within a line is one step. Under Mono,
+		/// SelectionFont of a range that reaches into the next line, wrapped or not, reads only the
+		/// range's first line, and a font set on a line end lands on the next line's first letter.
+		/// So a run ends before the last character of its line, which is a run of its own, and a
+		/// line end is stepped over with an empty selection.
 		/// </summary>
 		private int fontrun(RichTextBox cbo, int pos, int end) {
+			int zeile = cbo.GetFirstCharIndexFromLine(cbo.GetLineFromCharIndex(pos) + 1);
+			if (zeile > pos && zeile <= end) end = Math.Max(zeile - 1, pos + 1);
+			if (cbo.Text[pos] == '\n') {
+				cbo.Select(pos, 0);
+				return 1;
+			}
 			cbo.Select(pos, end - pos);
 			if (cbo.SelectionFont != null) return end - pos;
 			int length = 1;
@@ -1061,9 +1071,11 @@ namespace Notenverwaltung2014 {
 			try {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
-				int selection_length = cbo.SelectionLength;
-				// Walks the selection one run of one font at a time because SelectionFont is null
-				// when a range mixes fonts. With an empty selection the loop does not run.
+				int selection_length = cbo.SelectedText.Length;
+				// Walks the selection one run of one font at a time, as SelectionFont is null when
+				// a range of one line mixes fonts. With an empty selection the loop does not run.
+				// The length is the selected text's, as Mono's SelectionLength counts each line end
+				// it spans twice.
 				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
 					schritt = fontrun(cbo, pos, k);
 					if (cbo.SelectionFont != null) {
@@ -1110,10 +1122,11 @@ namespace Notenverwaltung2014 {
             int newSize = 0;
 			SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 			try {
-                
-				// A uniform selection, or an empty one, is resized in one step. With an empty
-				// selection only the caret's typing font changes.
-				if (cbo.SelectionFont != null) {
+				int selection_start = cbo.SelectionStart;
+				int selection_length = cbo.SelectedText.Length;
+				// A selection that is one run of one font, or an empty one, is resized in one step.
+				// With an empty selection only the caret's typing font changes.
+				if (selection_length == 0 || fontrun(cbo, selection_start, selection_start + selection_length) == selection_length) {
 					// Rounds to the nearest whole size, ties to even. For example 11.5 pt + 1
 					// gives 13, and 10.5 pt + 1 gives 11.
 					newSize = Convert.ToInt16(cbo.SelectionFont.Size);
@@ -1129,8 +1142,6 @@ namespace Notenverwaltung2014 {
 					cbo.SelectionFont = new Font(cbo.SelectionFont.FontFamily, newSize, cbo.SelectionFont.Style);
 
 				} else {
-					int selection_start = cbo.SelectionStart;
-					int selection_length = cbo.SelectionLength;
 					for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
 						schritt = fontrun(cbo, pos, k);
 						if (cbo.SelectionFont != null) {
@@ -1206,7 +1217,7 @@ namespace Notenverwaltung2014 {
 			try {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
-				int selection_length = cbo.SelectionLength;
+				int selection_length = cbo.SelectedText.Length;
 				// Coloured one run of one font at a time, as in setfontstyle.
 				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
 					schritt = fontrun(cbo, pos, k);
@@ -1234,13 +1245,13 @@ namespace Notenverwaltung2014 {
             but_color2.Tag = ColorTranslator.ToHtml(c);
 			try {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
-				// A non-null SelectionFont means one uniform run, so it is coloured in one call.
-				// Otherwise the loop goes one run of one font at a time.
-				if (cbo.SelectionFont != null) {
+				int selection_start = cbo.SelectionStart;
+				int selection_length = cbo.SelectedText.Length;
+				// A selection that is one run of one font is coloured in one call. Otherwise the
+				// loop goes one run of one font at a time.
+				if (selection_length == 0 || fontrun(cbo, selection_start, selection_start + selection_length) == selection_length) {
 					cbo.SelectionBackColor = c;
 				} else {
-					int selection_start = cbo.SelectionStart;
-					int selection_length = cbo.SelectionLength;
 					for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
 						schritt = fontrun(cbo, pos, k);
 						if (cbo.SelectionFont != null) {
@@ -1342,17 +1353,17 @@ namespace Notenverwaltung2014 {
         private void settextfont() {
 			try {
                 int fs = 0;
-                // Same split as the colour methods: a uniform selection in one call, a mixed one
+                int selection_start = this.textBox_notes.SelectionStart;
+                int selection_length = this.textBox_notes.SelectedText.Length;
+                // Same split as the colour methods: a selection of one run in one call, any other
                 // per run of one font.
-                if(this.textBox_notes.SelectionFont != null) {
+                if(selection_length == 0 || fontrun(textBox_notes, selection_start, selection_start + selection_length) == selection_length) {
                     fs = 12;
                     // TryParse overwrites fs, and sets it to 0 when parsing fails.
                     int.TryParse(combobox_fontsize.Text, out fs);
                     textBox_notes.SelectionFont = new Font(combobox_fonts.Text, fs, textBox_notes.SelectionFont.Style);
                 } else {
     				SendMessage(this.textBox_notes.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
-    				int selection_start = this.textBox_notes.SelectionStart;
-    				int selection_length = this.textBox_notes.SelectionLength;
     				for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
     					schritt = fontrun(textBox_notes, pos, k);
     					if (textBox_notes.SelectionFont != null) {

@@ -910,11 +910,13 @@ namespace Notenverwaltung2014
                 this.common.settoolstrip(this.toolStrip_drucken, false);
                 this.listBox_pages.Visible = false;
                 this.printpreview.Visible = false;
+                this.button_noprinter.Visible = true;
                 this.Show();
                 return;
             }
             else
             {
+                this.button_noprinter.Visible = false;
                 this.common.settoolstrip(this.toolStrip_vorschau, true);
                 this.common.settoolstrip(this.toolStrip_drucken, true);
             }
@@ -1149,6 +1151,7 @@ namespace Notenverwaltung2014
                 this.common.settoolstrip(this.toolStrip_drucken, false);
                 this.listBox_pages.Visible = false;
                 this.printpreview.Visible = false;
+                this.button_noprinter.Visible = true;
             }
 
             this.Show();

@@ -127,11 +127,16 @@ namespace Notenverwaltung2014.Tests
             Form1 form = Programm.starten();
             try
             {
-                Programm.neueklasse(form, "Muster, Anna");
                 form.database.notes = "Elternabend am Dienstag";
+                // With no class the preview has nothing to show, and its notice stands in place of the pages.
+                vorschau(form, "notizblock", "", () => form.frmnotizblock, "Druckvorschau");
+                Button hinweis = Programm.feld<Button>(form.frmprintpreview, "button_noprinter");
+                Assert.True(hinweis.Visible);
+                Programm.neueklasse(form, "Muster, Anna");
 
                 ClassMyPrintSettings druck = vorschau(form, "notizblock", "", () => form.frmnotizblock, "Druckvorschau");
 
+                Assert.False(hinweis.Visible);
                 Assert.True(Assert.Single(druck.printpages).printpage);
             }
             finally

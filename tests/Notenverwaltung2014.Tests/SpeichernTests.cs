@@ -191,7 +191,9 @@ namespace Notenverwaltung2014.Tests
             {
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
                 RichTextBox notiz = form.frmnotizblock.textBox_notes;
-                notiz.Text = "Förderung planen heute";
+                // The second line wraps in the box, with its second "Tafel" after the wrap.
+                string text = "Förderung planen heute\nTafel " + new string(' ', 30).Replace(" ", "Plakat ") + "Tafel wischen";
+                notiz.Text = text;
                 notiz.Focus();
                 notiz.Select(0, 9);
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
@@ -208,21 +210,47 @@ namespace Notenverwaltung2014.Tests
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_sizeup").PerformClick();
                 notiz.Select(10, 12);
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "grünToolStripMenuItem1").PerformClick();
+                // A selection over the line end and the wrap, of two families, made bold and larger.
+                foreach (int wort in new[] { 23, 239 })
+                {
+                    notiz.Select(wort, 5);
+                    typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(schriften, new object[] { EventArgs.Empty });
+                }
+                float tafel = notiz.SelectionFont.Size;
+                Assert.True(notiz.GetLineFromCharIndex(239) > notiz.GetLineFromCharIndex(23));
+                notiz.Select(17, 227);
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_bold").PerformClick();
+                Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_sizeup").PerformClick();
 
                 Programm.speichernundoeffnen(form);
                 Programm.feld<Button>(form, "button_notizblock").PerformClick();
 
                 notiz = form.frmnotizblock.textBox_notes;
                 // Mono's RichTextBox adds a final paragraph mark on each RTF round trip; the text before it counts.
-                Assert.Equal("Förderung planen heute", notiz.Text.TrimEnd('\n'));
+                Assert.Equal(text, notiz.Text.TrimEnd('\n'));
+                notiz.Select(244, 8);
+                Font wischen = notiz.SelectionFont;
+                Assert.False(wischen.Bold);
                 notiz.Select(17, 5);
-                Font heute = notiz.SelectionFont;
-                Assert.False(heute.Italic);
+                Assert.False(notiz.SelectionFont.Italic);
+                Assert.True(notiz.SelectionFont.Bold);
+                Assert.Equal(wischen.FontFamily.Name, notiz.SelectionFont.FontFamily.Name);
+                Assert.True(notiz.SelectionFont.Size > wischen.Size);
+                foreach (int wort in new[] { 23, 239 })
+                {
+                    notiz.Select(wort, 5);
+                    Assert.True(notiz.SelectionFont.Bold);
+                    Assert.Equal("DejaVu Serif", notiz.SelectionFont.FontFamily.Name);
+                    Assert.Equal(tafel + 1, notiz.SelectionFont.Size);
+                }
+                notiz.Select(29, 209);
+                Assert.True(notiz.SelectionFont.Bold);
+                Assert.Equal(wischen.FontFamily.Name, notiz.SelectionFont.FontFamily.Name);
                 notiz.Select(0, 9);
                 Assert.True(notiz.SelectionFont.Bold);
                 Assert.True(notiz.SelectionFont.Underline);
                 Assert.True(notiz.SelectionFont.Italic);
-                Assert.True(notiz.SelectionFont.Size > heute.Size);
+                Assert.True(notiz.SelectionFont.Size > wischen.Size);
                 Assert.Equal(Color.Red.ToArgb(), notiz.SelectionColor.ToArgb());
                 notiz.Select(10, 6);
                 Assert.False(notiz.SelectionFont.Bold);
