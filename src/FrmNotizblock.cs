@@ -1124,9 +1124,9 @@ namespace Notenverwaltung2014 {
 			try {
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectedText.Length;
-				// A selection that is one run of one font, or an empty one, is resized in one step.
-				// With an empty selection only the caret's typing font changes.
-				if (selection_length == 0 || fontrun(cbo, selection_start, selection_start + selection_length) == selection_length) {
+				// An empty selection changes only the caret's typing font, in one step. Any other is
+				// walked run by run, and fontrun takes a selection of one run in one step.
+				if (selection_length == 0) {
 					// Rounds to the nearest whole size, ties to even. For example 11.5 pt + 1
 					// gives 13, and 10.5 pt + 1 gives 11.
 					newSize = Convert.ToInt16(cbo.SelectionFont.Size);
@@ -1247,9 +1247,9 @@ namespace Notenverwaltung2014 {
 				SendMessage(cbo.Handle, WM_SETREDRAW, (IntPtr)0, (IntPtr)0);
 				int selection_start = cbo.SelectionStart;
 				int selection_length = cbo.SelectedText.Length;
-				// A selection that is one run of one font is coloured in one call. Otherwise the
-				// loop goes one run of one font at a time.
-				if (selection_length == 0 || fontrun(cbo, selection_start, selection_start + selection_length) == selection_length) {
+				// An empty selection is coloured in one call. Otherwise the loop goes one run of one
+				// font at a time, and takes a selection of one run in one step.
+				if (selection_length == 0) {
 					cbo.SelectionBackColor = c;
 				} else {
 					for (int k = selection_start + selection_length, pos = selection_start, schritt; pos < k; pos += schritt) {
@@ -1355,8 +1355,8 @@ namespace Notenverwaltung2014 {
                 int fs = 0;
                 int selection_start = this.textBox_notes.SelectionStart;
                 int selection_length = this.textBox_notes.SelectedText.Length;
-                // Same split as the colour methods: a selection of one run in one call, any other
-                // per run of one font.
+                // A selection of one run, or an empty one, is set in one call, any other per run of
+                // one font.
                 if(selection_length == 0 || fontrun(textBox_notes, selection_start, selection_start + selection_length) == selection_length) {
                     fs = 12;
                     // TryParse overwrites fs, and sets it to 0 when parsing fails.

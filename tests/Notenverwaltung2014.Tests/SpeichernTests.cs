@@ -203,7 +203,8 @@ namespace Notenverwaltung2014.Tests
                 Programm.feld<ToolStripMenuItem>(form.frmnotizblock, "blauToolStripMenuItem1").PerformClick();
                 ToolStripComboBox schriften = Programm.feld<ToolStripComboBox>(form.frmnotizblock, "combobox_fonts");
                 schriften.SelectedItem = "DejaVu Serif";
-                typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(schriften, new object[] { EventArgs.Empty });
+                Action schriftwaehlen = () => typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(schriften, new object[] { EventArgs.Empty });
+                schriftwaehlen();
                 // Selections of mixed fonts made italic and larger, and green.
                 notiz.Select(0, 16);
                 Programm.feld<ToolStripButton>(form.frmnotizblock, "but_fontstyle_italic").PerformClick();
@@ -214,7 +215,7 @@ namespace Notenverwaltung2014.Tests
                 foreach (int wort in new[] { 23, 239 })
                 {
                     notiz.Select(wort, 5);
-                    typeof(ToolStripComboBox).GetMethod("OnDropDownClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(schriften, new object[] { EventArgs.Empty });
+                    schriftwaehlen();
                 }
                 float tafel = notiz.SelectionFont.Size;
                 Assert.True(notiz.GetLineFromCharIndex(239) > notiz.GetLineFromCharIndex(23));
