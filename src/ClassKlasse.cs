@@ -431,7 +431,6 @@ namespace Notenverwaltung2014
           if (!inlist) {
             if (!this.optionen.notenberechnung.inaktiveschuelerdeaktivieren) { inlist = true; }
           }
-          inlist = true;
           if (inlist && this.schueler[i].eintragungen[j].bereichsid.Equals(bereichsid) && this.schueler[i].eintragungen[j].eintragungsid.Equals(eintragungsid)) {
             //beim schnitt nur beruecksichtigen wenn note NICHT fehltermin ist
             note = 0;
@@ -1409,8 +1408,8 @@ namespace Notenverwaltung2014
       if (j > 0) {
         i = i / j;
         i = Math.Round(i, this.getberechnungsinfo(benotungstabellen).nachkommastellen, MidpointRounding.AwayFromZero);
+        this.leistungserfassung.endnote.durchschnittsendnote = i;
       }
-      this.leistungserfassung.endnote.durchschnittsendnote = i;
       i = 0;
       j = 0;
       for (int k = 0; k < this.schueler.Count; k++) {
@@ -1427,8 +1426,8 @@ namespace Notenverwaltung2014
       if (j > 0) {
         i = i / j;
         i = Math.Round(i, this.getberechnungsinfo(benotungstabellen).nachkommastellen, MidpointRounding.AwayFromZero);
+        this.leistungserfassung.endnote.durchschnittspaedagogischeendnote = i;
       }
-      this.leistungserfassung.endnote.durchschnittspaedagogischeendnote = i;
       for (int k = 0; k < this.leistungserfassung.leistungsbereiche.Count; k++) {
         for (int l = 0; l < this.leistungserfassung.leistungsbereiche[k].eintragungen.Count; l++) {
           this.berecheeintragungmittelwert(k, l, benotungstabellen);
