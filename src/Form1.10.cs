@@ -584,10 +584,9 @@ namespace Notenverwaltung2014
                         return;
                     }
 
-                    // This is an ordinal string sort, not numeric: "KW10" sorts before "KW9", so
-                    // the deleted "oldest" folders are the first in string order, not always the
-                    // oldest weeks.
-                    weeklist.Sort();
+                    // Sorted by the week number after "KW", so "KW9" comes before "KW10" and the
+                    // lowest week numbers are deleted first.
+                    weeklist.Sort((a, b) => weekfoldernumber(a).CompareTo(weekfoldernumber(b)));
                     // Deletes down to weeklybackup - 1 folders so that, with the new one, at most
                     // weeklybackup weekly folders remain; e.g. weeklybackup 4 with folders
                     // KW1..KW4 deletes KW1 before creating the next.
@@ -680,6 +679,13 @@ namespace Notenverwaltung2014
                 // opening the database.
                 if (this.database.backupoptions.showerrormsg) this.timer_backuperror.Enabled = true;
             }
+        }
+
+        private static int weekfoldernumber(string path)
+        {
+            int number;
+            int.TryParse(Path.GetFileName(path).Substring(2), out number);
+            return number;
         }
 
 
