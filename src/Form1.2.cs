@@ -734,6 +734,7 @@ namespace Notenverwaltung2014
             catch (Exception e)
             {
                 addtolog("LoadLastUndoPoint: ERROR: \"" + e.Message + "\"");
+                working = false;
             }
             // The return value tells whether more undo steps remain. It is false when the stack
             // was empty, when this step took the last snapshot, or when the call was rejected
