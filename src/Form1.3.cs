@@ -999,8 +999,12 @@ namespace Notenverwaltung2014
                     }
                     if (!klasse.addnewschueler(this, schuelerliste[i], database.options.defaultschuelericon))
                     {
-                        // A failed add returns -1 without setting unsaved changes, although
-                        // earlier names of the list are already in the class.
+                        // A failed add returns -1; earlier names of the list are already in the
+                        // class, so unsaved changes are set when any were added.
+                        if (i > 0)
+                        {
+                            setunsavedchanges(true);
+                        }
                         return -1;
                     }
                 }
