@@ -712,9 +712,12 @@ namespace Notenverwaltung2014
                 DialogResult result = MessageBox.Show(this, "Sollen die Änderungen gespeichert werden?", "Bestätigen", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
-                    // If saving fails after the user chose Yes, the form still closes, because the
-                    // result of savefile is not checked.
-                    savefile(database.filename, true);
+                    // If saving fails after the user chose Yes, the form stays open.
+                    if (savefile(database.filename, true) == false)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
                 }
                 if (result == DialogResult.Cancel)
                 {
