@@ -39,13 +39,12 @@ namespace Notenverwaltung2014
             string folder = tempfolder + @"\RTF";
             string imagefilename = "";
             // Every exception inside this block becomes a log entry and a false return. If a write
-            // fails, the writer is not closed, so the XML file may be left incomplete and the file
-            // handle may stay open.
+            // fails, the writer is still closed, but the XML file may be left incomplete.
+            XmlWriter write = null;
             try
             {
                 List<String> messages = new List<string>();
 
-                XmlWriter write;
 
                 // XmlWriter.Create without settings uses UTF-8 and no indentation. An existing
                 // file at savefilename is overwritten.
@@ -783,6 +782,13 @@ namespace Notenverwaltung2014
             {
                 addtolog("SaveDatabase ERROR " + e.Message, false);
                 return false;
+            }
+            finally
+            {
+                if (write != null)
+                {
+                    try { write.Close(); } catch { }
+                }
             }
             return true;
         }
