@@ -131,8 +131,7 @@ namespace Notenverwaltung2014
         /// <summary>
         /// Widths are stored as "TAG|width" strings. A stored width that fails to parse yields 0,
         /// not defaultwidth, because int.TryParse sets its out value on failure. The lookup
-        /// compares case-sensitively against the stored key, but new keys are stored upper-cased,
-        /// so a lower-case tag never finds its own entry and adds a duplicate on each call.
+        /// compares the stored key against the upper-cased tag, matching how new keys are stored.
         /// </summary>
         public int getmyschuelerinfowidth(string tag,int defaultwidth,bool addifnotexists=true)
         {
@@ -143,7 +142,7 @@ namespace Notenverwaltung2014
                 for (int i=0;i< database.options.myschuelerinfocaptions_width.Count;i++)
                 {
                     string[] values=database.options.myschuelerinfocaptions_width[i].Split(new[] { '|' });
-                    if (values.Length >= 2&&values[0].Equals(tag))
+                    if (values.Length >= 2&&values[0].Equals(tag.ToUpper()))
                     { 
                         int ret=defaultwidth;
                         int.TryParse(values[1],out ret);
@@ -168,7 +167,7 @@ namespace Notenverwaltung2014
                 for (int i = 0; i < database.options.myschuelerinfocaptions_width.Count; i++)
                 {
                     string[] values = database.options.myschuelerinfocaptions_width[i].Split(new[] { '|' });
-                    if (values.Length >= 2 && values[0].Equals(tag))
+                    if (values.Length >= 2 && values[0].Equals(tag.ToUpper()))
                     {
                         // The existing key is kept as stored, and only the width part is replaced.
                         database.options.myschuelerinfocaptions_width[i] = values[0] + "|"+ width.ToString();
@@ -195,7 +194,7 @@ namespace Notenverwaltung2014
                 for (int i = 0; i < database.options.myschuelerinfocaptions.Count; i++)
                 {
                     string[] values = database.options.myschuelerinfocaptions[i].Split(new[] { '|' });
-                    if (values.Length >= 2 && values[0].Equals(tag))
+                    if (values.Length >= 2 && values[0].Equals(tag.ToUpper()))
                     {
                         return values[1];
                     }
@@ -215,7 +214,7 @@ namespace Notenverwaltung2014
                 for (int i = 0; i < database.options.myschuelerinfocaptions.Count; i++)
                 {
                     string[] values = database.options.myschuelerinfocaptions[i].Split(new[] { '|' });
-                    if (values.Length >= 2 && values[0].Equals(tag))
+                    if (values.Length >= 2 && values[0].Equals(tag.ToUpper()))
                     {
                         database.options.myschuelerinfocaptions[i] = values[0] + "|" + text;
                         return true;
