@@ -908,7 +908,7 @@ namespace Notenverwaltung2014
                                 }
                                 else
                                 {
-                                    this.listBox_eintragungen.Items[i] = textBox_eintragung_bezeichnung.Text;
+                                    this.listBox_eintragungen.Items[i] = newbezeichnung;
                                 }
                             }
 
@@ -1392,6 +1392,10 @@ namespace Notenverwaltung2014
                     if (!_klasse.moveeigenelisteneintragungtonewbereich(fromtopitemid, topitemid, subitemid, deleteorgitem))
                     {
                         MessageBox.Show(this, "Die Aktion ist fehlgeschlagen.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        for (var j = i; j < this.listBox_eintragungen.Items.Count; j++)
+                        {
+                            this.listBox_eintragungen.SetSelected(j, false);
+                        }
                         break;
                     }
 
