@@ -680,7 +680,10 @@ namespace Notenverwaltung2014
         private void value_activatedeactivate()
         {
             if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKSELECTEDCELLS,CHECKIFSEPARATOR")) { return; }
+            mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
+            mainform.saveundopoint(mainform.debuginfo);
             ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            bool changed = false;
 
 
             for (int i = 0; i < GridView.SelectedCells.Count; i++)
@@ -696,8 +699,14 @@ namespace Notenverwaltung2014
                         // This is a plain toggle, so selecting the same student in both columns
                         // flips the state twice and leaves it unchanged.
                         b.aktiv = !b.aktiv;
+                        changed = true;
                     }
                 }
+            }
+            if (changed)
+            {
+                a.berechnenoten(mainform.database.berechnungstabellen, -1);
+                GridView.Refresh();
             }
 
         }
