@@ -67,7 +67,7 @@ namespace Notenverwaltung2014
             {
                 return false;
             }
-            if (mainform.klassen.Count >= mainform.database.maxklassencount)
+            if ((mainform.klassen.Count >= mainform.database.maxklassencount) && (mainform.database.maxklassencount > 0))
             {
                 System.Windows.Forms.MessageBox.Show(this, "Es können maximal " + mainform.database.maxklassencount.ToString() + " Klassen angelegt werden.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
