@@ -685,9 +685,9 @@ namespace Notenverwaltung2014
 
         /// <summary>
         /// Returns the text after the first "=" on the first line whose key equals ident, ignoring
-        /// case, searching only after the line that equals the header. Only the part up to a second
-        /// "=" is returned, so "a=b=c" gives "b". Any exception and any key that is not found give
-        /// defaultvalue.
+        /// case, searching only between the line that equals the header and the next header. Only
+        /// the part up to a second "=" is returned, so "a=b=c" gives "b". Any exception and any key
+        /// that is not found give defaultvalue.
         /// </summary>
         private string readvorlagenfile(string[] source, string vorlage, string ident, string defaultvalue)
         {
@@ -705,6 +705,7 @@ namespace Notenverwaltung2014
                         // The whole trimmed line is compared with the header, ignoring case, so
                         // extra text after "]" means the header is not recognised.
                         if (string.Compare(inputline, vorlage.Trim(), true) == 0) { vorlagefound = true; }
+                        else if (vorlagefound && inputline.Substring(0, 1).Equals("[")) { break; }
                         if (vorlagefound && !inputline.Substring(0, 1).Equals("[") && inputline.IndexOf('=') > -1)
                         {
                             splitval = inputline.Split(new char[] { '=' });
