@@ -349,7 +349,7 @@ namespace Notenverwaltung2014
             // case-insensitive match gives t = 1 and SelectedIndex 2.
             comboBox_schule.Items.Add("-Stammschule-");
             var thisschulen = mainform.getschulen();
-            int index = 0;
+            int index = -1;
             for (int t = 0, loopTo = thisschulen.Count - 1; t <= loopTo; t++)
             {
                 comboBox_schule.Items.Add(thisschulen[t]);
