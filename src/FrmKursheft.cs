@@ -453,7 +453,7 @@ namespace Notenverwaltung2014
                         timem_new.width = markersize.Width;
                         timem_new.leftcorner = new Point(xx, yy);
                         timem_new.starttime = starttime+i*100;
-                        timem_new.endetime = starttime+i*100+599;
+                        timem_new.endetime = starttime+i*100+59;
                         // The label is the whole hour. A start of 800 gives "8 Uhr" for the first
                         // row and "9 Uhr" for the second.
                         String hrsstr = ((starttime+i*100)/100).ToString() + " Uhr";
