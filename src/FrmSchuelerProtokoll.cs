@@ -241,7 +241,7 @@ namespace Notenverwaltung2014
         private void toolStripButton_schuelerup_DropDownOpening(object sender, EventArgs e)
         {
             ((ToolStripSplitButton)sender).DropDown.Items.Clear();
-            if (!cancontinue(true))
+            if (!cancontinue(false))
             {
                 return;
             }
