@@ -513,7 +513,7 @@ namespace Notenverwaltung2014
             }
             catch
             {
-                mainform.klassen[currentklassenidx].optionen.notenberechnung.berechnungstabellenidx = 0;
+                if (currentklassenidx >= 0 && currentklassenidx < mainform.klassen.Count) mainform.klassen[currentklassenidx].optionen.notenberechnung.berechnungstabellenidx = 0;
             }
         }
 
