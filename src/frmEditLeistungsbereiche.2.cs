@@ -176,6 +176,7 @@ namespace Notenverwaltung2014
             }
             catch (Exception f)
             {
+                processing = false;
                 mainform.addtolog("EditLeistungsbereiche SaveLeistungsbereiche (" + bereichsid + ") ERROR: " + f.Message, false);
             };
 
@@ -325,6 +326,7 @@ namespace Notenverwaltung2014
             }
             catch (Exception e)
             {
+                processing = false;
                 mainform.addtolog("EditLeistungsbereiche SaveEintragung (" + flags + ") ERROR: " + e.Message, false);
             };
         }
