@@ -182,6 +182,8 @@ namespace Notenverwaltung2014
                             if (kl.moveeintragungtonewbereich(bereich, sendtoid, id, movetarget) == false)
                             {
                                 int num = (int)MessageBox.Show((IWin32Window)this, "Die Aktion ist fehlgeschlagen.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                for (int j = i; j < this.listBox_eintragungen.Items.Count; j++)
+                                    this.listBox_eintragungen.SetSelected(j, false);
                                 break;
                             }
                         }
