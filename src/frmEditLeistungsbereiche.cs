@@ -646,7 +646,7 @@ namespace Notenverwaltung2014
                         checkBox_symbol.Checked = false;
                         checkBox_symbol.Enabled = true;
 
-                        comboBox_symbol.SelectedIndex = klasse.getleistungsbereichsinfo(idx).imageidx;
+                        comboBox_symbol.SelectedIndex = klasse.getleistungsbereichsinfo(idx).imageidx < comboBox_symbol.Items.Count ? klasse.getleistungsbereichsinfo(idx).imageidx : -1;
                         comboBox_symbol.Enabled = true;
                     }
                     
@@ -791,6 +791,11 @@ namespace Notenverwaltung2014
             {
 
                 mainform.addtolog("EditLeistungsbereiche LoadLeistungsBereich (" + idx.ToString() + ", "+ jumptoeintragung+") ERROR: " + ex.Message);
+                setcontrols(1, 1);
+            }
+            finally
+            {
+                processing = false;
             }
 
         }
