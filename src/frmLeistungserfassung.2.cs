@@ -642,7 +642,7 @@ namespace Notenverwaltung2014
              GridView.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.TopCenter;
 
 
-             if (!this.cancontinue("IGNORELOADING")) { return; } // Darf die Klasse angezeigt werden?
+             if (!this.cancontinue("IGNORELOADING")) { GridView.ResumeLayout(); return; } // Darf die Klasse angezeigt werden?
 
              ClassKlasse currentklasse = mainform.klassen[mainform.currentklassenidx];
 
@@ -676,8 +676,8 @@ namespace Notenverwaltung2014
 
              mainform.SetGridviewRowsToFontSize(this.GridView, true);
 
-             // This matches the SuspendLayout above. The early return before it leaves layout
-             // suspended.
+             // This matches the SuspendLayout above. The early return before it resumes layout
+             // itself.
              GridView.ResumeLayout();
          }
 
