@@ -14,9 +14,10 @@ namespace Notenverwaltung2014
     {
         public Boolean copygridtoclipboard(Boolean selectedonly = true)
         {
-            // Nothing to copy without columns or a selection. Returns false without showing an
-            // error, so callers can't tell this apart from a failed copy.
-            if (GridView.Columns.Count == 0 || GridView.SelectedCells.Count == 0) { return false; }
+            // Nothing to copy without columns, or without a selection when copying only the
+            // selection. Returns false without showing an error, so callers can't tell this apart
+            // from a failed copy.
+            if (GridView.Columns.Count == 0 || (selectedonly && GridView.SelectedCells.Count == 0)) { return false; }
 
             // The clipboard mode must be set before GetClipboardContent is called further down.
             // The header checkbox chooses whether column headers go into the copied text.
