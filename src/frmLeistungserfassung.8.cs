@@ -657,11 +657,12 @@ namespace Notenverwaltung2014
                     // Commas become dots before parsing. If the current culture reads the dot as a
                     // group separator, "1,5x" parses to 15, and dividing by 10 gives 1.5; "0,5x"
                     // gives 5 and then 0.5. The division therefore assumes exactly one digit after
-                    // the separator.
+                    // the separator. Where the dot is the decimal separator, the value is already
+                    // right.
                     item_txt = mi_gewichtung.DropDownItems[i].Text.Replace(",", ".").Replace("x", "").Trim();                    
                     if (decimal.TryParse(item_txt, out val))
                     {
-                        if (item_txt.IndexOf(".") > -1 && val > 0)
+                        if (item_txt.IndexOf(".") > -1 && val > 0 && System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator != ".")
                         {
                             val = val / 10;
                         }
@@ -690,7 +691,7 @@ namespace Notenverwaltung2014
                 string gewichtung_str = ((ToolStripMenuItem)sender).Text.Replace("x", "").Replace(",", ".").Trim();                
                 decimal gewichtung;
                 if (!decimal.TryParse(gewichtung_str, out gewichtung)) return;
-                if(gewichtung_str.IndexOf(".")>-1 && gewichtung>0)
+                if(gewichtung_str.IndexOf(".")>-1 && gewichtung>0 && System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator != ".")
                 {
                     gewichtung = gewichtung / 10;
                 }
