@@ -449,8 +449,8 @@ namespace Notenverwaltung2014 {
             // Edit and delete allow calculated entries and exclude only the summary view and "*".
             bool cannotendnote = !currentleistungsbereich.Equals("ENDNOTE") && !currenteintragung.Equals("*");
             // A class without students has no cells to act on. Every cell action is disabled, and
-            // only "create entry" stays enabled outside the summary view. Sort is also disabled
-            // here, although the branch below leaves it unchanged.
+            // only "create entry" stays enabled outside the summary view. Copy and sort are also
+            // disabled here, and the branch below enables them again.
             if (mainform.klassen[mainform.currentklassenidx].schueler.Count == 0) {
                 cancopy = false;
                 menubut_copy.Enabled = cancopy;
@@ -465,6 +465,8 @@ namespace Notenverwaltung2014 {
                 return;
             }
             menubut_sethaken.Enabled = cancopy;
+            menubut_copy.Enabled = true;
+            menubut_sort.Enabled = true;
             menubutton_paste.Enabled = cancopy;
             menubut_setnohaken.Enabled = cancopy;
             menubut_createeintragung.Enabled = !currentleistungsbereich.Equals("ENDNOTE");
