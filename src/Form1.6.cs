@@ -56,16 +56,16 @@ namespace Notenverwaltung2014
         }
         /// <summary>
         /// Closes the current grade book and returns the program to an empty state. If changes are
-        /// unsaved and asksave is true, Cancel aborts before any state is touched. Answering No
-        /// discards the changes.
+        /// unsaved and asksave is true, Cancel or a failed save aborts before any state is touched.
+        /// Answering No discards the changes.
         /// </summary>
         public void closedatenbank(bool loadstart,bool asksave=true)
         {
             if (unsavedchanges&&asksave)
             {
                 DialogResult res=MessageBox.Show(this, "Änderungen speichern?", "Bestätigen", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (res == DialogResult.Yes)
-                    savefile(database.filename,true);
+                if (res == DialogResult.Yes && !savefile(database.filename,true))
+                    return;
                 if (res==DialogResult.Cancel)
                     return;
             }
