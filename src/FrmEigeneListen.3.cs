@@ -173,9 +173,8 @@ namespace Notenverwaltung2014
 
         public bool copygridtoclipboard(bool selectedonly=true)
         {
-            // Returns false with no selection, even when selectedonly is false and the whole grid
-            // would be copied.
-            if (GridView.Columns.Count == 0 || GridView.SelectedCells.Count == 0)
+            // Returns false with no selection when only the selection is copied.
+            if (GridView.Columns.Count == 0 || (selectedonly && GridView.SelectedCells.Count == 0))
                 return false;
             
             try

@@ -1227,8 +1227,8 @@ namespace Notenverwaltung2014
 
     bool copygridtoclipboard(bool selectedonly = true)
     {
-      // Returns false when nothing is selected, even when copying everything.
-      if ((GridView.Columns.Count == 0) || (GridView.SelectedCells.Count == 0)) return false;
+      // Returns false when nothing is selected and only the selection is copied.
+      if ((GridView.Columns.Count == 0) || (selectedonly && GridView.SelectedCells.Count == 0)) return false;
 
       DataGridViewClipboardCopyMode tmpclipboardcopymode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
       // Copying the selection omits headers; copying everything includes them.

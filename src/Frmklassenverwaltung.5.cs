@@ -185,7 +185,7 @@ namespace Notenverwaltung2014
         private bool copygridtoclipboard(bool selectedonly = true)
         {
             if (dataGridView_schueler.Columns.Count == 0) return false;
-            if (dataGridView_schueler.SelectedCells.Count == 0) return false;
+            if (selectedonly && dataGridView_schueler.SelectedCells.Count == 0) return false;
 
             if (!selectedonly)
             {
