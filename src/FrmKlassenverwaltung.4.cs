@@ -730,7 +730,10 @@ namespace Notenverwaltung2014
                 return;
             }
 
+            mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
+            mainform.saveundopoint(mainform.debuginfo);
             ClassKlasse klasse = mainform.klassen[klassenidx];
+            bool changed = false;
             for (int iidx = 0; iidx < dataGridView_schueler.SelectedCells.Count; iidx++)
             {
                 if (getcolumtag(dataGridView_schueler.SelectedCells[iidx].ColumnIndex).Equals("FIRSTCOL") ||
@@ -747,10 +750,15 @@ namespace Notenverwaltung2014
                         // If both cells of one row are selected, the row is toggled twice and ends
                         // unchanged.
                         schueler.aktiv = !schueler.aktiv;
+                        changed = true;
 
                         dataGridView_schueler.InvalidateRow(dataGridView_schueler.SelectedCells[iidx].RowIndex);
                     }
                 }
+            }
+            if (changed)
+            {
+                klasse.berechnenoten(mainform.database.berechnungstabellen, -1);
             }
 
         }
