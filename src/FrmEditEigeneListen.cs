@@ -249,6 +249,7 @@ namespace Notenverwaltung2014
             }
             catch (Exception ex)
             {
+                this.processing = false;
                 mainform.addtolog("EditEigeneListen LoadListe (" + idx + ") ERROR: " + ex.Message);
             }
         }
@@ -430,6 +431,7 @@ namespace Notenverwaltung2014
             }
             catch (Exception ex)
             {
+                this.processing = false;
                 mainform.addtolog("EditEigeneListen SaveListe ERROR: " + ex.Message);
             }
         }
@@ -924,6 +926,7 @@ namespace Notenverwaltung2014
                     }
                     catch (Exception ex)
                     {
+                        this.processing = false;
                         mainform.addtolog("EditEigeneListen SaveEintrarung (" + flags + ") ERROR: " + ex.Message);
                     }
                 }
