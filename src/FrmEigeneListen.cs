@@ -595,7 +595,7 @@ namespace Notenverwaltung2014
             try
             {
                 // Set while rows and columns are rebuilt. The early return and the catch below
-                // both leave it true and the layout suspended.
+                // both leave it true; both resume the layout.
                 processing = true;
                 GridView.VirtualMode = true;
                
@@ -619,6 +619,7 @@ namespace Notenverwaltung2014
                 // empty grid, not the old list.
                 if (! cancontinue("IGNORELOADING"))
                 {
+                    GridView.ResumeLayout();
                     return;
                 }
                 ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
