@@ -96,6 +96,19 @@ namespace Notenverwaltung2014.Tests
                 // Anna gets 12 in the new entry: the area grade becomes 9, (15 + 2 * 9) / 3.
                 eintippen(form.frmleistungserfassung.GridView, 0, bereiche[2].eintragungen[0].id, "12");
                 Assert.Equal(11m, schueler.noten.endnote);
+
+                // Both entries moved to an area with room for one more: the second fails and stays with its 6.
+                ClassKlasse.Leistungsbereich ziel = bereiche[1];
+                while (ziel.eintragungen.Count < ClassKlasse.maxeintragungencount - 1) klasse.editeintragung(ziel.bereichsid);
+                editor = bereicheditor(form);
+                ListBox liste = Programm.feld<ListBox>(editor, "listBox_eintragungen");
+                liste.SetSelected(0, true);
+                liste.SetSelected(1, true);
+                typeof(frmEditLeistungsbereiche).GetMethod("contextMenu_eintragung_Opening", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(editor, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                List<string> texte = Programm.mitantwort(() => Programm.klicken(Programm.feld<ToolStripMenuItem>(editor, "mi_item_moveto").DropDownItems, ziel.caption));
+                Assert.Contains("Die Aktion ist fehlgeschlagen.", texte);
+                Assert.Equal("6", schueler.geteintrag(bereiche[2].bereichsid, Assert.Single(bereiche[2].eintragungen).id).wert);
             }
             finally
             {

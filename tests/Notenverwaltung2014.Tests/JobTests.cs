@@ -66,11 +66,20 @@ namespace Notenverwaltung2014.Tests
                 menu.tabControl1.SelectedTab = menu.tabPage_backup;
                 Programm.feld<TextBox>(menu, "textBox_savepath").Text = ordner;
                 Programm.feld<CheckBox>(menu, "checkBox_dailybackup").Checked = true;
+                // Three weekly backups are kept; three weeks other than this one are there already.
+                string name = Path.GetFileNameWithoutExtension(datei);
+                string woechentlich = Path.Combine(ordner, name, "Wöchentliche Backups");
+                int woche = new Common().WeekOfYearISO8601(DateTime.Today);
+                int[] wochen = woche >= 9 && woche <= 11 ? new[] { 7, 20, 30 } : new[] { 9, 10, 11 };
+                foreach (int w in wochen) Directory.CreateDirectory(Path.Combine(woechentlich, "KW" + w));
+                Programm.feld<NumericUpDown>(menu, "numericUpDown_weeklybackup").Value = 3;
                 Programm.mitantwort(() => Programm.feld<Button>(menu, "button_dobackupnow").PerformClick());
 
-                string name = Path.GetFileNameWithoutExtension(datei);
                 string kopie = Path.Combine(ordner, name, name + " (Backup).nvdbx");
                 Assert.Equal(File.ReadAllBytes(datei), File.ReadAllBytes(kopie));
+                // The lowest week goes, although "KW10" comes before "KW9" as text.
+                Assert.Equal(new[] { false, true, true }, wochen.Select(w => Directory.Exists(Path.Combine(woechentlich, "KW" + w))).ToArray());
+                Assert.Equal(File.ReadAllBytes(datei), File.ReadAllBytes(Path.Combine(woechentlich, "KW" + woche, name + " (Backup).nvdbx")));
             }
             finally
             {

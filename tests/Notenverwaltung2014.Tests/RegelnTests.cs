@@ -63,10 +63,16 @@ namespace Notenverwaltung2014.Tests
             Form1 form = Programm.starten();
             try
             {
-                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna");
+                ClassKlasse klasse = Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
                 ClassSchueler anna = klasse.schueler[0];
                 ClassKlasse.Leistungsbereich muendlich = klasse.leistungserfassung.leistungsbereiche[0];
+                // With no final grade yet, the class has no average either.
+                klasse.berechnenoten(form.database.berechnungstabellen);
+                Assert.Equal(decimal.MinValue, klasse.leistungserfassung.endnote.durchschnittsendnote);
                 List<string> ids = noten(klasse, anna, muendlich, "14", "2", "2", "");
+                // Ben is inactive, and the class leaves inactive students out of its averages.
+                klasse.schueler[1].aktiv = false;
+                klasse.schueler[1].editeintrag(muendlich.bereichsid, ids[0], true, "2");
                 anna.editeintrag(muendlich.bereichsid, ids[1], false, null, null, "MRK_FEHLTERMIN|");
                 anna.editeintrag(muendlich.bereichsid, ids[2], false, null, null, "MRK_FEHLTERMIN_ENTSCHULDIGT|");
 

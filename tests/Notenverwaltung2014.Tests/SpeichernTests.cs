@@ -164,7 +164,7 @@ namespace Notenverwaltung2014.Tests
                 string ordner = Programm.tempdatei("");
                 Directory.CreateDirectory(Path.Combine(ordner, "neu.temp"));
                 int dateidialoge = 0;
-                List<string> texte = Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), (f, text) =>
+                Func<Form, string, DialogResult> antwort = (f, text) =>
                 {
                     if (KlassenHilfe.istdateidialog(f))
                     {
@@ -172,10 +172,17 @@ namespace Notenverwaltung2014.Tests
                         return DialogResult.None;
                     }
                     return text.Contains("Änderungen") ? DialogResult.Yes : DialogResult.OK;
-                });
+                };
+                List<string> texte = Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "öffnenToolStripMenuItem").PerformClick(), antwort);
 
                 Assert.Contains(texte, t => t.Contains("konnte nicht erstellt werden"));
                 Assert.Equal("7b", Assert.Single(form.klassen).name);
+
+                // The same for closing the database and closing the program: both stay open.
+                Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form, "schließenToolStripMenuItem").PerformClick(), antwort);
+                Assert.Equal("7b", Assert.Single(form.klassen).name);
+                Programm.mitantwort(() => form.Close(), antwort);
+                Assert.True(form.Visible);
             }
             finally
             {
