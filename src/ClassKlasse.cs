@@ -1211,7 +1211,7 @@ namespace Notenverwaltung2014
                 mainform.loadchart2(bereichsid, schueleridx, true);
                 mainform.chart2.Update();
                 dummyimage = common.copycharttobitmap(mainform.chart2);
-                r = new Rectangle(offsetx, offsety, (int)Convert.ToInt16(adummy.Width * 0.8), dummyimage.Height);
+                r = new Rectangle(offsetx, offsety, Convert.ToInt16(adummy.Width * 0.8), dummyimage.Height);
                 if (dummyimage != null) {
                   if (!analyzephase) { g.DrawImage(dummyimage, r); }
                   offsety = offsety + dummyimage.Height + 5;
@@ -1242,7 +1242,7 @@ namespace Notenverwaltung2014
                   mainform.loadchart2((string)bereichslist[k], schueleridx, true);
                   mainform.chart2.Update();
                   dummyimage = common.copycharttobitmap(mainform.chart2);
-                  r = new Rectangle(offsetx + shadowoffset.X * 2, offsety, (int)Convert.ToInt16((adummy.Width * 0.8)), dummyimage.Height);
+                  r = new Rectangle(offsetx + shadowoffset.X * 2, offsety, Convert.ToInt16((adummy.Width * 0.8)), dummyimage.Height);
                   if (dummyimage != null) {
                     if (!analyzephase) { g.DrawImage(dummyimage, r); }
                     offsety = offsety + dummyimage.Height + 5;
@@ -2632,7 +2632,7 @@ namespace Notenverwaltung2014
         if (eliste.eintragungen[i].id.Equals(movefrom)) { iindex = i; }
         if (eliste.eintragungen[i].id.Equals(moveto)) { idindex = i; }
       }
-      return this.moveeigenelisteneintrag((object)listenid, iindex, idindex);
+      return this.moveeigenelisteneintrag(listenid, iindex, idindex);
     }
     /// <summary>
     /// The entry is removed before it is inserted, so moveto refers to the shortened list.

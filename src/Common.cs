@@ -1198,11 +1198,11 @@ namespace Notenverwaltung2014
          if(string.IsNullOrEmpty(source) || source.Equals("NULL")) return null;
          if(source.IndexOf("[STRING]") > -1) {
             source = source.Replace("[STRING]", "");
-            return (object)source;
+            return source;
          } else if(source.IndexOf("[INT]") > -1) {
             source = source.Replace("[INT]", "");
             int k;
-            if(int.TryParse(source, out k)) return (object)k;
+            if(int.TryParse(source, out k)) return k;
             else return null;
          } else if(source.IndexOf("[BOOL]") > -1) {
             source = source.Replace("[BOOL]", "");
@@ -1217,7 +1217,7 @@ namespace Notenverwaltung2014
             source = source.Replace("[COLOR]", "");
             Color farbe = System.Drawing.ColorTranslator.FromHtml(source);
             if(farbe.IsEmpty) return null;
-            return (object)farbe;
+            return farbe;
          } else if(source.IndexOf("[DECIMAL]") > -1) {
             source = source.Replace("[DECIMAL]", "");
             decimal d;

@@ -1406,9 +1406,9 @@ namespace Notenverwaltung2014
 
             tempheight = Convert.ToDecimal(System.Windows.Forms.TextRenderer.MeasureText(text, font).Height);
 
-            Rectangle tempcapt = new Rectangle(printrect.Left, printrect.Top, printrect.Width, (int)Convert.ToInt16(Math.Round(tempheight)));
+            Rectangle tempcapt = new Rectangle(printrect.Left, printrect.Top, printrect.Width, Convert.ToInt16(Math.Round(tempheight)));
 
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, font, //ÜBERSCHRIFT-LEISTUNGSBEREICH
+            System.Windows.Forms.TextRenderer.DrawText(mygraph, text, font, //ÜBERSCHRIFT-LEISTUNGSBEREICH
                 printrect, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix); //Leistungsbereich
 
             mygraph.DrawLine(new Pen(Brushes.Silver, 2), new Point(tempcapt.Left, tempcapt.Bottom), new Point(tempcapt.Right, tempcapt.Bottom));
@@ -1434,7 +1434,7 @@ namespace Notenverwaltung2014
             mygraph.DrawLine(new Pen(Brushes.Silver, 2), new Point(temp.Left, printrect.Bottom - bottommargin - tempsize.Height - 4), new Point(temp.Right, printrect.Bottom - bottommargin - tempsize.Height - 4));
             temp = new Rectangle(printrect.Left, printrect.Bottom - bottommargin - tempsize.Height, printrect.Width, tempsize.Height);
 
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, pagetext, font, temp, Color.DarkBlue, Color.White, TextFormatFlags.HorizontalCenter);
+            System.Windows.Forms.TextRenderer.DrawText(mygraph, pagetext, font, temp, Color.DarkBlue, Color.White, TextFormatFlags.HorizontalCenter);
 
             if (this.mainform.programoptions.showwerbung)
             {
@@ -1443,7 +1443,7 @@ namespace Notenverwaltung2014
                 tempsize = System.Windows.Forms.TextRenderer.MeasureText(pagetext, font);
 
                 temp = new Rectangle(printrect.Right - tempsize.Width, printrect.Bottom - bottommargin - tempsize.Height, tempsize.Width, tempsize.Height);
-                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, pagetext, font, temp, Color.DarkBlue, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.Right);
+                System.Windows.Forms.TextRenderer.DrawText(mygraph, pagetext, font, temp, Color.DarkBlue, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.Right);
             }
         }
 
@@ -1538,7 +1538,7 @@ namespace Notenverwaltung2014
                         SizeF s = mygraph.MeasureString(text, printfont);
                         Point p = new Point(tempx - Convert.ToInt16(s.Width) / 2, tempy - Convert.ToInt16(s.Height) / 2);
 
-                        System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, printfont, p, Color.Black, Color.White, TextFormatFlags.Default);
+                        System.Windows.Forms.TextRenderer.DrawText(mygraph, text, printfont, p, Color.Black, Color.White, TextFormatFlags.Default);
 
                         e.HasMorePages = false;
                         return;
@@ -1715,7 +1715,7 @@ namespace Notenverwaltung2014
 
                                 Rectangle temprctx2 = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
                                 mygraph.FillRectangle(Brushes.Gainsboro, temprctx2);
-                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, einheitenname, printfont_titel, temprctx2, Color.Black, Color.Gainsboro, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                                System.Windows.Forms.TextRenderer.DrawText(mygraph, einheitenname, printfont_titel, temprctx2, Color.Black, Color.Gainsboro, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                 currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                 idx = 0;
                             }
@@ -1777,7 +1777,7 @@ namespace Notenverwaltung2014
                                         if (this.previouspagebottomreached)
                                         {
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
 
                                             currenty = currenty + s.Height;
                                             this.printsettings.currenteintragung++;
@@ -1787,7 +1787,7 @@ namespace Notenverwaltung2014
 
 
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty) - Convert.ToInt16(ueberschrifth));
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                                             currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
 
                                             bottomreached = true;
@@ -1802,7 +1802,7 @@ namespace Notenverwaltung2014
                                         }
                                     }
                                     currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
-                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, title, printfont_einheit, currentbound, common.InvertColor(c), c, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                     currenty = currenty + s.Height;
 
                                     if (!String.IsNullOrEmpty(text))
@@ -1836,7 +1836,7 @@ namespace Notenverwaltung2014
 
 
                                                     currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, (printrect.Height - Convert.ToInt16(currenty) - Convert.ToInt16(ueberschrifth)));
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
+                                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, text, this.printsettings.printfont, currentbound, Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                                                     currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                                     bottomreached = true;
                                                     break;
@@ -1853,7 +1853,7 @@ namespace Notenverwaltung2014
                                         else
                                             currentbound = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, s.Height);
 
-                                        System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, this.printsettings.printfont, currentbound
+                                        System.Windows.Forms.TextRenderer.DrawText(mygraph, text, this.printsettings.printfont, currentbound
                                             , Color.Black, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
                                         currenty = currenty + s.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
                                     }
@@ -1984,7 +1984,7 @@ namespace Notenverwaltung2014
                     decimal ueberschrifth = this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph);
                     currenty = currenty + ueberschrifth;
                     Rectangle rct = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(ueberschrifth));
-                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.common.getrtftext(this.mainform.database.notes)
+                    System.Windows.Forms.TextRenderer.DrawText(mygraph, this.common.getrtftext(this.mainform.database.notes)
                         , this.printsettings.printfont, rct, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
                 }
 
@@ -2110,7 +2110,7 @@ namespace Notenverwaltung2014
                         //ÜBERSCHRIFT
                         currenty = currenty + this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph);
 
-                        Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, Convert.ToInt16(currenty) - (int)this.common.CentimeterToPixel(0.5, mygraph, false));
+                        Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, Convert.ToInt16(currenty) - this.common.CentimeterToPixel(0.5, mygraph, false));
                         Bitmap sitzplanbitmap = new Bitmap(temp.Width, temp.Height);
 
                         Graphics sitzplaneigaph = Graphics.FromImage(sitzplanbitmap);
@@ -2377,7 +2377,7 @@ namespace Notenverwaltung2014
                     //ÜBERSCHRIFT
                     currenty = currenty + this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph);
 
-                    Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty) - (int)this.common.CentimeterToPixel(0.5, mygraph, false));
+                    Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty) - this.common.CentimeterToPixel(0.5, mygraph, false));
 
                     if (klasse.sitzplan.klassenfoto != null)
                     {
@@ -2407,7 +2407,7 @@ namespace Notenverwaltung2014
                                 mygraph.FillRectangle(new SolidBrush(klasse.sitzplan.klassenfotolabels[i].fillcolor), tempf);
                                 mygraph.DrawRectangle(new Pen(new SolidBrush(klasse.sitzplan.klassenfotolabels[i].linecolor), 1), tempf);
 
-                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, schuelername, printfontschülerbezeichnungen
+                                System.Windows.Forms.TextRenderer.DrawText(mygraph, schuelername, printfontschülerbezeichnungen
                                     , new Point(tempf.X + 1, tempf.Y + 1)
                                     , klasse.sitzplan.klassenfotolabels[i].linecolor, Color.White, TextFormatFlags.NoPrefix);
                                 printfontschülerbezeichnungen.Dispose();
@@ -2469,7 +2469,7 @@ namespace Notenverwaltung2014
 
             decimal currenty = printrect.Top + this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph) + (decimal)this.common.CentimeterToPixel(1.5, mygraph, false);
             Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, printrect.Height - Convert.ToInt16(currenty));
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.parsevariables(this.printsettings.kommentar), this.printsettings.printfont, temp, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
+            System.Windows.Forms.TextRenderer.DrawText(mygraph, this.parsevariables(this.printsettings.kommentar), this.printsettings.printfont, temp, Color.Black, Color.White, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
         }
 
         /// <summary>
@@ -2576,8 +2576,8 @@ namespace Notenverwaltung2014
                                 // a new row starts. Example with item width 300, a gap of 19, x at
                                 // 0 and Right at 700: 619 < 700, so the next item goes to x 319.
                                 // From there 319 + 19 + 600 = 938, so the row after that wraps.
-                                if (xpos + (int)this.common.CentimeterToPixel(0.5, mygraph, false) + 2 * this.mainform.getnotenspiegelsize().Width < printrect.Right)
-                                    xpos = xpos + (int)this.common.CentimeterToPixel(0.5, mygraph, false) + this.mainform.getnotenspiegelsize().Width;
+                                if (xpos + this.common.CentimeterToPixel(0.5, mygraph, false) + 2 * this.mainform.getnotenspiegelsize().Width < printrect.Right)
+                                    xpos = xpos + this.common.CentimeterToPixel(0.5, mygraph, false) + this.mainform.getnotenspiegelsize().Width;
                                 else
                                 {
                                     currenty = currenty + btnotenspiegel.Height + (decimal)this.common.CentimeterToPixel(0.5, mygraph, false);
@@ -2725,7 +2725,7 @@ namespace Notenverwaltung2014
 
 
                             currentbounds = new Rectangle(printrect.Left, Convert.ToInt16(currenty), Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(columntitleheight));
-                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, "Schüler", printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default);
+                            System.Windows.Forms.TextRenderer.DrawText(mygraph, "Schüler", printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default);
 
                             columns.Add(currentbounds);
                             currenty = currenty + columntitleheight + 1;
@@ -2808,7 +2808,7 @@ namespace Notenverwaltung2014
                                     // A student colour other than white fills the name cell.
                                     if (!klasse.schueler[this.printsettings.currentschueler].color.Equals(Color.White))
                                         mygraph.FillRectangle(new SolidBrush(klasse.schueler[this.printsettings.currentschueler].color), currentbounds);
-                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds,
+                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds,
                                         colornamecolor, Color.White, TextFormatFlags.Default);
                                 }
 
@@ -2837,7 +2837,7 @@ namespace Notenverwaltung2014
                                         if (loadallfollowing)
                                         {
                                             columnbounds = new Rectangle(this.getlastcolumnborders(columns, 0, 0).Right + 1, this.getlastcolumnborders(columns, 0, 0).Top, Convert.ToInt16(colmaxsize.Width), Convert.ToInt16(colmaxsize.Height));
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, this.getdatacolumnvalue(this.printsettings.currenteintragung, -1, true), printfont_header, columnbounds, colornamecolor, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, this.getdatacolumnvalue(this.printsettings.currenteintragung, -1, true), printfont_header, columnbounds, colornamecolor, Color.White, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
 
                                             this.drawvline(columnbounds.Left, columnbounds.Top, columnbounds.Top + columnbounds.Height, mygraph, Color.Black);
                                             this.drawvline(columnbounds.Right + 1, columnbounds.Top, columnbounds.Top + columnbounds.Height, mygraph, Color.Black);
@@ -2869,7 +2869,7 @@ namespace Notenverwaltung2014
                                         columnbounds = new Rectangle(this.getlastcolumnborders(columns, 0, 0).Right + 1, currentbounds.Top, Convert.ToInt16(colmaxsize.Width - 1), currentbounds.Height);
                                         if (printschuelertitle)
                                         {
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, klasse.getnotentext(this.mainform.database.berechnungstabellen, percentage, false, true), printfont, columnbounds, colornamecolor, cellback, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, klasse.getnotentext(this.mainform.database.berechnungstabellen, percentage, false, true), printfont, columnbounds, colornamecolor, cellback, TextFormatFlags.EndEllipsis | TextFormatFlags.HorizontalCenter);
                                         }
                                         this.drawvline(Convert.ToInt16(this.getlastcolumnborders(columns, 0, 0).Right + 1 + colmaxsize.Width + 1), currentbounds.Top - 1, columnbounds.Top + 1 + columnbounds.Height, mygraph, Color.Black);
 
@@ -2932,9 +2932,9 @@ namespace Notenverwaltung2014
                                             currentbounds = new Rectangle(this.getlastcolumnborders(columns, 1, 0).Right + 2 + Convert.ToInt16(widthplus), this.getlastcolumnborders(columns, 0, 0).Top, Convert.ToInt16(colmaxsize.Width), Convert.ToInt16(colmaxsize.Height));
 
                                             if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.NoPrefix); //Leistungsbereich
+                                                System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.NoPrefix); //Leistungsbereich
                                             else
-                                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix); //Leistungsbereich
+                                                System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix); //Leistungsbereich
 
                                             this.drawvline(currentbounds.Right, currentbounds.Top, currentbounds.Top + currentbounds.Height, mygraph, colorgray);
 
@@ -2962,16 +2962,16 @@ namespace Notenverwaltung2014
                                             if (klasse.schueler[this.printsettings.currentschueler].aktiv)
                                             {
                                                 if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
+                                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
                                                 else
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
+                                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
                                             }
                                             else
                                             {
                                                 if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
+                                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.NoPrefix);
                                                 else
-                                                    System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
+                                                    System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, colornamecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter | TextFormatFlags.NoPrefix);
                                             }
 
 
@@ -3333,7 +3333,7 @@ namespace Notenverwaltung2014
 
 
                         currentbounds = new Rectangle(printrect.Left, Convert.ToInt16(currenty), Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(columntitleheight));
-                        System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, "Schüler \\ Klasse", printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default);
+                        System.Windows.Forms.TextRenderer.DrawText(mygraph, "Schüler \\ Klasse", printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default);
 
                         columns.Add(currentbounds);
                         currenty = currenty + columntitleheight + 1;
@@ -3424,7 +3424,7 @@ namespace Notenverwaltung2014
                                 // The packed colour fills the name cell unless it is white.
                                 if (!imgbackcolor.Equals(Color.White))
                                     mygraph.FillRectangle(new SolidBrush(imgbackcolor), currentbounds);
-                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds,
+                                System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds,
                                     colornamecolor, imgbackcolor, TextFormatFlags.Default);
 
                                 this.printsettings.currenttag++;
@@ -3441,7 +3441,7 @@ namespace Notenverwaltung2014
 
                                 currentbounds = new Rectangle(printrect.Left + Convert.ToInt16(widthplus), Convert.ToInt16(currenty),
                                     Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(titlesize2));
-                                System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfontschueler, currentbounds,
+                                System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfontschueler, currentbounds,
                                     colornamecolor, Color.White, TextFormatFlags.Default);
 
                             }
@@ -3486,9 +3486,9 @@ namespace Notenverwaltung2014
                                         currentbounds = new Rectangle(this.getlastcolumnborders(columns, 1, 0).Right + 2 + Convert.ToInt16(widthplus), this.getlastcolumnborders(columns, 0, 0).Top, Convert.ToInt16(colmaxsize.Width), Convert.ToInt16(colmaxsize.Height));
 
                                         if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default); //Leistungsbereich
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.Default); //Leistungsbereich
                                         else
-                                            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter); //Leistungsbereich
+                                            System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont_header, currentbounds, Color.Black, Color.White, TextFormatFlags.HorizontalCenter); //Leistungsbereich
 
                                         this.drawvline(currentbounds.Right, currentbounds.Top, currentbounds.Top + currentbounds.Height, mygraph, Color.Gray);
 
@@ -3509,9 +3509,9 @@ namespace Notenverwaltung2014
 
                                     mygraph.FillRectangle(new SolidBrush(ccl.backcolor), currentbounds);
                                     if (!this.datacolumns[dcol].align.Equals("CENTER"))
-                                        System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.Default);
+                                        System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.Default);
                                     else
-                                        System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter);
+                                        System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfont, currentbounds, ccl.forecolor, ccl.backcolor, TextFormatFlags.HorizontalCenter);
 
                                     if (this.getdatacolumnflag(dcol, this.printsettings.currentschueler, false).Equals("HAKEN"))
                                     {
@@ -3648,7 +3648,7 @@ namespace Notenverwaltung2014
             mygraph.FillRectangle(Brushes.Gray, temp);
             mygraph.DrawRectangle(Pens.Black, temp);
             temp.Inflate(new Size(2, 2));
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)mygraph, text, new Font("Arial", 10), temp, Color.Yellow, Color.Transparent, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+            System.Windows.Forms.TextRenderer.DrawText(mygraph, text, new Font("Arial", 10), temp, Color.Yellow, Color.Transparent, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
             mypen.Dispose();
             return bitmap;
         }
@@ -3795,7 +3795,7 @@ namespace Notenverwaltung2014
             }
 
             Rectangle tempfont = new Rectangle(e.Bounds.Left, e.Bounds.Top + this.printsettings.MiniaturItemSize.Height + 4, e.Bounds.Width - 2, this.listBox_pages.ItemHeight - this.printsettings.MiniaturItemSize.Height - 2);
-            System.Windows.Forms.TextRenderer.DrawText((IDeviceContext)e.Graphics, "#" + (e.Index + 1).ToString(), new Font(this.listBox_pages.Font.Name, 8, FontStyle.Regular), tempfont, Color.Black, Color.Transparent, TextFormatFlags.HorizontalCenter);
+            System.Windows.Forms.TextRenderer.DrawText(e.Graphics, "#" + (e.Index + 1).ToString(), new Font(this.listBox_pages.Font.Name, 8, FontStyle.Regular), tempfont, Color.Black, Color.Transparent, TextFormatFlags.HorizontalCenter);
             e.DrawFocusRectangle();
         }
 
@@ -3952,7 +3952,7 @@ namespace Notenverwaltung2014
 
             this.printpreview.AutoZoom = (type == 0);
             if (type != 0)
-                this.printpreview.Zoom = (double)(type / 100.0);
+                this.printpreview.Zoom = type / 100.0;
 
         }
 
