@@ -40,7 +40,7 @@ namespace Notenverwaltung2014
             // Walks the time markers from the last one backwards, so the first marker whose start
             // time is not later than the item's start wins. This relies on timemarker being sorted
             // by ascending start time.
-            for (int i = timemarker.Count - 1; i >= 0; i += -1)
+            for (int i = timemarker.Count - 1; i >= 0; i--)
             {
                 if (sstarttime >= timemarker[i].starttime)
                 {

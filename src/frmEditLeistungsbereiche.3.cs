@@ -22,7 +22,7 @@ namespace Notenverwaltung2014
             {
                 if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
                     return;
-                ClassKlasse k = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+                ClassKlasse k = mainform.klassen[mainform.currentklassenidx];
                 if (k.leistungserfassung.leistungsbereiche.Count > 0)
                 {
                     ToolStripMenuItem mi; 
@@ -33,7 +33,7 @@ namespace Notenverwaltung2014
                         {
                             mi = new ToolStripMenuItem();
                             mi.Text = k.leistungserfassung.leistungsbereiche[n].caption;
-                            mi.Tag = (object)k.leistungserfassung.leistungsbereiche[n].bereichsid;
+                            mi.Tag = k.leistungserfassung.leistungsbereiche[n].bereichsid;
                             mi.Click += new EventHandler(this.selectsubbereich);
                             List<string> bereiche = k.getleistungsbereichverlinkungen(k.leistungserfassung.leistungsbereiche[n].bereichsid, false, false);
                             // Areas with five or more links are still listed but disabled and
@@ -73,7 +73,7 @@ namespace Notenverwaltung2014
         private void setsetcolor(string htmlcolorcode)
         {
             button_sepcolor.BackColor = ColorTranslator.FromHtml(htmlcolorcode);
-            button_sepcolor.Tag = (object)htmlcolorcode;
+            button_sepcolor.Tag = htmlcolorcode;
             this.saveeintragung("SEPARATOR");
         }
 
@@ -86,17 +86,17 @@ namespace Notenverwaltung2014
         {
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
                 return;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             // getleistungsbereichsinfo receives the boxed combo index here; elsewhere it receives
             // an area id string.
-            if (kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex).eintragungen.Count >= ClassKlasse.maxeintragungencount)
+            if (kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex).eintragungen.Count >= ClassKlasse.maxeintragungencount)
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, "Die maximale Anzahl von Eintragungen (" + ClassKlasse.maxeintragungencount.ToString() + ") wurde ereicht.",
+                MessageBox.Show(this, "Die maximale Anzahl von Eintragungen (" + ClassKlasse.maxeintragungencount.ToString() + ") wurde ereicht.",
                     "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                string bereichsid = kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex).bereichsid;
+                string bereichsid = kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex).bereichsid;
                 // "#SEP#" is the text that marks a separator entry. It is added with weight 1.
                 string s = "#SEP#";
                 // If the area has no id, nothing is changed and no undo point is saved.
@@ -115,7 +115,7 @@ namespace Notenverwaltung2014
                         {
                             // The list box is updated directly rather than reloaded; the separator
                             // appears as a dashed line at the top.
-                            this.listBox_eintragungen.Items.Insert(0, (object)"----------------");
+                            this.listBox_eintragungen.Items.Insert(0, "----------------");
                             if (this.listBox_eintragungen.Items.Count > 0)
                                 this.listBox_eintragungen.SelectedIndex = 0;
                             this.textBox_eintragung_bezeichnung.Focus();
@@ -151,17 +151,17 @@ namespace Notenverwaltung2014
             string id = par[1];
             bool movetarget = Convert.ToBoolean(par[2]);
             if (String.IsNullOrEmpty(id)) return;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             if (kl.getleistungsbereichsinfo(sendtoid) == null || String.IsNullOrEmpty(sendtoid)) return;
             if (kl.getleistungsbereichsinfo(sendtoid).eintragungen.Count >= ClassKlasse.maxeintragungencount)
             {
-                int num = (int)MessageBox.Show((IWin32Window)this, "Die maximale Anzahl von Eintragungen (" + ClassKlasse.maxeintragungencount.ToString() + ") wurde ereicht.", "Hinweis",
+                MessageBox.Show(this, "Die maximale Anzahl von Eintragungen (" + ClassKlasse.maxeintragungencount.ToString() + ") wurde ereicht.", "Hinweis",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                if (kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex) == null) return;
-                string bereich = kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex).bereichsid;
+                if (kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex) == null) return;
+                string bereich = kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex).bereichsid;
                 if (kl.getleistungsbereichsinfo(bereich) == null) return;
                 // Sending to the area that is already shown does nothing.
                 if (bereich.Equals(sendtoid) || String.IsNullOrEmpty(bereich)) return;
@@ -174,14 +174,14 @@ namespace Notenverwaltung2014
                 {
                     if (listBox_eintragungen.GetSelected(i))
                     {
-                        if (kl.geteintragung(bereich, (object)i) != null)
+                        if (kl.geteintragung(bereich, i) != null)
                         {
-                            id = kl.geteintragung(bereich, (object)i).id;
+                            id = kl.geteintragung(bereich, i).id;
                             // Stops at the first failed transfer. Entries handled before it stay
                             // in the target; the undo point saved above covers them.
                             if (kl.moveeintragungtonewbereich(bereich, sendtoid, id, movetarget) == false)
                             {
-                                int num = (int)MessageBox.Show((IWin32Window)this, "Die Aktion ist fehlgeschlagen.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                                MessageBox.Show(this, "Die Aktion ist fehlgeschlagen.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                                 for (int j = i; j < this.listBox_eintragungen.Items.Count; j++)
                                     this.listBox_eintragungen.SetSelected(j, false);
                                 break;
@@ -216,15 +216,15 @@ namespace Notenverwaltung2014
 
             mi_item_moveto.Enabled = true;
             mi_item_copyto.Enabled = true;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             if (kl.leistungserfassung.leistungsbereiche.Count <= 1)
             {
                 this.mi_item_moveto.Enabled = false;
                 this.mi_item_copyto.Enabled = false;
                 return;
             }
-            if (kl.getleistungsbereichsinfo((object)this.comboBox_leistungsbereiche.SelectedIndex) == null) return;
-            String actualbereichsid = kl.getleistungsbereichsinfo((object)this.comboBox_leistungsbereiche.SelectedIndex).bereichsid;
+            if (kl.getleistungsbereichsinfo(this.comboBox_leistungsbereiche.SelectedIndex) == null) return;
+            String actualbereichsid = kl.getleistungsbereichsinfo(this.comboBox_leistungsbereiche.SelectedIndex).bereichsid;
             if (!String.IsNullOrEmpty(actualbereichsid))
             {
                 for (int i = 0; i < kl.leistungserfassung.leistungsbereiche.Count; i++)
@@ -232,23 +232,23 @@ namespace Notenverwaltung2014
                     // Each area other than the current one gets one move item and one copy item.
                     // Nothing is added if there is no entry at the selected index.
                     if (!kl.leistungserfassung.leistungsbereiche[i].bereichsid.Equals(actualbereichsid)
-                        && kl.geteintragung(actualbereichsid, (object)common.getlistboxselectedidx(this.listBox_eintragungen)) != null)
+                        && kl.geteintragung(actualbereichsid, common.getlistboxselectedidx(this.listBox_eintragungen)) != null)
                     {
                         ToolStripMenuItem mi_item = new ToolStripMenuItem();
                         // The tag has the form "targetid|entryid|True". Concatenating the boxed
                         // bool gives "True" or "False", which Convert.ToBoolean in
                         // sendtoitem_click reads back; True means move and False means copy.
-                        mi_item.Tag = (object)(kl.leistungserfassung.leistungsbereiche[i].bereichsid + "|" + kl.geteintragung(actualbereichsid, (object)common.getlistboxselectedidx(this.listBox_eintragungen)).id + "|" + (object)true);
+                        mi_item.Tag = kl.leistungserfassung.leistungsbereiche[i].bereichsid + "|" + kl.geteintragung(actualbereichsid, common.getlistboxselectedidx(this.listBox_eintragungen)).id + "|" + true;
                         mi_item.Text = kl.leistungserfassung.leistungsbereiche[i].caption;
                         if (string.IsNullOrEmpty(mi_item.Text)) mi_item.Text = "(ohne Bezeichnung)";
                         mi_item.Click += new EventHandler(this.sendtoitem_click);
-                        this.mi_item_moveto.DropDownItems.Add((ToolStripItem)mi_item);
+                        this.mi_item_moveto.DropDownItems.Add(mi_item);
                         mi_item = new ToolStripMenuItem();
-                        mi_item.Tag = (object)(kl.leistungserfassung.leistungsbereiche[i].bereichsid + "|" + kl.geteintragung(actualbereichsid, (object)common.getlistboxselectedidx(this.listBox_eintragungen)).id + "|" + (object)false);
+                        mi_item.Tag = kl.leistungserfassung.leistungsbereiche[i].bereichsid + "|" + kl.geteintragung(actualbereichsid, common.getlistboxselectedidx(this.listBox_eintragungen)).id + "|" + false;
                         mi_item.Text = kl.leistungserfassung.leistungsbereiche[i].caption;
                         if (String.IsNullOrEmpty(mi_item.Text)) mi_item.Text = "(ohne Bezeichnung)";
                         mi_item.Click += new EventHandler(this.sendtoitem_click);
-                        this.mi_item_copyto.DropDownItems.Add((ToolStripItem)mi_item);
+                        this.mi_item_copyto.DropDownItems.Add(mi_item);
                     }
                 }
             }
@@ -291,7 +291,7 @@ namespace Notenverwaltung2014
            + "Beispiel: Die Note des Leistungsbereichs \"Klausuren\" setzt sich zusammen aus den jeweiligen Klausurnoten, aber auch aus dem Leistungsbereichen \"Vokabeltests\" und \"Lernkontrollen\", welche jeweils 1/3 der Klausurnote ausmachen." + "\n"
            + "\n"
            + "Auch hier können Sie jeweils unterschiedliche Gewichtungen angeben: Wählen Sie dazu den untergeordneten Bereich (z.B. \"Vokabeltest\") aus und geben Sie im Feld \"Gewichtung in verrechneten Bereichen\" an, wie stark dieser gewichtet wird.";  
-            int num = (int)MessageBox.Show((IWin32Window)this, mymsg, "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, mymsg, "Information", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void visuellesSchemaAnzeigenToolStripMenuItem_Click(object sender, EventArgs e)
@@ -328,8 +328,8 @@ namespace Notenverwaltung2014
         {
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
                 return;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
-            if (kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex) == null) return;
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
+            if (kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex) == null) return;
             // The template limit is checked before the save form opens, so no template is created
             // beyond MAX_VORLAGEN.
             if (mainform.database.leistungsbereichvorlagen.Count >= mainform.database.MAX_VORLAGEN)
@@ -338,7 +338,7 @@ namespace Notenverwaltung2014
             }
             else
             {
-                string bereichsid = kl.getleistungsbereichsinfo((object)comboBox_leistungsbereiche.SelectedIndex).bereichsid;
+                string bereichsid = kl.getleistungsbereichsinfo(comboBox_leistungsbereiche.SelectedIndex).bereichsid;
                 this.frmnewleistungsbereichtempplate.showform(bereichsid);
             }
         }
@@ -361,13 +361,13 @@ namespace Notenverwaltung2014
             // here and checked again against the current template list.
             int idx = (int)((ToolStripMenuItem)sender).Tag;
             if (idx < 0 || idx >= mainform.database.leistungsbereichvorlagen.Count) return;
-            DialogResult num = MessageBox.Show((IWin32Window)this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
+            DialogResult num = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
                 + "\" wird jetzt geladen. Dabei werden bereits erstellte Leistungsbereiche, Eintragungen und Werte der Schüler entfernt.",
                 "Bestätigen", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             if (num != DialogResult.OK) return;
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             kl.removeleistungsbereich("ALL");
             kl.clearschuelerleistungsbereichsnoten();
             for (int i = 0; i < kl.schueler.Count; i++)
@@ -387,7 +387,7 @@ namespace Notenverwaltung2014
             // selbereichid is never changed, so loadbereiche is always called with "" here.
             this.loadbereiche(selbereichid);
             mainform.setunsavedchanges(true);
-            MessageBox.Show((IWin32Window)this, "Die Vorlage wurde geladen. Neu erstellte Leistungsbereiche: " + n.ToString(), "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, "Die Vorlage wurde geladen. Neu erstellte Leistungsbereiche: " + n.ToString(), "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
 
@@ -397,7 +397,7 @@ namespace Notenverwaltung2014
                 return;
             int idx = (int)((ToolStripMenuItem)sender).Tag;
             if (idx < 0 || idx >= mainform.database.leistungsbereichvorlagen.Count) return;
-            DialogResult num = MessageBox.Show((IWin32Window)this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
+            DialogResult num = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
                 + "\" aus der Datenbank entfernen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (num != DialogResult.Yes) return;
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
@@ -430,7 +430,7 @@ namespace Notenverwaltung2014
                 mi = new ToolStripMenuItem();
                 mi.Text = "(keine Vorlagen erstellt)";
                 mi.Enabled = false;
-                this.mi_vorlagenladen.DropDownItems.Add((ToolStripItem)mi);
+                this.mi_vorlagenladen.DropDownItems.Add(mi);
             }
             else
             {
@@ -440,21 +440,21 @@ namespace Notenverwaltung2014
                 {
                     mi = new ToolStripMenuItem();
                     mi.Text = mainform.database.leistungsbereichvorlagen[i].caption;
-                    mi.Tag = (object)i;
+                    mi.Tag = i;
                     mi.Click += new EventHandler(this.loadvorlage);
-                    this.mi_vorlagenladen.DropDownItems.Add((ToolStripItem)mi);
+                    this.mi_vorlagenladen.DropDownItems.Add(mi);
                     mi = new ToolStripMenuItem();
                     mi.Text = mainform.database.leistungsbereichvorlagen[i].caption;
-                    mi.Tag = (object)i;
+                    mi.Tag = i;
                     mi.Click += new EventHandler(this.deletevorlage);
-                    this.mi_vorlagenentfernen.DropDownItems.Add((ToolStripItem)mi);
+                    this.mi_vorlagenentfernen.DropDownItems.Add(mi);
                 }
             }
         }
 
         private void label17_Click(object sender, EventArgs e)
         {
-            int num = (int)MessageBox.Show((IWin32Window)this, "Hier können Sie Leistungsbereiche einrichten, die als Grundlage zur Notenkalkulation dienen; ebenso können Sie Eintragungen für einzelne Leistungen wie Klausuren oder Tage einrichten." + "\n"
+            MessageBox.Show(this, "Hier können Sie Leistungsbereiche einrichten, die als Grundlage zur Notenkalkulation dienen; ebenso können Sie Eintragungen für einzelne Leistungen wie Klausuren oder Tage einrichten." + "\n"
                 + "Beispielsweise können Sie einen Bereich einrichten, in dem Sie stundenweise Noten notieren, kombiniert mit einem Bereich für schriftliche Leistungen bzw. Klausuren." + "\n" + "\n"
                 + "Sie können diese Bereiche umfangreich konfigurieren, z.B. die Gewichtung mit anderen Bereichen oder inwiefern Eintragungen dieses Bereichs in die Erfassung der Fehlquote eingehen." + "\n"
                 + "Unter \"Extras\" können Sie eine bestimmte Konfiguration als Vorlage für andere Klassen speichern.",
@@ -465,9 +465,9 @@ namespace Notenverwaltung2014
         {
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
                 return;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             if (kl.leistungserfassung.leistungsbereiche.Count == 0) return;
-            DialogResult num = MessageBox.Show((IWin32Window)this, "Alle Leistungsbereiche löschen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            DialogResult num = MessageBox.Show(this, "Alle Leistungsbereiche löschen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
             if (num == DialogResult.Yes)
             {
                 mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
@@ -488,7 +488,7 @@ namespace Notenverwaltung2014
             this.mi_deleteall.Enabled = false;
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count)
                 return;
-            ClassKlasse kl = (ClassKlasse)mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             this.mi_deleteall.Enabled = (kl.leistungserfassung.leistungsbereiche.Count > 0);
         }
 
@@ -554,12 +554,12 @@ namespace Notenverwaltung2014
             mainform.setunsavedchanges(true);
             this.loadbereiche("");
             // The count shown is the number of templates read from the file, not the number added.
-            int num = (int)MessageBox.Show(this, "Import erfolgreich. Importierte Vorlagen: " + newvorlagen.Count.ToString(), "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, "Import erfolgreich. Importierte Vorlagen: " + newvorlagen.Count.ToString(), "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         private void showmsg_maxvorlagenreached()
         {
-            int num = (int)MessageBox.Show(this, "Die maximale Anzahl an Vorlagen (" + mainform.database.MAX_VORLAGEN.ToString() + ") wurde erreicht.", "Import nicht möglich", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, "Die maximale Anzahl an Vorlagen (" + mainform.database.MAX_VORLAGEN.ToString() + ") wurde erreicht.", "Import nicht möglich", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
         protected override void Dispose(bool disposing)
