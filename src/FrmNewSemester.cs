@@ -241,15 +241,14 @@ namespace Notenverwaltung2014
 
                             klasse.schueler[c].editeintrag(id_vornotenbereich, id_vornote, true, manual_note, "", "", true, null, false, false);
                         }
-                        // new decimal(-1, -1, -1, true, 0) sets all 96 mantissa bits, with a
-                        // negative sign and scale 0, which is decimal.MinValue. The grades must be
+                        // decimal.MinValue marks "no grade". The grades must be
                         // read into the Vornote above before they are reset here; swapping the two
                         // steps would record empty Vornoten.
-                        klasse.schueler[c].noten.endnote = new decimal(-1, -1, -1, true, 0);
-                        klasse.schueler[c].noten.paedagogischenote = new decimal(-1, -1, -1, true, 0);
+                        klasse.schueler[c].noten.endnote = decimal.MinValue;
+                        klasse.schueler[c].noten.paedagogischenote = decimal.MinValue;
                         for (int b = 0; b < klasse.schueler[c].noten.leistungsbereichsnoten.Count; b++)
                         {
-                            klasse.schueler[c].noten.leistungsbereichsnoten[b].manuellenote = new decimal(-1, -1, -1, true, 0);
+                            klasse.schueler[c].noten.leistungsbereichsnoten[b].manuellenote = decimal.MinValue;
                         }
                     }
                     bool doadd;
