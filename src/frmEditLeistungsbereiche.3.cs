@@ -115,7 +115,7 @@ namespace Notenverwaltung2014
                         {
                             // The list box is updated directly rather than reloaded; the separator
                             // appears as a dashed line at the top.
-                            this.listBox_eintragungen.Items.Insert(0, "----------------");
+                            this.listBox_eintragungen.Items.Insert(0, _SEPARATOR);
                             if (this.listBox_eintragungen.Items.Count > 0)
                                 this.listBox_eintragungen.SelectedIndex = 0;
                             this.textBox_eintragung_bezeichnung.Focus();
