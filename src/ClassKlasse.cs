@@ -1494,10 +1494,10 @@ namespace Notenverwaltung2014
       if (this.optionen.notenberechnung.berechnungstabellenidx < 0 || this.optionen.notenberechnung.berechnungstabellenidx >= benotungstabellen.Count) { return defaultcolor; }
       Color retvalue = defaultcolor;
       if (string.IsNullOrEmpty(note.ToString())) { return retvalue; }
-      bool howlonggota = false;
+      bool imbereich = false;
       bool iscomma = false;
       for (int i = 0; i < benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count; i++) {
-        howlonggota = false;
+        imbereich = false;
         // The grade is rounded to one decimal before lookup. For example, 2.45 becomes 2.5 (away
         // from zero) and is then matched against the table.
         note = Math.Round(note, 1, MidpointRounding.AwayFromZero);
@@ -1510,20 +1510,20 @@ namespace Notenverwaltung2014
             // Decimal ranges assume the table entries ascend by dezimalnote. Entry i covers
             // [dezimalnote[i], dezimalnote[i+1]). The last entry covers everything from its value
             // upward.
-            howlonggota = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0 && decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].dezimalnote) < 0;
+            imbereich = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0 && decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].dezimalnote) < 0;
           } else {
             // Point ranges assume the table entries descend by punktzahl. Entry i covers
             // (punktzahl[i+1], punktzahl[i]]. The last entry matches only its exact value.
-            howlonggota = note <= benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl && note > benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].punktzahl;
+            imbereich = note <= benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl && note > benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].punktzahl;
           }
         } else {
           if (iscomma) {
-            howlonggota = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0;
+            imbereich = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0;
           } else {
-            howlonggota = note.CompareTo(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl) == 0;
+            imbereich = note.CompareTo(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl) == 0;
           }
         }
-        if (howlonggota) {
+        if (imbereich) {
           if (cellbackground) { retvalue = ColorTranslator.FromHtml(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].htmlbackcolor); }
           if (!cellbackground) { retvalue = ColorTranslator.FromHtml(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].htmlforecolor); }
           break;
@@ -1538,7 +1538,7 @@ namespace Notenverwaltung2014
     }
     public string getanzeigenote(int anzeigemodus, decimal note, List<ClassDatabase.Berechnungstabelle> benotungstabellen) {
       if (this.optionen.notenberechnung.berechnungstabellenidx < 0 || this.optionen.notenberechnung.berechnungstabellenidx >= benotungstabellen.Count) { return "#ERR#"; }
-      bool howlonggota = false;
+      bool imbereich = false;
       string anzeigenote = "?";
       if (benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus == 0) {
         // In points mode the grade is floored before lookup, so 13.7 is shown as the table entry
@@ -1546,24 +1546,24 @@ namespace Notenverwaltung2014
         note = Math.Floor(note);
       }
       for (int i = 0; i < benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count; i++) {
-        howlonggota = false;
+        imbereich = false;
         if (benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus == 0) {
           if (i < benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count - 1) {
             // Same range rules as in getnotenfarbe. Points tables descend: entry i takes values
             // above the next entry's points up to its own. Decimal tables ascend: entry i takes
             // values from its own dezimalnote up to below the next one.
-            howlonggota = note <= benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl && note > benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].punktzahl;
+            imbereich = note <= benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl && note > benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].punktzahl;
           } else {
-            howlonggota = note.CompareTo(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl) == 0;
+            imbereich = note.CompareTo(benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl) == 0;
           }
         } else {
           if (i < benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count - 1) {
-            howlonggota = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0 && decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].dezimalnote) < 0;
+            imbereich = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0 && decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + 1].dezimalnote) < 0;
           } else {
-            howlonggota = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0;
+            imbereich = decimal.Compare(note, benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote) >= 0;
           }
         }
-        if (howlonggota) {
+        if (imbereich) {
           if (anzeigemodus == 0) { anzeigenote = benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl.ToString(); }
           if (anzeigemodus == 1) { anzeigenote = note.ToString(); }
           if (anzeigemodus == 2) { anzeigenote = benotungstabellen[this.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote; }
