@@ -1104,7 +1104,7 @@ namespace Notenverwaltung2014
             this.noten.summe_fehltermine = 0;
             this.noten.summe_fehltermine_entschuldigt = 0;
 
-            decimal condition1 = 0;
+            decimal anzahlspalten = 0;
             // The denominator counts the class's columns (in absence and grade calculation), not
             // this pupil's marks. Every column counts, whether a mark exists or not.
             for (int i = 0; i < this.noten.leistungsbereichsnoten.Count; i++)
@@ -1117,7 +1117,7 @@ namespace Notenverwaltung2014
                         {
                             if (klasse.getleistungsbereichsinfo(this.noten.leistungsbereichsnoten[i].bereichsid).eintragungen[j].infehlquotenberechnung == true
                                 && klasse.getleistungsbereichsinfo(this.noten.leistungsbereichsnoten[i].bereichsid).eintragungen[j].innotenberechnung == true)
-                                condition1++;
+                                anzahlspalten++;
 
                         }
                     }
@@ -1140,11 +1140,11 @@ namespace Notenverwaltung2014
             }
 
             // Without counted columns the rate is 0 rather than a division by zero.
-            if (condition1 > 0)
+            if (anzahlspalten > 0)
             {
                 try
                 {
-                    stellenwert = stellenwert / condition1;
+                    stellenwert = stellenwert / anzahlspalten;
                     stellenwert = stellenwert * 100;
                     stellenwert = Math.Round(stellenwert, 0, MidpointRounding.AwayFromZero);
                     if (stellenwert > 100)
