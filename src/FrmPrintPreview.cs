@@ -1546,15 +1546,15 @@ namespace Notenverwaltung2014
                     else
                     {
                         Bitmap sitzplanbitmap = new Bitmap(sitzplanwidth, sitzplanheight);
-                        Graphics sitzplaneigaph = Graphics.FromImage(sitzplanbitmap);
-                        sitzplaneigaph.Clear(Color.White);
-                        this.setgraphtohighquality(sitzplaneigaph);
+                        Graphics sitzplangraph = Graphics.FromImage(sitzplanbitmap);
+                        sitzplangraph.Clear(Color.White);
+                        this.setgraphtohighquality(sitzplangraph);
 
                         for (int i = 0; i < klasse.sitzplan.sitzplanitems.Count; i++)
                         {
                             // Each seat item is drawn by the seat-plan form at its own coordinates
                             // into the unscaled plan bitmap.
-                            this.mainform.frmsitzplanfoto.drawitem(i, klasse, sitzplaneigaph);
+                            this.mainform.frmsitzplanfoto.drawitem(i, klasse, sitzplangraph);
                         }
 
                         // Scale to fit: the smaller of the width ratio and the ratio of the height
@@ -1573,7 +1573,7 @@ namespace Notenverwaltung2014
                         Rectangle printpicture = new Rectangle(printrect.Left, Convert.ToInt16(currenty), newphotowidth, newphotoheight);
                         mygraph.DrawImage(sitzplanbitmap, printpicture);
                         sitzplanbitmap.Dispose();
-                        sitzplaneigaph.Dispose();
+                        sitzplangraph.Dispose();
                     }
                 }
 
@@ -2111,33 +2111,33 @@ namespace Notenverwaltung2014
                         currenty = currenty + this.printueberschrift(this.parsevariables(this.printsettings.title), printfont_ueberschrift, printrect, mygraph);
 
                         Rectangle temp = new Rectangle(printrect.Left, Convert.ToInt16(currenty), printrect.Width, Convert.ToInt16(currenty) - this.common.CentimeterToPixel(0.5, mygraph, false));
-                        Bitmap sitzplanbitmap = new Bitmap(temp.Width, temp.Height);
+                        Bitmap stundenplanbitmap = new Bitmap(temp.Width, temp.Height);
 
-                        Graphics sitzplaneigaph = Graphics.FromImage(sitzplanbitmap);
+                        Graphics stundenplangraph = Graphics.FromImage(stundenplanbitmap);
 
-                        Size stundenplangroesse = this.mainform.frmkursheft.paintstundenplan(sitzplaneigaph, temp, this.printsettings.printfont, false);
+                        Size stundenplangroesse = this.mainform.frmkursheft.paintstundenplan(stundenplangraph, temp, this.printsettings.printfont, false);
 
                         //bestimme nun die größe des stundenplans
 
                         if (stundenplangroesse.Width > 0)
                         {
-                            sitzplaneigaph.Dispose();
-                            sitzplanbitmap = new Bitmap(stundenplangroesse.Width, stundenplangroesse.Height);
-                            sitzplaneigaph = Graphics.FromImage(sitzplanbitmap);
-                            sitzplaneigaph.Clear(Color.Yellow);
-                            this.mainform.frmkursheft.paintstundenplan(sitzplaneigaph, new Rectangle(0, 0, stundenplangroesse.Width, stundenplangroesse.Height), this.printsettings.printfont, true);
+                            stundenplangraph.Dispose();
+                            stundenplanbitmap = new Bitmap(stundenplangroesse.Width, stundenplangroesse.Height);
+                            stundenplangraph = Graphics.FromImage(stundenplanbitmap);
+                            stundenplangraph.Clear(Color.Yellow);
+                            this.mainform.frmkursheft.paintstundenplan(stundenplangraph, new Rectangle(0, 0, stundenplangroesse.Width, stundenplangroesse.Height), this.printsettings.printfont, true);
 
-                            double zoomfactorwidthfit = printrect.Width / (double)(sitzplanbitmap.Width);
-                            double zoomfactorheightfit = (printrect.Height - Convert.ToInt16(currenty) - this.common.CentimeterToPixel(0.5, mygraph, false)) / (double)(sitzplanbitmap.Height);
+                            double zoomfactorwidthfit = printrect.Width / (double)(stundenplanbitmap.Width);
+                            double zoomfactorheightfit = (printrect.Height - Convert.ToInt16(currenty) - this.common.CentimeterToPixel(0.5, mygraph, false)) / (double)(stundenplanbitmap.Height);
                             double zoomfactorfit = Math.Min(zoomfactorwidthfit, zoomfactorheightfit);
-                            int newphotowidth = (int)((sitzplanbitmap.Width) * zoomfactorfit);
-                            int newphotoheight = (int)((sitzplanbitmap.Height) * zoomfactorfit);
+                            int newphotowidth = (int)((stundenplanbitmap.Width) * zoomfactorfit);
+                            int newphotoheight = (int)((stundenplanbitmap.Height) * zoomfactorfit);
 
                             Rectangle printpicture = new Rectangle(printrect.Left, Convert.ToInt16(currenty), newphotowidth, newphotoheight);
-                            mygraph.DrawImage(sitzplanbitmap, printpicture);
+                            mygraph.DrawImage(stundenplanbitmap, printpicture);
                         }
 
-                        sitzplaneigaph.Dispose();
+                        stundenplangraph.Dispose();
                     }
                 }
 
