@@ -97,7 +97,7 @@ namespace Notenverwaltung2014
         int tmpklassenidx = -1;
 
         bool tmpaktiv = false;
-        Color colwhite = Color.White;
+        Color tmpschuelercolor = Color.White;
 
 
         if (isrowschuelerzeile(e.RowIndex))
@@ -112,7 +112,7 @@ namespace Notenverwaltung2014
               tmpklassenidx = uebersichtitems[tmpitemidx].klassenidx;
 
               tmpaktiv = uebersichtitems[tmpitemidx].aktiv;
-              colwhite = uebersichtitems[tmpitemidx].schuelercolor;
+              tmpschuelercolor = uebersichtitems[tmpitemidx].schuelercolor;
             }
             else return;
           }
@@ -145,7 +145,7 @@ namespace Notenverwaltung2014
                 string itemnumber = "";
 
                 Color gridcellcolor = Color.White;
-                if (!mainform.privacymode) gridcellcolor = colwhite;
+                if (!mainform.privacymode) gridcellcolor = tmpschuelercolor;
 
                 // Priority of the fill colour, from lowest to highest: student colour (white in
                 // privacy mode), grey for inactive students when the class deactivates them,
