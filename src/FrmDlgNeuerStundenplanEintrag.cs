@@ -209,7 +209,7 @@ namespace Notenverwaltung2014
                 string[] timesub;
                 int stundentest;
                 int minutentest;
-                string time4sql;
+                string zeittext;
 
                 // Hour and minute text are joined, not added. "08" and "30" become "0830", which
                 // parses to 830. Convert.ToInt16 is enough, since the largest accepted value is
@@ -223,10 +223,10 @@ namespace Notenverwaltung2014
                     if (!int.TryParse(timesub[1], out minutentest)) return false;
                     if (!timeok(minutentest, "BIS")) return false;
 
-                    time4sql = timesub[0] + timesub[1];
-                    if (!int.TryParse(time4sql, out stundentest)) return false;
+                    zeittext = timesub[0] + timesub[1];
+                    if (!int.TryParse(zeittext, out stundentest)) return false;
                     
-                    newitem.startzeit = Convert.ToInt16(time4sql);
+                    newitem.startzeit = Convert.ToInt16(zeittext);
                 }
                 else return false;
 
@@ -239,10 +239,10 @@ namespace Notenverwaltung2014
                     if (!int.TryParse(timesub[1], out minutentest)) return false;
                     if (!timeok(minutentest, "BIS")) return false;
 
-                    time4sql = timesub[0] + timesub[1];
-                    if (!int.TryParse(time4sql, out stundentest)) return false;
+                    zeittext = timesub[0] + timesub[1];
+                    if (!int.TryParse(zeittext, out stundentest)) return false;
 
-                    newitem.endezeit = Convert.ToInt16(time4sql);
+                    newitem.endezeit = Convert.ToInt16(zeittext);
                 }
                 else return false;
             }
