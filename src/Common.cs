@@ -603,23 +603,23 @@ namespace Notenverwaltung2014
 
       public bool backuperror(int backupstatus_daily, int backupstatus_weekly)
       {
-         bool bmailerr = false;
+         bool backupfehler = false;
          bool exit = false;
          switch(backupstatus_daily)
          {
-            case -2: bmailerr = true; break;
-            case -1: bmailerr = true; break;
-            case -3: bmailerr = true; break;
-            case -4: bmailerr = true; break;
+            case -2: backupfehler = true; break;
+            case -1: backupfehler = true; break;
+            case -3: backupfehler = true; break;
+            case -4: backupfehler = true; break;
          }
          switch(backupstatus_weekly)
          {
-            case -2: bmailerr = true; break;
-            case -1: bmailerr = true; break;
-            case -3: bmailerr = true; break;
-            case -4: bmailerr = true; break;
+            case -2: backupfehler = true; break;
+            case -1: backupfehler = true; break;
+            case -3: backupfehler = true; break;
+            case -4: backupfehler = true; break;
          }
-         if(bmailerr) { exit = true; }
+         if(backupfehler) { exit = true; }
          return exit;
       }
 
