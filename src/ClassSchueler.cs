@@ -1099,7 +1099,6 @@ namespace Notenverwaltung2014
             //Berechnung Fehlquote
             stellenwert = 0;
             int entities = 0;
-            decimal qunten;
 
             this.noten.summe_fehltermine = 0;
             this.noten.summe_fehltermine_entschuldigt = 0;
@@ -1155,8 +1154,7 @@ namespace Notenverwaltung2014
             else
                 stellenwert = 0;
 
-            qunten = stellenwert;
-            this.noten.fehlquote = qunten;
+            this.noten.fehlquote = stellenwert;
         }
 
         /// <summary>
