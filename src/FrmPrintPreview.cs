@@ -625,7 +625,7 @@ namespace Notenverwaltung2014
                             if (klasse.getleistungsbereichsinfo(this.mainform.frmleistungserfassung.currentleistungsbereich).showverrechnetebereiche)
                             {
 
-                                string xx = "";
+                                string gewichtungtext = "";
                                 List<string> links = new List<string>();
                                 links = klasse.getleistungsbereichverlinkungen(this.mainform.frmleistungserfassung.currentleistungsbereich, false, false);
                                 if (links.Count > 0)
@@ -634,9 +634,9 @@ namespace Notenverwaltung2014
                                     {
                                         if (klasse.getleistungsbereichsinfo(links[l]) != null)
                                         {
-                                            xx = "";
-                                            xx = Environment.NewLine + "[" + klasse.getleistungsbereichsinfo(links[l]).gewichtung.ToString() + "x]";
-                                            pp = new DataColumn(klasse.getleistungsbereichsinfo(links[l]).caption + xx);
+                                            gewichtungtext = "";
+                                            gewichtungtext = Environment.NewLine + "[" + klasse.getleistungsbereichsinfo(links[l]).gewichtung.ToString() + "x]";
+                                            pp = new DataColumn(klasse.getleistungsbereichsinfo(links[l]).caption + gewichtungtext);
                                             for (int j = 0; j < klasse.schueler.Count; j++)
                                             {
                                                 //1. prüfen: manuell note?
