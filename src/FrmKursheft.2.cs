@@ -53,8 +53,8 @@ namespace Notenverwaltung2014
             }
             // If no marker starts at or before the item's start time, ypos stays -1 while X is
             // still taken from the day column.
-            TimeMarker settedstamp = datemarker[sday];
-            Point drawpoint = new Point(settedstamp.leftcorner.X, ypos);
+            TimeMarker tagesmarker = datemarker[sday];
+            Point drawpoint = new Point(tagesmarker.leftcorner.X, ypos);
             return drawpoint;
             #endregion
         }
@@ -335,11 +335,11 @@ namespace Notenverwaltung2014
             // The guard above checks selectedidx, not itemidx, so an explicitly passed itemidx is
             // not range-checked here.
             if (itemidx == -1) itemidx = thisklasse.kursheft.selectedidx;
-            string einheit = thisklasse.kursheft.items[itemidx].titel;
+            string titel = thisklasse.kursheft.items[itemidx].titel;
             string returntext;
             // The title is limited to 35 characters. On cancel, the undo point has already been
             // saved while the title stays unchanged.
-            if (!mainform.frminput.inputquery("Titel bearbeiten", "Geben Sie den neuen Titel ein:", einheit, out returntext, false, 35))
+            if (!mainform.frminput.inputquery("Titel bearbeiten", "Geben Sie den neuen Titel ein:", titel, out returntext, false, 35))
             {
                 return;
             }

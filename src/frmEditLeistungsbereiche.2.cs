@@ -121,7 +121,7 @@ namespace Notenverwaltung2014
 
 
 
-                string bereichstelluseid = klasse.editleistungsbereich(
+                string gespeichertebereichsid = klasse.editleistungsbereich(
 
                     this.textBox_leistung_bezeichnung.Text,
                     this.comboBox_symbol.SelectedIndex,
@@ -137,14 +137,14 @@ namespace Notenverwaltung2014
 
                 // An empty id from editleistungsbereich means the edit did not take place, so the
                 // form is left unchanged.
-                if (bereichstelluseid == "") return;
+                if (gespeichertebereichsid == "") return;
 
                 if (this.checkBox_leistung_aktiv.Checked == false)
                     this.checkBox_leistung_aktiv.ForeColor = System.Drawing.Color.Red;
                 else
                     this.checkBox_leistung_aktiv.ForeColor = System.Drawing.SystemColors.ControlText;
 
-                if (klasse.getleistungsbereichsinfo(bereichstelluseid) != null) klasse.getleistungsbereichsinfo(bereichstelluseid).immerinendnotezeigen = this.checkBox_showinendnote.Checked;
+                if (klasse.getleistungsbereichsinfo(gespeichertebereichsid) != null) klasse.getleistungsbereichsinfo(gespeichertebereichsid).immerinendnotezeigen = this.checkBox_showinendnote.Checked;
 
                 int selidx = cachesel;
                 processing = true;
@@ -152,8 +152,8 @@ namespace Notenverwaltung2014
                 // resulting selection events do not re-enter this save; selidx restores the
                 // selection that RemoveAt clears.
                 comboBox_leistungsbereiche.Items.RemoveAt(cachesel);
-                comboBox_leistungsbereiche.Items.Insert(cachesel, klasse.getleistungsbereichsinfo(bereichstelluseid).caption);
-                this.textBox_leistung_bezeichnung.Text = klasse.getleistungsbereichsinfo(bereichstelluseid).caption;
+                comboBox_leistungsbereiche.Items.Insert(cachesel, klasse.getleistungsbereichsinfo(gespeichertebereichsid).caption);
+                this.textBox_leistung_bezeichnung.Text = klasse.getleistungsbereichsinfo(gespeichertebereichsid).caption;
                 comboBox_leistungsbereiche.SelectedIndex = selidx;
                 processing = false;
 
@@ -227,14 +227,14 @@ namespace Notenverwaltung2014
                     if (selected == true)
                     {
                         string caption;
-                        string k;
+                        string kommentar;
                         bool innotenberechnung;
                         bool infehlquoteberechnung;
                         bool separator;
                         if (klasse.geteintragung(bereichsid, i) != null)
                         {
                             caption = klasse.geteintragung(bereichsid, i).caption;
-                            k = klasse.geteintragung(bereichsid, i).kommentar;
+                            kommentar = klasse.geteintragung(bereichsid, i).kommentar;
                             width = klasse.geteintragung(bereichsid, i).width;
                             gewicht = klasse.geteintragung(bereichsid, i).gewichtung;
 
@@ -248,7 +248,7 @@ namespace Notenverwaltung2014
                         else
                         {
                             caption = this.textBox_eintragung_bezeichnung.Text.Trim();
-                            k = this.textBox_eintragung_kommentar.Text.Replace(Environment.NewLine, "\n").Trim();
+                            kommentar = this.textBox_eintragung_kommentar.Text.Replace(Environment.NewLine, "\n").Trim();
                             innotenberechnung = this.checkBox_eintragung_aktiv.Checked;
                             if (this.checkBox_eintragung_aktiv.Checked == true)
                                 this.checkBox_eintragung_aktiv.ForeColor = System.Drawing.SystemColors.ControlText;
@@ -263,7 +263,7 @@ namespace Notenverwaltung2014
                         // The checkbox means "hide", so visible is its inverse; the new width is
                         // read from pictureBox_size.Tag, which must hold an int.
                         if (flags.Equals("SIZE")) { width = (int)pictureBox_size.Tag; visible = !checkBox_showeintragung.Checked; };
-                        if (flags.Equals("KOMMENTAR")) k = this.textBox_eintragung_kommentar.Text.Replace(Environment.NewLine, "\n").Trim();
+                        if (flags.Equals("KOMMENTAR")) kommentar = this.textBox_eintragung_kommentar.Text.Replace(Environment.NewLine, "\n").Trim();
                         if (flags.Equals("AKTIV")) innotenberechnung = this.checkBox_eintragung_aktiv.Checked;
                         if (flags.Equals("FQ")) infehlquoteberechnung = this.checkBox_fehlquote.Checked;
                         if (flags.Equals("SEPARATOR"))
@@ -271,17 +271,17 @@ namespace Notenverwaltung2014
                             separator = true;
                             // A separator keeps the colour from the button's Tag in its comment
                             // field and uses the fixed caption "#SEP#".
-                            k = button_sepcolor.Tag.ToString();
+                            kommentar = button_sepcolor.Tag.ToString();
                             caption = "#SEP#";
                         };
 
 
 
-                        string bereichstellueintragungsid = klasse.editeintragung(
+                        string gespeicherteeintragungsid = klasse.editeintragung(
                             bereichsid,
                             caption,
                             gewicht,
-                            k,
+                            kommentar,
                             innotenberechnung,
                             infehlquoteberechnung,
                             width,
@@ -296,7 +296,7 @@ namespace Notenverwaltung2014
 
                         // The weight shown is read back from the stored entry, so the list shows
                         // what editeintragung actually kept.
-                        gewicht = klasse.geteintragung(currentleistungsbereich, bereichstellueintragungsid).gewichtung;
+                        gewicht = klasse.geteintragung(currentleistungsbereich, gespeicherteeintragungsid).gewichtung;
                         if (gewicht != 1)
                             gewichtung = "  [" + gewicht.ToString() + "x]";
                         else
@@ -414,7 +414,7 @@ namespace Notenverwaltung2014
                 System.Drawing.Color backc = Color.LightYellow;
                 System.Drawing.Color txtc = System.Drawing.Color.Black;
                 int offset = 0;
-                Rectangle treccc;
+                Rectangle rechteck;
 
                 BereichsBox box;
 
@@ -455,8 +455,8 @@ namespace Notenverwaltung2014
                             };
                             // Left of every root box is a 25 px box with its weight in the final
                             // grade; "-" and grey mean it is not counted.
-                            treccc = new Rectangle(grec.Left - 25, grec.Top, 25, grec.Height);
-                            common.drawmyrectangle(e, treccc, 1, Color.Black, Color.PaleGreen, f, borderc, s, true);
+                            rechteck = new Rectangle(grec.Left - 25, grec.Top, 25, grec.Height);
+                            common.drawmyrectangle(e, rechteck, 1, Color.Black, Color.PaleGreen, f, borderc, s, true);
                             offset = 25;
 
                             // A right box with the weight of the combined children appears only
@@ -473,8 +473,8 @@ namespace Notenverwaltung2014
                                     borderc = System.Drawing.Color.DimGray;
                                     s = "-";
                                 };
-                                treccc = new Rectangle(grec.Right, grec.Top, 25, grec.Height);
-                                common.drawmyrectangle(e, treccc, 1, Color.Black, Color.PaleTurquoise, f, borderc, s, true);
+                                rechteck = new Rectangle(grec.Right, grec.Top, 25, grec.Height);
+                                common.drawmyrectangle(e, rechteck, 1, Color.Black, Color.PaleTurquoise, f, borderc, s, true);
                                 offset += 25;
                             };
 
@@ -487,12 +487,12 @@ namespace Notenverwaltung2014
                             }
                             else
                             {
-                                System.Drawing.Color m_pen = System.Drawing.Color.Red;
-                                if (k.getleistungsbereichsinfo(rootbereiche[i]).infehlquotenberechnung == false) m_pen = System.Drawing.Color.Maroon;
+                                System.Drawing.Color linienfarbe = System.Drawing.Color.Red;
+                                if (k.getleistungsbereichsinfo(rootbereiche[i]).infehlquotenberechnung == false) linienfarbe = System.Drawing.Color.Maroon;
                                 // Counted roots are joined to the final grade's centre; red if
                                 // counted in the absence quota, maroon if not.
-                                e.Graphics.DrawLine(new System.Drawing.Pen(m_pen, 2), new System.Drawing.Point(gstart.X - 25, gstart.Y + rootw / 2), new System.Drawing.Point(gstart.X - 30, gstart.Y + rootw / 2));
-                                e.Graphics.DrawLine(new System.Drawing.Pen(m_pen, 2), new System.Drawing.Point(gstart.X - 30, gstart.Y + rootw / 2), gmax);
+                                e.Graphics.DrawLine(new System.Drawing.Pen(linienfarbe, 2), new System.Drawing.Point(gstart.X - 25, gstart.Y + rootw / 2), new System.Drawing.Point(gstart.X - 30, gstart.Y + rootw / 2));
+                                e.Graphics.DrawLine(new System.Drawing.Pen(linienfarbe, 2), new System.Drawing.Point(gstart.X - 30, gstart.Y + rootw / 2), gmax);
                             };
 
 
@@ -509,8 +509,8 @@ namespace Notenverwaltung2014
                             common.drawmyrectangle(e, grec, 1, txtc, backc, f, borderc, s, true);
                             // The hit box covers the left weight box, the box itself and, when
                             // present, the right one.
-                            treccc = new Rectangle(grec.Left - 25, grec.Top, grec.Width + offset, grec.Height);
-                            box = new BereichsBox(treccc, k.getleistungsbereichsinfo(rootbereiche[i]).bereichsid);
+                            rechteck = new Rectangle(grec.Left - 25, grec.Top, grec.Width + offset, grec.Height);
+                            box = new BereichsBox(rechteck, k.getleistungsbereichsinfo(rootbereiche[i]).bereichsid);
                             this.bereichsboxen.Add(box);
 
 
@@ -606,7 +606,7 @@ namespace Notenverwaltung2014
                 startpoint.X = backupx;
 
 
-                Rectangle treccc;
+                Rectangle rechteck;
 
                 BereichsBox box;
 
@@ -647,8 +647,8 @@ namespace Notenverwaltung2014
 
                         common.drawmyrectangle(e, grec, 1, txtc, Color.Gainsboro, f, borderc, klasse.getleistungsbereichsinfo(i).caption, true);
 
-                        treccc = new Rectangle(grec.Left - spacen, grec.Top, grec.Width + spacen, grec.Height);
-                        box = new BereichsBox(treccc, klasse.getleistungsbereichsinfo(i).bereichsid);
+                        rechteck = new Rectangle(grec.Left - spacen, grec.Top, grec.Width + spacen, grec.Height);
+                        box = new BereichsBox(rechteck, klasse.getleistungsbereichsinfo(i).bereichsid);
                         this.bereichsboxen.Add(box);
                         startpoint.X += boxsize.Width + System.Convert.ToInt16(1.5 * spacen);
 

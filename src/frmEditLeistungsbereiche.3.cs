@@ -361,10 +361,10 @@ namespace Notenverwaltung2014
             // here and checked again against the current template list.
             int idx = (int)((ToolStripMenuItem)sender).Tag;
             if (idx < 0 || idx >= mainform.database.leistungsbereichvorlagen.Count) return;
-            DialogResult num = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
+            DialogResult antwort = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
                 + "\" wird jetzt geladen. Dabei werden bereits erstellte Leistungsbereiche, Eintragungen und Werte der Schüler entfernt.",
                 "Bestätigen", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
-            if (num != DialogResult.OK) return;
+            if (antwort != DialogResult.OK) return;
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
@@ -397,9 +397,9 @@ namespace Notenverwaltung2014
                 return;
             int idx = (int)((ToolStripMenuItem)sender).Tag;
             if (idx < 0 || idx >= mainform.database.leistungsbereichvorlagen.Count) return;
-            DialogResult num = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
+            DialogResult antwort = MessageBox.Show(this, "Die Vorlage \"" + mainform.database.leistungsbereichvorlagen[idx].caption
                 + "\" aus der Datenbank entfernen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-            if (num != DialogResult.Yes) return;
+            if (antwort != DialogResult.Yes) return;
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             // Removing a template shifts the indices of the following ones. Stale tags are not
@@ -467,8 +467,8 @@ namespace Notenverwaltung2014
                 return;
             ClassKlasse kl = mainform.klassen[mainform.currentklassenidx];
             if (kl.leistungserfassung.leistungsbereiche.Count == 0) return;
-            DialogResult num = MessageBox.Show(this, "Alle Leistungsbereiche löschen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-            if (num == DialogResult.Yes)
+            DialogResult antwort = MessageBox.Show(this, "Alle Leistungsbereiche löschen?", "Bestätigen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+            if (antwort == DialogResult.Yes)
             {
                 mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
                 mainform.saveundopoint(mainform.debuginfo);

@@ -509,7 +509,7 @@ namespace Notenverwaltung2014
                     return;
                 }
 
-				List<string> bidder = new List<string>();
+				List<string> verrechnungsziele = new List<string>();
 
 				ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
@@ -522,7 +522,7 @@ namespace Notenverwaltung2014
 
 				currentleistungsbereich = bereichsid;
 
-				string verrechenbar = klasse.getleistungsbereichsinfo(idx).verrechnenmit;
+				string verrechnenmit = klasse.getleistungsbereichsinfo(idx).verrechnenmit;
 
                 toolstrip_anderegewichtung.Visible = false;
                 label_anderegewichtung.Visible = false;
@@ -554,7 +554,7 @@ namespace Notenverwaltung2014
                                 name = comboBox_leistungsbereiche.Items[i].ToString();
                                 // Each record is "caption|index|bereichsid". A caption that
                                 // contains '|' would shift sp[2] below.
-                                bidder.Add(name + '|' + i.ToString() + "|" + klasse.getleistungsbereichsinfo(i).bereichsid);
+                                verrechnungsziele.Add(name + '|' + i.ToString() + "|" + klasse.getleistungsbereichsinfo(i).bereichsid);
 
                                 comboBox_verrechnemit.Tag = comboBox_verrechnemit.Tag + klasse.getleistungsbereichsinfo(i).bereichsid + '|';
 
@@ -569,13 +569,13 @@ namespace Notenverwaltung2014
 
 
 
-                    for (int i = 0; i < bidder.Count; i++)
+                    for (int i = 0; i < verrechnungsziele.Count; i++)
                     {
-                        sp = bidder[i].Split('|');
+                        sp = verrechnungsziele[i].Split('|');
 
                         comboBox_verrechnemit.Items.Add(sp[0]);
 
-                        if (sp[2] == verrechenbar)
+                        if (sp[2] == verrechnenmit)
                         {
                             currverrechensbereichidx = comboBox_verrechnemit.Items.Count - 1;
                         }
