@@ -912,7 +912,7 @@ namespace Notenverwaltung2014
                     {
                         // exit is reset on each pass and set after a removal so the same index is
                         // not checked again as another item type.
-                        if (!exit && Convert.ToInt16(((ToolStripMenuItem)(this.menuitem_klassen.DropDownItems[i])).Tag) > -1)
+                        if (!exit && Convert.ToInt16(this.menuitem_klassen.DropDownItems[i].Tag) > -1)
                         {
                             this.menuitem_klassen.DropDownItems.RemoveAt(i);
                             exit = true;
@@ -920,7 +920,7 @@ namespace Notenverwaltung2014
                     }
                     if (!exit && this.menuitem_klassen.DropDownItems[i] is ToolStripLabel)
                     {
-                        if (Convert.ToInt16(((ToolStripLabel)(this.menuitem_klassen.DropDownItems[i])).Tag) > -1)
+                        if (Convert.ToInt16(this.menuitem_klassen.DropDownItems[i].Tag) > -1)
                         {
                             this.menuitem_klassen.DropDownItems.RemoveAt(i);
                             exit = true;
@@ -928,7 +928,7 @@ namespace Notenverwaltung2014
                     }
                     if (!exit && this.menuitem_klassen.DropDownItems[i] is ToolStripSeparator)
                     {
-                        if (Convert.ToInt16(((ToolStripSeparator)(this.menuitem_klassen.DropDownItems[i])).Tag) > -1)
+                        if (Convert.ToInt16(this.menuitem_klassen.DropDownItems[i].Tag) > -1)
                         {
                             this.menuitem_klassen.DropDownItems.RemoveAt(i);
                             exit = true;

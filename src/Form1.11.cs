@@ -322,11 +322,11 @@ namespace Notenverwaltung2014
                                     }
                                     if (common.getbitmapfromresource(database.reminder.reminders[i].messageicon) != null)
                                     {
-                                        mi_activereminder.Image = (Bitmap)common.getbitmapfromresource(database.reminder.reminders[i].messageicon);
+                                        mi_activereminder.Image = common.getbitmapfromresource(database.reminder.reminders[i].messageicon);
                                     }
                                     else
                                     {
-                                        mi_activereminder.Image = (Bitmap)Resources.warning;
+                                        mi_activereminder.Image = Resources.warning;
                                     }
                                     mi_activereminder.ToolTipText = database.reminder.reminders[i].text.Replace("#13#", Environment.NewLine);
                                     mi_activereminder.Text = database.reminder.reminders[i].title;

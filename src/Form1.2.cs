@@ -276,9 +276,9 @@ namespace Notenverwaltung2014
             {
                 // All buttons in the main menu container are given the width of the widest one.
                 // Non-button controls are ignored.
-                if ((panel_mainmenucontainer.Controls[i] is Button) &&(((Button)panel_mainmenucontainer.Controls[i]).Width > maxsize))
+                if ((panel_mainmenucontainer.Controls[i] is Button) &&(panel_mainmenucontainer.Controls[i].Width > maxsize))
                 {
-                    maxsize = ((Button)panel_mainmenucontainer.Controls[i]).Width;                  
+                    maxsize = panel_mainmenucontainer.Controls[i].Width;                  
                 }
             }
 
@@ -286,7 +286,7 @@ namespace Notenverwaltung2014
             {
                 if (panel_mainmenucontainer.Controls[i] is Button)
                 {
-                    ((Button)panel_mainmenucontainer.Controls[i]).Width = maxsize;                    
+                    panel_mainmenucontainer.Controls[i].Width = maxsize;                    
                 }
             }      
 

@@ -284,7 +284,7 @@ namespace Notenverwaltung2014
                     mi.TextImageRelation = TextImageRelation.ImageBeforeText;
                     mi.Tag = "optionen";
                     mi.AutoSize = true;
-                    mi.Font = new Font(mi.Font.FontFamily, 10, FontStyle.Bold); ;
+                    mi.Font = new Font(mi.Font.FontFamily, 10, FontStyle.Bold);
                     mi.Click += new System.EventHandler(this.loadklassenbuttonclick);
                     mi.AutoSize = true;
                     contextMenu_klassen.Items.Add(mi);

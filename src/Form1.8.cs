@@ -25,10 +25,10 @@ namespace Notenverwaltung2014
             {
                 string[] asas = path.Split('/');
                 int id = 0;
-                XElement xxx = xdoc.Root as XElement;
+                XElement xxx = xdoc.Root;
                 while (id < asas.Length)
                 {
-                    xxx = xxx.Element(asas[id]) as XElement;
+                    xxx = xxx.Element(asas[id]);
                     // A missing segment stops the walk with 0.
                     if (xxx == null)
                     {
