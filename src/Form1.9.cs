@@ -311,10 +311,9 @@ namespace Notenverwaltung2014
 
                     templeistungsbereich.bereichsid = readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString(), "bereichsid", "");
                     templeistungsbereich.caption = readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString(), "caption", "?");
-                    // The fallback average is new decimal(-1,-1,-1,true,0), which is -(2^96-1),
-                    // the same as decimal.MinValue. It works as a "no value" marker. The same
-                    // constant is used for every decimal grade field below.
-                    templeistungsbereich.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString(), "durchschnittsnote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                    // The fallback average is decimal.MinValue, which works as a "no value" marker.
+                    // The same constant is used for every decimal grade field below.
+                    templeistungsbereich.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString(), "durchschnittsnote", decimal.MinValue.ToString(), 1m));
                     // A missing weight reads as 0, while a missing entry weight further down reads
                     // as 1.
                     templeistungsbereich.gewichtung = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString(), "gewichtung", "0", 1m));
@@ -354,7 +353,7 @@ namespace Notenverwaltung2014
                             tempeintragung.caption = readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "caption", "?");
                             // An entry's average defaults to the same minimum-decimal marker as
                             // the area's average.
-                            tempeintragung.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "durchschnittsnote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                            tempeintragung.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "durchschnittsnote", decimal.MinValue.ToString(), 1m));
                             tempeintragung.gewichtung = Convert.ToDecimal(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "gewichtung", 1.ToString(), 1m));
                             tempeintragung.id = readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "id", "");
                             tempeintragung.infehlquotenberechnung = Convert.ToBoolean(readxmlvalue(tool, "DATABASE/LEISTUNGSBEREICHVORLAGEN/VORLAGE" + q.ToString() + "/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "infehlquotenberechnung", true.ToString(), true));
@@ -771,7 +770,7 @@ namespace Notenverwaltung2014
 
                             templeistungsbereich.bereichsid = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "bereichsid", "");
                             templeistungsbereich.caption = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "caption", "?");
-                            templeistungsbereich.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "durchschnittsnote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                            templeistungsbereich.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "durchschnittsnote", decimal.MinValue.ToString(), 1m));
                             templeistungsbereich.gewichtung = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "gewichtung", "0", 1m));
                             templeistungsbereich.gewichtungzuverrechnetenbereichen = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "gewichtungzuverrechnetenbereichen", "0", 1m));
                             templeistungsbereich.headersize = common.stringtosize(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString(), "headersize", "0|0"), "|");
@@ -811,7 +810,7 @@ namespace Notenverwaltung2014
                                     // as the template entries.
                                     tempeintragung = new ClassKlasse.Eintragung(false);
                                     tempeintragung.caption = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "caption", "?");
-                                    tempeintragung.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "durchschnittsnote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                                    tempeintragung.durchschnittsnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "durchschnittsnote", decimal.MinValue.ToString(), 1m));
                                     tempeintragung.gewichtung = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "gewichtung", 1.ToString(), 1m));
                                     tempeintragung.id = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "id", "");
                                     tempeintragung.infehlquotenberechnung = Convert.ToBoolean(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/LEISTUNGSERFASSUNG/LEISTUNGSBEREICHE/LB" + k.ToString() + "/EINTRAGUNGEN/E" + w.ToString(), "infehlquotenberechnung", true.ToString(), true));
@@ -1078,10 +1077,10 @@ namespace Notenverwaltung2014
 
                             // All grade decimals fall back to the minimum-decimal marker for "no
                             // value".
-                            tempschueler.noten.endnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "endnote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
-                            tempschueler.noten.fehlquote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "fehlquote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                            tempschueler.noten.endnote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "endnote", decimal.MinValue.ToString(), 1m));
+                            tempschueler.noten.fehlquote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "fehlquote", decimal.MinValue.ToString(), 1m));
                             tempschueler.noten.notenfreitext = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "notenfreitext", "");
-                            tempschueler.noten.paedagogischenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "paedagogischenote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                            tempschueler.noten.paedagogischenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "paedagogischenote", decimal.MinValue.ToString(), 1m));
                             tempschueler.noten.summe_fehltermine = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "summe_fehltermine", "0", 1));
                             tempschueler.noten.summe_fehltermine_entschuldigt = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN", "summe_fehltermine_entschuldigt", "0", 1));
 
@@ -1095,17 +1094,17 @@ namespace Notenverwaltung2014
                                 {
                                     tempnote = new ClassSchueler.Leistungsbereichsnote();
 
-                                    tempnote.berechnetenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "berechnetenote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
-                                    tempnote.berechnetenotemitverlinkungen = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "berechnetenotemitverlinkungen", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                                    tempnote.berechnetenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "berechnetenote", decimal.MinValue.ToString(), 1m));
+                                    tempnote.berechnetenotemitverlinkungen = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "berechnetenotemitverlinkungen", decimal.MinValue.ToString(), 1m));
                                     tempnote.bereichsid = readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "bereichsid", "");
                                     tempnote.fehltermine = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "fehltermine", "0", 1));
                                     tempnote.fehltermine_entschuldigt = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "fehltermine_entschuldigt", "0", 1));
                                     // An index of -1 means no area position is stored.
                                     tempnote.leistungsbereichsidx = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "leistungsbereichsidx", "-1", 1));
 
-                                    tempnote.manuellenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "manuellenote", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
-                                    tempnote.overwritegewichtung = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "overwritegewichtung", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
-                                    tempnote.overwritegewichtung_verrechnetebereiche = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "overwritegewichtung_verrechnetebereiche", new decimal(-1, -1, -1, true, 0).ToString(), 1m));
+                                    tempnote.manuellenote = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "manuellenote", decimal.MinValue.ToString(), 1m));
+                                    tempnote.overwritegewichtung = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "overwritegewichtung", decimal.MinValue.ToString(), 1m));
+                                    tempnote.overwritegewichtung_verrechnetebereiche = Convert.ToDecimal(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "overwritegewichtung_verrechnetebereiche", decimal.MinValue.ToString(), 1m));
                                     tempnote.summeaktiveeintragungen = Convert.ToInt32(readxmlvalue(tool, "KLASSEN/KLASSE" + q.ToString() + "/SCHUELER/SCHUELER" + k.ToString() + "/NOTEN/LEISTUNGSBEREICHSNOTEN/NOTE" + w.ToString(), "summeaktiveeintragungen", "0", 1));
 
                                     tempschueler.noten.leistungsbereichsnoten.Add(tempnote);
