@@ -18,23 +18,22 @@ namespace Notenverwaltung2014
                 return;
             }
 
-            bool extensionok = false;
+            bool extensionungueltig = false;
 
             if (string.IsNullOrEmpty(Path.GetExtension(filename)))
             {
-                extensionok = true;
+                extensionungueltig = true;
             }
             else
             {
-                // extensionok is true when the extension is NOT one of .xml, .nvdb or .nvdbx, so
-                // despite its name a true value means the file is rejected; a file without an
-                // extension is rejected too.
-                extensionok = string.Compare(Path.GetExtension(filename).ToString(), ".xml", true) != 0 &&
+                // extensionungueltig is true when the extension is not one of .xml, .nvdb or .nvdbx,
+                // and the file is then rejected; a file without an extension is rejected too.
+                extensionungueltig = string.Compare(Path.GetExtension(filename).ToString(), ".xml", true) != 0 &&
                               string.Compare(Path.GetExtension(filename).ToString(), ".nvdb", true) != 0 &&
                               string.Compare(Path.GetExtension(filename).ToString(), ".nvdbx", true) != 0;
             }
 
-            if (extensionok)
+            if (extensionungueltig)
             {
                 showinfomsg("Die Datei \"" + Path.GetFileName(filename) + "\" ist keine Notenverwaltung-Datenbank.\n\nEs können nur Dateien mit den Endungen \".nvdbx\" oder \".nvdb\" geöffnet werden.", "Fehler");
                 return;
@@ -65,7 +64,7 @@ namespace Notenverwaltung2014
 
             bool isxmlfile = false, isoldfile = false;
             bool errorloading = false;
-            string filejobname = "", loadbereich = "start";
+            string xmldateiname = "", loadbereich = "start";
             string currenttempdir = "";
 
             if (string.Compare(Path.GetExtension(filename).ToString(), ".nvdb", true) == 0)
@@ -90,10 +89,10 @@ namespace Notenverwaltung2014
                 if (string.Compare(Path.GetExtension(filename).ToString(), ".xml", true) == 0)
                 {
                     isxmlfile = true;
-                    // Plain XML files are loaded in place, so filejobname points at the user's
+                    // Plain XML files are loaded in place, so xmldateiname points at the user's
                     // file rather than into the temp directory.
-                    filejobname = filename;
-                    if (!File.Exists(filejobname))
+                    xmldateiname = filename;
+                    if (!File.Exists(xmldateiname))
                     {
                         common.deletedirectory(currenttempdir);
                         errorloading = true;
@@ -179,8 +178,8 @@ namespace Notenverwaltung2014
                     }
                     // The cabinet is expected to hold database.xml; if it is missing the file
                     // counts as unreadable rather than as an empty database.
-                    filejobname = currenttempdir + "\\database.xml";
-                    if (!File.Exists(filejobname))
+                    xmldateiname = currenttempdir + "\\database.xml";
+                    if (!File.Exists(xmldateiname))
                     {
                         common.deletedirectory(currenttempdir);
                         errorloading = true;
@@ -189,7 +188,7 @@ namespace Notenverwaltung2014
                     {
                         // A second layer of encryption may sit on database.xml itself, checked
                         // against a hash stored in fileinfo.inf in the same temp directory.
-                        if (common.isfileencrypted(filejobname))
+                        if (common.isfileencrypted(xmldateiname))
                         {
                             this.frmloading.hideloading(true);
                             string passwdhash = "";
@@ -235,12 +234,12 @@ namespace Notenverwaltung2014
                             string tempdecrypt = Path.GetTempFileName();
                             // The decrypted XML replaces the encrypted database.xml in the temp
                             // directory, so loaddatabase below always reads plain XML from
-                            // filejobname.
-                            if (common.DecryptFile(filejobname, tempdecrypt, thepasswd))
+                            // xmldateiname.
+                            if (common.DecryptFile(xmldateiname, tempdecrypt, thepasswd))
                             {
                                 if (File.Exists(tempdecrypt))
                                 {
-                                    File.Copy(tempdecrypt, filejobname, true);
+                                    File.Copy(tempdecrypt, xmldateiname, true);
                                 }
                             }
                             else
@@ -272,7 +271,7 @@ namespace Notenverwaltung2014
                     // The old database is closed by loaddatabase only after the new file has been
                     // opened, decrypted and parsed, so a wrong password or a bad file leaves the
                     // current database untouched.
-                    errorloading = !loaddatabase(currenttempdir, filejobname, "");
+                    errorloading = !loaddatabase(currenttempdir, xmldateiname, "");
                     if (!errorloading)
                     {
                         frmprintpreview.setprintsettings(database.printformsettings);
@@ -438,11 +437,11 @@ namespace Notenverwaltung2014
                     bool tryoverwrite = true;
                     if (File.Exists(dailybup_file))
                     {
-                        DateTime fileinfo = File.GetLastWriteTime(dailybup_file);
+                        DateTime letzteaenderung = File.GetLastWriteTime(dailybup_file);
                         // Only the day-of-year is compared, not the year, so a backup written on
                         // the same calendar day of an earlier year also counts as today's and is
                         // skipped unless force is set.
-                        tryoverwrite = !(DateTime.Today.DayOfYear == fileinfo.DayOfYear);
+                        tryoverwrite = !(DateTime.Today.DayOfYear == letzteaenderung.DayOfYear);
                         if (force) tryoverwrite = true;
                     }
 
@@ -1025,12 +1024,12 @@ namespace Notenverwaltung2014
         private void bereicheToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
             // Class-specific areas are only enabled while a valid current class is selected.
-            bool evt = (this.klassen.Count > 0 && this.currentklassenidx > -1 && this.currentklassenidx < this.klassen.Count);
-            this.mi_bereiche_leistungserfassung.Enabled = evt;
-            this.mi_bereiche_kursheft.Enabled = evt;
-            this.mi_bereiche_sitzplan.Enabled = evt;
-            this.mi_bereiche_eigenelisten.Enabled = evt;
-            this.mi_bereiche_eigenelisten.Enabled = evt;
+            bool klassegewaehlt = (this.klassen.Count > 0 && this.currentklassenidx > -1 && this.currentklassenidx < this.klassen.Count);
+            this.mi_bereiche_leistungserfassung.Enabled = klassegewaehlt;
+            this.mi_bereiche_kursheft.Enabled = klassegewaehlt;
+            this.mi_bereiche_sitzplan.Enabled = klassegewaehlt;
+            this.mi_bereiche_eigenelisten.Enabled = klassegewaehlt;
+            this.mi_bereiche_eigenelisten.Enabled = klassegewaehlt;
             for (int i = 0; i < this.mi_bereiche.DropDownItems.Count; i++)
             {
                 if ((this.mi_bereiche.DropDownItems[i].Tag != null) && (this.mi_bereiche.DropDownItems[i] is ToolStripMenuItem))

@@ -589,7 +589,7 @@ namespace Notenverwaltung2014
             {
                 // Undo works as a stack: the newest snapshot is the last element of the list.
                 int id = undo.undodata.Count - 1;
-                int s = multipanels.VerticalScroll.Value;                
+                int scrollposition = multipanels.VerticalScroll.Value;                
             
                 // The snapshot is cloned, not assigned, so later edits to the live database never
                 // change the stored snapshot. This keeps the same undo point usable if the restore
@@ -727,7 +727,7 @@ namespace Notenverwaltung2014
 
                 // The scroll position is read before the database is replaced and written back
                 // after the layout is rebuilt, so the multipanel view keeps its place.
-                multipanels.VerticalScroll.Value = s;
+                multipanels.VerticalScroll.Value = scrollposition;
 
                 multipanels.PerformLayout();
             }

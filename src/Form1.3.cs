@@ -849,12 +849,12 @@ namespace Notenverwaltung2014
                     }
                     if (string.Compare(bereichsid, "schuelerdetails") == 0)
                     {
-                        int temp = 0;
-                        // A flag that does not parse leaves temp at 0, so the first student is
+                        int schueleridx = 0;
+                        // A flag that does not parse leaves schueleridx at 0, so the first student is
                         // edited.
-                        int.TryParse(flags, out temp);
+                        int.TryParse(flags, out schueleridx);
                         this.basepanel.Controls.Add(frmschuelerdetails);
-                        frmschuelerdetails.editschuelerdetails(temp);
+                        frmschuelerdetails.editschuelerdetails(schueleridx);
                         this.frmschuelerdetails.Show();
                         loadok = true;
                     }
@@ -1154,13 +1154,13 @@ namespace Notenverwaltung2014
             }
 
             //MD5 Hash erstellen.
-            MD5CryptoServiceProvider x = new MD5CryptoServiceProvider();
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
             //String in Byte-Array umwandeln, da dieses Benötigt wird.
             byte[] bs = System.Text.Encoding.Default.GetBytes(TextToHash);
 
             //MD5 Hash berechnen.
-            string result = BitConverter.ToString(x.ComputeHash(bs)).Replace("-", "").Substring(0, 6);
+            string result = BitConverter.ToString(md5.ComputeHash(bs)).Replace("-", "").Substring(0, 6);
             return result;
         }
 

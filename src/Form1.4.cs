@@ -178,17 +178,17 @@ namespace Notenverwaltung2014
                                 ClassSchueler schueler = klasse.schueler[frmleistungserfassung.GridView.CurrentCell.RowIndex];
                                 markierungenselected = true;
 
-                                string eintrtag = frmleistungserfassung.getcolumtag(frmleistungserfassung.GridView.CurrentCell.ColumnIndex);
+                                string eintragungsid = frmleistungserfassung.getcolumtag(frmleistungserfassung.GridView.CurrentCell.ColumnIndex);
                                 markierungenactived = true;
 
-                                if (schueler.geteintrag(frmleistungserfassung.currentleistungsbereich, eintrtag) != null)
+                                if (schueler.geteintrag(frmleistungserfassung.currentleistungsbereich, eintragungsid) != null)
                                 {
 
-                                    checkBox_mrk_verspaetet.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintrtag, "MRK_VERSPAETET");
-                                    checkBox_mrk_ha.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintrtag, "MRK_HAVERGESSEN");
-                                    checkBox_mrk_fehl.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintrtag, "MRK_FEHLTERMIN");
-                                    checkBox_mrk_fehl_e.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintrtag, "MRK_FEHLTERMIN_ENTSCHULDIGT");
-                                    checkBox_mrk_user.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintrtag, "MRK_USER");
+                                    checkBox_mrk_verspaetet.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintragungsid, "MRK_VERSPAETET");
+                                    checkBox_mrk_ha.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintragungsid, "MRK_HAVERGESSEN");
+                                    checkBox_mrk_fehl.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintragungsid, "MRK_FEHLTERMIN");
+                                    checkBox_mrk_fehl_e.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintragungsid, "MRK_FEHLTERMIN_ENTSCHULDIGT");
+                                    checkBox_mrk_user.Checked = schueler.isflagset(frmleistungserfassung.currentleistungsbereich, eintragungsid, "MRK_USER");
 
                                 }
 
@@ -638,16 +638,16 @@ namespace Notenverwaltung2014
 
             // With word wrap the subject goes on its own line, otherwise it is separated by a
             // space. For example, name "5a" with subject "Mathe" gives "5a\n[Mathe]".
-            string tmpbrutto = "\n";
+            string trenner = "\n";
             if (wordwrap == false)
             {
-                tmpbrutto = " ";
+                trenner = " ";
             }
             string outstring = klasse.name;
 
             if (string.IsNullOrEmpty(klasse.information.fach) == false)
             {
-                outstring += tmpbrutto + "[" + klasse.information.fach + "]";
+                outstring += trenner + "[" + klasse.information.fach + "]";
             }
 
             return outstring;

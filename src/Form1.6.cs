@@ -103,7 +103,7 @@ namespace Notenverwaltung2014
             database.berechnungstabellen.Clear();
             setklassenwahlbutton();
             //besonderheiten zurücksetzen
-            string senderstrings = database.uniquemessages;
+            string uniquemessages = database.uniquemessages;
             // The old database instance is replaced only after all views and lists that read from
             // it have been cleared.
             database=new ClassDatabase(this);
@@ -111,7 +111,7 @@ namespace Notenverwaltung2014
             {
                 addtolog("Checkregistrierung: failed",false);
             }
-            database.uniquemessages = senderstrings;
+            database.uniquemessages = uniquemessages;
             multipanels.Controls.Clear();
             setdatenbanklabel();
             updatemultipanel();
@@ -351,12 +351,12 @@ namespace Notenverwaltung2014
                     {
                         ((DataGridView)control).Refresh();
                         ((DataGridView)control).Select();
-                        Graphics sqlGfx = ((DataGridView)control).CreateGraphics();
-                        exportbitmap = new Bitmap(imagesize.Width, imagesize.Height, sqlGfx);
-                        Graphics dbGfx = System.Drawing.Graphics.FromImage(exportbitmap);
+                        Graphics gridgraphics = ((DataGridView)control).CreateGraphics();
+                        exportbitmap = new Bitmap(imagesize.Width, imagesize.Height, gridgraphics);
+                        Graphics bitmapgraphics = System.Drawing.Graphics.FromImage(exportbitmap);
                         // Copies the visible pixels of the grid from the screen, so only the part
                         // currently shown on screen is captured.
-                        dbGfx.CopyFromScreen(((DataGridView)control).PointToScreen(Point.Empty), Point.Empty, imagesize);
+                        bitmapgraphics.CopyFromScreen(((DataGridView)control).PointToScreen(Point.Empty), Point.Empty, imagesize);
                         doexport(copymode, initfilename);
                         if (copymode != -1) exportbitmap.Dispose();
                     }
@@ -492,7 +492,7 @@ namespace Notenverwaltung2014
                         this.label_charterror.Text = "Es müssen mindestens drei Leistungseintragungen vorhanden sein.";
                         return;
                     }
-                    decimal decimalimp;
+                    decimal eintragswert;
                     string boundlabel = "";
 
                     //Maximale Zahl setzen
@@ -527,8 +527,8 @@ namespace Notenverwaltung2014
                     }
                     // A result equal to decimal.MinValue, as tested by common.isdecimalminvalue,
                     // disables the area-grade line. The mapping below is then skipped as well.
-                    decimal notebesonders = s.getleistungsbereichsnote(bereichsid, true, false);
-                    chart.Series[1].Enabled=(!common.isdecimalminvalue(notebesonders));
+                    decimal bereichsnote = s.getleistungsbereichsnote(bereichsid, true, false);
+                    chart.Series[1].Enabled=(!common.isdecimalminvalue(bereichsnote));
                     if (chart.Series[1].Enabled)
                     {
                         // When berechnungsmodus is above zero, the stored grade is a decimal grade
@@ -542,18 +542,18 @@ namespace Notenverwaltung2014
                             {
                                 if (n < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count - 1)
                                 {
-                                    if (notebesonders >= database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].dezimalnote &&
-                                   notebesonders < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n + 1].dezimalnote)
+                                    if (bereichsnote >= database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].dezimalnote &&
+                                   bereichsnote < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n + 1].dezimalnote)
                                     {
-                                        notebesonders = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].punktzahl;
+                                        bereichsnote = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].punktzahl;
                                         break;
                                     }
                                 }
                                 else
                                 {
-                                    if (notebesonders >= this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].dezimalnote)
+                                    if (bereichsnote >= this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].dezimalnote)
                                     {
-                                        notebesonders = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].punktzahl;
+                                        bereichsnote = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[n].punktzahl;
                                         break;
                                     }
                                 }
@@ -577,7 +577,7 @@ namespace Notenverwaltung2014
                         {
                             // Entries whose value does not parse as a decimal are skipped and get
                             // no point on either series.
-                            if (decimal.TryParse(s.eintragungen[n].wert,out decimalimp))
+                            if (decimal.TryParse(s.eintragungen[n].wert,out eintragswert))
                             {
                                 // This applies the same decimal-grade to point mapping as for the
                                 // area grade, so each entry sits on the same scale as the area
@@ -588,18 +588,18 @@ namespace Notenverwaltung2014
                                     {
                                         if (m < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count - 1)
                                         {
-                                            if (decimalimp >= database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].dezimalnote &&
-                                           decimalimp < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m + 1].dezimalnote)
+                                            if (eintragswert >= database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].dezimalnote &&
+                                           eintragswert < database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m + 1].dezimalnote)
                                             {
-                                                decimalimp = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].punktzahl;
+                                                eintragswert = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].punktzahl;
                                                 break;
                                             }
                                         }
                                         else
                                         {
-                                            if (decimalimp >= this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].dezimalnote)
+                                            if (eintragswert >= this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].dezimalnote)
                                             {
-                                                decimalimp = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].punktzahl;
+                                                eintragswert = this.database.berechnungstabellen[k.optionen.notenberechnung.berechnungstabellenidx].eintraege[m].punktzahl;
                                                 break;
                                             }
                                         }
@@ -625,11 +625,11 @@ namespace Notenverwaltung2014
                                     // The area grade is added once for each plotted entry, so
                                     // series 1 draws a flat reference line with exactly as many
                                     // points as series 0.
-                                    this.chart.Series[1].Points.AddY(notebesonders);
+                                    this.chart.Series[1].Points.AddY(bereichsnote);
                                     this.chart.Series[1].Points[this.chart.Series[1].Points.Count - 1].AxisLabel = "";
                                 }
                            
-                                this.chart.Series[0].Points.AddY(decimalimp);
+                                this.chart.Series[0].Points.AddY(eintragswert);
                             this.chart.Series[0].Points[this.chart.Series[0].Points.Count - 1].AxisLabel = boundlabel;
                             }
                         }

@@ -110,7 +110,7 @@ namespace Notenverwaltung2014
 
                                     //****begin create CustomLabels for y-axis ***//	
                                     chart2.ChartAreas[0].AxisY.CustomLabels.Clear();
-                                    string textarea = "";
+                                    string notentext = "";
                                     int numpoints = 0;
                                     // Each y-axis label covers numpoints+1 table entries, walking
                                     // down from the last entry. For 16 entries, numpoints is 4,
@@ -129,22 +129,22 @@ namespace Notenverwaltung2014
 
                                             if (i == 0)
                                             {
-                                                textarea = database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
+                                                notentext = database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
                                                 CustomLabel customLabel = new CustomLabel(
                                                                             Convert.ToDouble(database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + numpoints].punktzahl),
                                                                             Convert.ToDouble(database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl),
-                                                                            textarea,
+                                                                            notentext,
                                                                             0,
                                                                             LabelMarkStyle.None);
                                                 chart2.ChartAreas[0].AxisY.CustomLabels.Add(customLabel);
                                             }
                                             else
                                             {
-                                                textarea = database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
+                                                notentext = database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
                                                 CustomLabel customLabel = new CustomLabel(
                                                                             Convert.ToDouble(database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i + numpoints].punktzahl),
                                                                             Convert.ToDouble(database.berechnungstabellen[currentklasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl),
-                                                                            textarea,
+                                                                            notentext,
                                                                             0,
                                                                             LabelMarkStyle.None);
                                                 chart2.ChartAreas[0].AxisY.CustomLabels.Add(customLabel);
@@ -458,7 +458,7 @@ namespace Notenverwaltung2014
             label_keyboard_warn.Visible = false;
             System.Drawing.Color backcolor = System.Drawing.Color.Transparent;
             Size size = new Size(30, 23);
-            string textarea = "";
+            string notentext = "";
             float fontsize = 20;
             Font font;
             float stringwidth;
@@ -477,30 +477,30 @@ namespace Notenverwaltung2014
             {
                 buttonsperrow = 6;
             }
-            string bla;
+            string tastentext;
             // The longest label among special keys and grade texts sets the font size, so every
             // key shares one font that fits.
             for (int i = 0; i < spezielletasten.Count; i++)
             {
-                bla = spezielletasten[i];
-                if (bla.Length > charlen)
+                tastentext = spezielletasten[i];
+                if (tastentext.Length > charlen)
                 {
-                    charlen = bla.Length;
-                    charlenstr = bla;
+                    charlen = tastentext.Length;
+                    charlenstr = tastentext;
                 }
             }
             for (int i = 0; i < database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count; i++)
             {
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 0)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl.ToString();
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl.ToString();
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 1)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote.ToString();
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote.ToString();
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 2)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
-                if (textarea.Length > charlen)
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
+                if (notentext.Length > charlen)
                 {
-                    charlen = textarea.Length;
-                    charlenstr = textarea;
+                    charlen = notentext.Length;
+                    charlenstr = notentext;
                 }
             }
             buttonsize = 10;
@@ -549,20 +549,20 @@ namespace Notenverwaltung2014
 
             for (int i = 0; i < database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege.Count; i++)
             {
-                textarea = "";
+                notentext = "";
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 0)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl.ToString();
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].punktzahl.ToString();
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 1)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote.ToString();
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].dezimalnote.ToString();
                 if (database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].anzeigemodus == 2)
-                    textarea = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
+                    notentext = database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].textnote;
                 // The table stores key colours as HTML colour strings. The Tag keeps that form for
                 // the hover handlers.
                 backcolor = ColorTranslator.FromHtml(database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].eintraege[i].htmlbackcolor);
                 int speziellefarbe = this.database.getberechnungstabellecolorcount(klasse.optionen.notenberechnung.berechnungstabellenidx, backcolor);
                 ToolStripButton tbcreated = new ToolStripButton();
                 tbcreated.Font = font;
-                tbcreated.Text = textarea;
+                tbcreated.Text = notentext;
                 tbcreated.DisplayStyle = ToolStripItemDisplayStyle.Text;
                 tbcreated.Tag = ColorTranslator.ToHtml(backcolor);
                 tbcreated.BackColor = backcolor;

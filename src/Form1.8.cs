@@ -23,21 +23,21 @@ namespace Notenverwaltung2014
         {
             try
             {
-                string[] asas = path.Split('/');
+                string[] pfadteile = path.Split('/');
                 int id = 0;
-                XElement xxx = xdoc.Root;
-                while (id < asas.Length)
+                XElement element = xdoc.Root;
+                while (id < pfadteile.Length)
                 {
-                    xxx = xxx.Element(asas[id]);
+                    element = element.Element(pfadteile[id]);
                     // A missing segment stops the walk with 0.
-                    if (xxx == null)
+                    if (element == null)
                     {
                         return 0;
                     }
                     id++;
-                    if(id >= asas.Length && xxx != null)
+                    if(id >= pfadteile.Length && element != null)
                     {
-                        return xxx.Elements().Count();
+                        return element.Elements().Count();
                     }
                 }
                 return 0;
