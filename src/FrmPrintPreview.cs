@@ -2650,8 +2650,8 @@ namespace Notenverwaltung2014
                             int idx;
                             // Row and column cursors at the start of the page, kept so an
                             // overflowing page can send currentschueler back to its first row.
-                            int tempshown1 = this.printsettings.currentschueler;
-                            int tempshown2 = this.printsettings.currenteintragung;
+                            int startschueler = this.printsettings.currentschueler;
+                            int starteintragung = this.printsettings.currenteintragung;
                             // currentsubpage counts continuation slices of the same rows. It
                             // returns to 0 whenever a page starts again at the first column.
                             if (this.printsettings.currenteintragung > 0)
@@ -2680,7 +2680,7 @@ namespace Notenverwaltung2014
 
                             currenty = (decimal)printrect.Top;
 
-                            decimal titlesize2;
+                            decimal zeilenhoehe;
                             if (this.printsettings.erweiterteoptionen.printstatusundsymbol)
                             {
                                 columnfirstdim = klasse.getfirstcolwidth(16) - 20; //image 16
@@ -2734,7 +2734,7 @@ namespace Notenverwaltung2014
                             decimal percentage;
 
                             // Row height is one line of the print font.
-                            titlesize2 = Convert.ToDecimal(mygraph.MeasureString("###", this.printsettings.printfont).Height);
+                            zeilenhoehe = Convert.ToDecimal(mygraph.MeasureString("###", this.printsettings.printfont).Height);
                             //LISTE
 
                             while (this.printsettings.currentschueler < klasse.schueler.Count)
@@ -2801,7 +2801,7 @@ namespace Notenverwaltung2014
 
                                 tempstring = this.common.mitnullenauffuellen((this.printsettings.currentschueler + 1).ToString()) + ".: " +
                                     klasse.schueler[this.printsettings.currentschueler].getname(this.printsettings.erweiterteoptionen.eckigeklammern_ignorieren);
-                                currentbounds = new Rectangle(printrect.Left + Convert.ToInt16(columnfirstdim), Convert.ToInt16(currenty), Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(titlesize2));
+                                currentbounds = new Rectangle(printrect.Left + Convert.ToInt16(columnfirstdim), Convert.ToInt16(currenty), Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(zeilenhoehe));
 
                                 if (printschuelertitle)
                                 {
@@ -2874,7 +2874,7 @@ namespace Notenverwaltung2014
                                         this.drawvline(Convert.ToInt16(this.getlastcolumnborders(columns, 0, 0).Right + 1 + colmaxsize.Width + 1), currentbounds.Top - 1, columnbounds.Top + 1 + columnbounds.Height, mygraph, Color.Black);
 
                                         widthplus = decimal.Zero;
-                                        idx = tempshown2;
+                                        idx = starteintragung;
                                         // The average column was drawn above, so the regular loop
                                         // starts at column 1.
                                         if (idx < 1 || idx >= this.datacolumns.Count)
@@ -2883,7 +2883,7 @@ namespace Notenverwaltung2014
                                     else
                                     {
                                         widthplus = decimal.Zero;
-                                        idx = tempshown2;
+                                        idx = starteintragung;
                                         if (idx < 0 || idx >= this.datacolumns.Count)
                                             idx = 0;
                                     }
@@ -3050,7 +3050,7 @@ namespace Notenverwaltung2014
                                 }
 
                                 if (printschuelertitle)
-                                    currenty = currenty + titlesize2 + 1;
+                                    currenty = currenty + zeilenhoehe + 1;
 
                                 if (loadallfollowing)
                                 {
@@ -3066,7 +3066,7 @@ namespace Notenverwaltung2014
                                 // Page break check after each row: the next row plus 1 px must end
                                 // before printrect.Height - 50. Example: with height 1000 and rows
                                 // 20 high, a row ending at y 930 ends the page, since 951 ≥ 950.
-                                if (currenty + titlesize2 + 1 >= printrect.Height - 50)
+                                if (currenty + zeilenhoehe + 1 >= printrect.Height - 50)
                                 {
                                     if (this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage))
                                     {
@@ -3146,12 +3146,12 @@ namespace Notenverwaltung2014
                                     e.HasMorePages = true;
 
                                 // Column overflow takes precedence over row progress: the rows of
-                                // this page are printed again from tempshown1, starting with
+                                // this page are printed again from startschueler, starting with
                                 // column visiblecols.
                                 if (newpagewouldbeneeded)
                                 {
                                     this.printsettings.currenteintragung = visiblecols;
-                                    this.printsettings.currentschueler = tempshown1;
+                                    this.printsettings.currentschueler = startschueler;
                                 }
                                 else
                                     this.printsettings.currenteintragung = 0;
@@ -3262,12 +3262,12 @@ namespace Notenverwaltung2014
                         Color cellback = Color.White;
 
                         int idx;
-                        int tempshown1 = this.printsettings.currentschueler;
-                        int tempshown2 = this.printsettings.currenteintragung;
+                        int startschueler = this.printsettings.currentschueler;
+                        int starteintragung = this.printsettings.currenteintragung;
                         // Column 0 is the row list itself, so a slice always starts at data column
                         // 1 or later.
-                        if (tempshown2 < 1)
-                            tempshown2 = 1;
+                        if (starteintragung < 1)
+                            starteintragung = 1;
                         if (this.printsettings.currenteintragung > 0)
                             this.printsettings.currentsubpage++;
                         else
@@ -3292,7 +3292,7 @@ namespace Notenverwaltung2014
 
                         currenty = (decimal)printrect.Top;
 
-                        decimal titlesize2;
+                        decimal zeilenhoehe;
                         bool maxsizeerreicht = false;
 
                         if (this.printsettings.erweiterteoptionen.printstatusundsymbol)
@@ -3342,7 +3342,7 @@ namespace Notenverwaltung2014
                         Color imgbackcolor = Color.White;
 
 
-                        titlesize2 = Convert.ToDecimal(mygraph.MeasureString("###", this.printsettings.printfont).Height);
+                        zeilenhoehe = Convert.ToDecimal(mygraph.MeasureString("###", this.printsettings.printfont).Height);
                         //LISTE
 
                         while (this.printsettings.currentschueler < this.datacolumns[0].values.Count)
@@ -3418,7 +3418,7 @@ namespace Notenverwaltung2014
                                     schueler.getname(this.printsettings.erweiterteoptionen.eckigeklammern_ignorieren);
 
                                 currentbounds = new Rectangle(printrect.Left + Convert.ToInt16(columnfirstdim), Convert.ToInt16(currenty),
-                                    Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(titlesize2));
+                                    Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(zeilenhoehe));
 
 
                                 // The packed colour fills the name cell unless it is white.
@@ -3440,7 +3440,7 @@ namespace Notenverwaltung2014
                                 colornamecolor = Color.Black;
 
                                 currentbounds = new Rectangle(printrect.Left + Convert.ToInt16(widthplus), Convert.ToInt16(currenty),
-                                    Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(titlesize2));
+                                    Convert.ToInt16(lastcolumnmaxdimension), Convert.ToInt16(zeilenhoehe));
                                 System.Windows.Forms.TextRenderer.DrawText(mygraph, tempstring, printfontschueler, currentbounds,
                                     colornamecolor, Color.White, TextFormatFlags.Default);
 
@@ -3449,7 +3449,7 @@ namespace Notenverwaltung2014
                             if (this.datacolumns.Count > 1)
                             {
                                 widthplus = decimal.Zero;
-                                idx = tempshown2;
+                                idx = starteintragung;
                                 if (idx < 1 || idx >= this.datacolumns.Count)
                                     idx = 1;
 
@@ -3528,7 +3528,7 @@ namespace Notenverwaltung2014
                                 }
                             }
 
-                            currenty = currenty + titlesize2 + 1;
+                            currenty = currenty + zeilenhoehe + 1;
 
                             if (loadallfollowing)
                             {
@@ -3539,7 +3539,7 @@ namespace Notenverwaltung2014
                             this.printsettings.currentschueler++;
 
 
-                            if (currenty + titlesize2 + 1 >= printrect.Height - 50)
+                            if (currenty + zeilenhoehe + 1 >= printrect.Height - 50)
                             {
                                 if (this.printsettings.printselectionendeerreicht(this.printsettings.currentabsolutepage))
                                 {
@@ -3578,7 +3578,7 @@ namespace Notenverwaltung2014
                             if (newpagewouldbeneeded)
                             {
                                 this.printsettings.currenteintragung = visiblecols;
-                                this.printsettings.currentschueler = tempshown1;
+                                this.printsettings.currentschueler = startschueler;
                             }
                             else
                                 this.printsettings.currenteintragung = 0;
