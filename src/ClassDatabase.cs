@@ -337,7 +337,7 @@ namespace Notenverwaltung2014
             int idx = addberechnungstabelle("Punkte (15 - 0)", "Punktesystem der Oberstufe: 15 bis 0 Punkte, Zwischennoten 1+ bis 6.", "", "", 0, 0, 0, false, new List<string>(), null);
             string[] textnoten = { "1+", "1", "1-", "2+", "2", "2-", "3+", "3", "3-", "4+", "4", "4-", "5+", "5", "5-", "6" };
             decimal[] dezimalnoten = { 0.7m, 1m, 1.3m, 1.7m, 2m, 2.3m, 2.7m, 3m, 3.3m, 3.7m, 4m, 4.3m, 4.7m, 5m, 5.3m, 6m };
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < textnoten.Length; i++)
             {
                 decimal punkte = 15 - i;
                 berechnungstabellen[idx].eintraege.Add(new Berechnungstabelleneintrag(punkte, dezimalnoten[i], textnoten[i], weiss, punkte < 5 ? rot : schwarz));
