@@ -773,7 +773,7 @@ namespace Notenverwaltung2014
         {
             // The drag needs the left button held, a press that hit a row, and movement outside
             // the drag rectangle.
-            if (Convert.ToBoolean(Convert.ToInt32(e.Button) == Convert.ToInt32(MouseButtons.Left)) && mdrRect != Rectangle.Empty && !mdrRect.Contains(e.X, e.Y))
+            if (e.Button == MouseButtons.Left && mdrRect != Rectangle.Empty && !mdrRect.Contains(e.X, e.Y))
             {
 
                 this.lastcell = this.GridView.CurrentCell;

@@ -524,11 +524,11 @@ namespace Notenverwaltung2014
                 ClassKlasse klasse = mainform.klassen[currentklassenidx];
                 // The mode is read before and after saving the table, and adjustment is offered
                 // only when the saved mode actually differs.
-                int alterberechnungsmodus = (int)mainform.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus;
+                int alterberechnungsmodus = mainform.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus;
                 int neuerberechnungsmodus = -1;
                 bool aenderung = false;
                 this.saveberechnungstabelle();
-                neuerberechnungsmodus = (int)mainform.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus;
+                neuerberechnungsmodus = mainform.database.berechnungstabellen[klasse.optionen.notenberechnung.berechnungstabellenidx].berechnungsmodus;
                 if (neuerberechnungsmodus!=alterberechnungsmodus) {
                     aenderung = true;
                 }

@@ -434,7 +434,7 @@ namespace Notenverwaltung2014
             // Dragging starts only with the left button held and the pointer outside the system
             // drag rectangle around the press point. That way a normal click or a small wobble
             // still selects cells.
-            if (Convert.ToBoolean(Convert.ToInt32(e.Button) == Convert.ToInt32(MouseButtons.Left)) && mdrRect != Rectangle.Empty && !mdrRect.Contains(e.X, e.Y))
+            if (e.Button == MouseButtons.Left && mdrRect != Rectangle.Empty && !mdrRect.Contains(e.X, e.Y))
             {
                 lastselecteditem= dataGridView_schueler.CurrentCell;
                 DataGridViewRow row = dataGridView_schueler.Rows[mdrIndex];

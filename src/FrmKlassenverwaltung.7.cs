@@ -477,7 +477,7 @@ namespace Notenverwaltung2014
                 int border = 2;
                 // The image is inset by border on the left and top, and by twice that on the right
                 // and bottom. For a 40×40 box this gives the rectangle (2, 2, 34, 34).
-                System.Drawing.Rectangle thisrec = new System.Drawing.Rectangle(border, border, (int)(pictureBox_klassensymbol.Width - border * 3), (int)(pictureBox_klassensymbol.Height - border * 3));
+                System.Drawing.Rectangle thisrec = new System.Drawing.Rectangle(border, border, pictureBox_klassensymbol.Width - border * 3, pictureBox_klassensymbol.Height - border * 3);
                 e.Graphics.DrawImage(mainform.getschuelerimage((string)pictureBox_klassensymbol.Tag), thisrec);
             }
         }

@@ -388,7 +388,7 @@ namespace Notenverwaltung2014
                 return;
             }
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
-            mainform.saveundopoint((string)mainform.debuginfo);
+            mainform.saveundopoint(mainform.debuginfo);
             try {
                 label_berechnungserror.Visible = false;
                 ClassKlasse klasse = null;
@@ -502,7 +502,7 @@ namespace Notenverwaltung2014
         private void setklassenbutton(int klassenidx, string caption, string imagename) {
             for (int cnt = 0; cnt < toolStrip_klassen.Items.Count; cnt++) {
                 // This assumes every item on the toolbar is a ToolStripButton with a numeric Tag.
-                if ((int)Convert.ToInt16(((ToolStripButton)toolStrip_klassen.Items[cnt]).Tag) == klassenidx) {
+                if (Convert.ToInt16(((ToolStripButton)toolStrip_klassen.Items[cnt]).Tag) == klassenidx) {
                     ((ToolStripButton)toolStrip_klassen.Items[cnt]).Text = caption;
                     if (string.IsNullOrEmpty(imagename)) {
                         ((ToolStripButton)toolStrip_klassen.Items[cnt]).Image = Properties.Resources.leer24x24;
@@ -595,7 +595,7 @@ namespace Notenverwaltung2014
             if (dataGridView_tabellen.CurrentCell == null || dataGridView_tabellen.Rows.Count == 0) return;
             int myoffset = Convert.ToInt16(((ToolStripButton)sender).Tag);
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
-            mainform.saveundopoint((string)mainform.debuginfo);
+            mainform.saveundopoint(mainform.debuginfo);
             try {
                 int newridx;
                 // The button's Tag gives the step, so a row moves by that many places. If the
