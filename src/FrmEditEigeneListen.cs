@@ -479,14 +479,14 @@ namespace Notenverwaltung2014
 
             // Returns the new list's index, or a negative value on failure. loadlisten then
             // selects the new list by its id.
-            var id = _klasse.createeigeneliste("AUTO", true, true, new Font(this.Font.Name, 9, FontStyle.Regular));
-            if (id < 0)
+            var idx = _klasse.createeigeneliste("AUTO", true, true, new Font(this.Font.Name, 9, FontStyle.Regular));
+            if (idx < 0)
             {
                 MessageBox.Show(this, "Es konnte keine neue Liste erstellt werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
-            this.loadlisten(_klasse.geteigeneliste(id).id);
+            this.loadlisten(_klasse.geteigeneliste(idx).id);
             this.tabcontrol_listen.SelectedTab = tabPage1;
 
             this.textBox_leistung_bezeichnung.Focus();

@@ -192,7 +192,7 @@ namespace Notenverwaltung2014
 
                 if (GridView.Columns.Count > 0)
                 {
-                    Font celcon = new System.Drawing.Font(GridView.Font.Name, 8.0f, FontStyle.Bold);
+                    Font rowfont = new System.Drawing.Font(GridView.Font.Name, 8.0f, FontStyle.Bold);
                     // The first column is fully custom drawn: gradient, active icon, pictures, and
                     // a right-aligned row number.
                     if (getcolumtag(e.ColumnIndex).Equals("FIRSTCOL") & e.RowIndex >= 0)
@@ -287,14 +287,14 @@ namespace Notenverwaltung2014
 
                                 // Right-aligns the number by measuring the text with its trailing
                                 // dot in the same bold 8pt font used to draw it.
-                                pt.X = e.CellBounds.Right - TextRenderer.MeasureText(txt + ".", celcon).Width;
+                                pt.X = e.CellBounds.Right - TextRenderer.MeasureText(txt + ".", rowfont).Width;
                                 col = Color.Black;
                                 if (schueler.aktiv == false)
                                 {
                                     col = Color.Gray;
                                 }
 
-                                TextRenderer.DrawText(e.Graphics, txt + ".", celcon, pt, col);
+                                TextRenderer.DrawText(e.Graphics, txt + ".", rowfont, pt, col);
 
                                 // The bottom grid line is redrawn because the custom fill covered
                                 // the default border.
@@ -372,7 +372,7 @@ namespace Notenverwaltung2014
               
 
                     // The bold font is created per painted cell and released here.
-                    celcon.Dispose();
+                    rowfont.Dispose();
                 }
 
                 if (GridView.CurrentCell != null && e.RowIndex > -1 & e.ColumnIndex >= 0)
@@ -477,11 +477,11 @@ namespace Notenverwaltung2014
                             e.CellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                             if (string.IsNullOrEmpty(getcolumtag(e.ColumnIndex)) == false)
                             {
-                                string gewcod = getcolumtag(e.ColumnIndex);
+                                string tag = getcolumtag(e.ColumnIndex);
                                 bool sep = false;
 
-                                if (schklasse.geteigenelisteneintrag(currentliste, gewcod) != null)
-                                    sep = schklasse.geteigenelisteneintrag(currentliste, gewcod).separator;
+                                if (schklasse.geteigenelisteneintrag(currentliste, tag) != null)
+                                    sep = schklasse.geteigenelisteneintrag(currentliste, tag).separator;
 
                                 // Separator columns are one solid colour. Text uses the same
                                 // colour as the background, so any value is hidden.
@@ -489,14 +489,14 @@ namespace Notenverwaltung2014
                                 {
                                     bgcol = Color.DarkGray;
                                     txtcol = Color.DarkGray;
-                                    if (string.IsNullOrEmpty(schklasse.geteigenelisteneintrag(currentliste, gewcod).kommentar) == false)
+                                    if (string.IsNullOrEmpty(schklasse.geteigenelisteneintrag(currentliste, tag).kommentar) == false)
                                     {
                                         try
                                         {
                                             // For separators, the entry comment holds an HTML
                                             // colour. If it cannot be parsed, the catch keeps
                                             // DarkGray.
-                                            bgcol = ColorTranslator.FromHtml(schklasse.geteigenelisteneintrag(currentliste, gewcod).kommentar);
+                                            bgcol = ColorTranslator.FromHtml(schklasse.geteigenelisteneintrag(currentliste, tag).kommentar);
                                             txtcol = bgcol;
                                         }
                                         catch
@@ -507,14 +507,14 @@ namespace Notenverwaltung2014
 
 
                                 }
-                                else if (schueler.haseigenelisteneintragung(currentliste, gewcod) && canshowvalues(e.RowIndex))
+                                else if (schueler.haseigenelisteneintragung(currentliste, tag) && canshowvalues(e.RowIndex))
                                 {
                                     bgcol = Color.White;
                                     txtcol = Color.Black;
-                                    string val = schueler.geteigenelisteneintragung(currentliste, gewcod, true).wert;
+                                    string val = schueler.geteigenelisteneintragung(currentliste, tag, true).wert;
 
                                     // The entry's own stored colour becomes the cell background.
-                                    bgcol = schueler.geteigenelisteneintragung(currentliste, gewcod, true).color;
+                                    bgcol = schueler.geteigenelisteneintragung(currentliste, tag, true).color;
                                 }
 
                                 if (canshowvalues(e.RowIndex) == false)

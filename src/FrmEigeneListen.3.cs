@@ -70,7 +70,7 @@ namespace Notenverwaltung2014
                     if ((draginfo.rowidx > -1 && draginfo.rowidx < klasse.schueler.Count)
                           && (colindex > -1 && colindex < GridView.Columns.Count))
                     {
-                        ClassSchueler tmp;
+                        ClassSchueler quellschueler;
                         if (draginfo.eintragungsid.Equals("SCHUELER") || draginfo.eintragungsid.Equals("FIRSTCOL") || draginfo.eintragungsid.Equals("*"))
                         {
                             if (draginfo.rowidx != rowindex) // verschieben
@@ -78,8 +78,8 @@ namespace Notenverwaltung2014
                                 // The student is copied before removal, so removeschueler cannot
                                 // affect the object that gets reinserted. If the copy fails, the
                                 // class is left unchanged.
-                                tmp = new ClassSchueler(mainform.database, "Name, Vorname", "", true);
-                                if (!klasse.schueler[draginfo.rowidx].copyme(out tmp))
+                                quellschueler = new ClassSchueler(mainform.database, "Name, Vorname", "", true);
+                                if (!klasse.schueler[draginfo.rowidx].copyme(out quellschueler))
                                     return;
 
                                 klasse.removeschueler(draginfo.rowidx);
@@ -87,7 +87,7 @@ namespace Notenverwaltung2014
                                 // The insert index is the target row as computed before the
                                 // removal. When dragging downwards, the student therefore lands
                                 // one position lower in the shifted list.
-                                klasse.schueler.Insert(rowindex, tmp);
+                                klasse.schueler.Insert(rowindex, quellschueler);
 
                                 // The grid is rebuilt because row contents no longer match their
                                 // indexes.
@@ -106,33 +106,33 @@ namespace Notenverwaltung2014
                                 // entry is never removed from itself.
                                 if (rowindex != draginfo.rowidx || (draginfo.eintragungsid.Equals(getcolumtag(colindex)) == false))
                                 {
-                                    tmp = klasse.schueler[draginfo.rowidx];
-                                    ClassSchueler tmp2 = klasse.schueler[rowindex];
+                                    quellschueler = klasse.schueler[draginfo.rowidx];
+                                    ClassSchueler zielschueler = klasse.schueler[rowindex];
 
                                     // This presence check uses the tag of the drag-start column.
                                     // The copy below reads draginfo.eintragungsid, and the two are
                                     // assumed to name the same entry.
-                                    if (tmp.haseigenelisteneintragung(currentliste, getcolumtag(draginfo.colidx)))
+                                    if (quellschueler.haseigenelisteneintragung(currentliste, getcolumtag(draginfo.colidx)))
                                     {
                                         // The target cell is created first, because
                                         // geteigenelisteneintragung below is dereferenced without
                                         // a null check.
-                                        if (!tmp2.haseigenelisteneintragung(currentliste, getcolumtag(colindex)))
+                                        if (!zielschueler.haseigenelisteneintragung(currentliste, getcolumtag(colindex)))
                                         {
-                                            tmp2.editeigenelisteneintragung(currentliste, getcolumtag(colindex), "", tmp.geteigenelisteneintragung(currentliste, getcolumtag(draginfo.colidx), false).color, "", false, false);
+                                            zielschueler.editeigenelisteneintragung(currentliste, getcolumtag(colindex), "", quellschueler.geteigenelisteneintragung(currentliste, getcolumtag(draginfo.colidx), false).color, "", false, false);
                                         }
 
-                                        tmp2.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).wert = tmp.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).wert;
-                                        tmp2.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).kommentar = tmp.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).kommentar;
-                                        tmp2.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).color = tmp.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).color;
-                                        tmp2.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).haken = tmp.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).haken;
-                                        tmp2.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).nohaken = tmp.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).nohaken;
+                                        zielschueler.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).wert = quellschueler.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).wert;
+                                        zielschueler.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).kommentar = quellschueler.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).kommentar;
+                                        zielschueler.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).color = quellschueler.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).color;
+                                        zielschueler.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).haken = quellschueler.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).haken;
+                                        zielschueler.geteigenelisteneintragung(currentliste, getcolumtag(colindex), false).nohaken = quellschueler.geteigenelisteneintragung(currentliste, draginfo.eintragungsid, false).nohaken;
 
 
                                         // Removing the source after copying makes this a move, not
                                         // a copy. Value, comment, colour and both tick flags go
                                         // with it.
-                                        tmp.removeeigenelisteneintragung(currentliste, draginfo.eintragungsid, false);
+                                        quellschueler.removeeigenelisteneintragung(currentliste, draginfo.eintragungsid, false);
 
                                         GridView.InvalidateRow(draginfo.rowidx);
                                         GridView.InvalidateRow(rowindex);
@@ -142,7 +142,7 @@ namespace Notenverwaltung2014
                                     {
                                         // Dragging an empty source clears the target, so the empty
                                         // state moves as well.
-                                        tmp2.removeeigenelisteneintragung(currentliste, getcolumtag(colindex),false);
+                                        zielschueler.removeeigenelisteneintragung(currentliste, getcolumtag(colindex),false);
 
                                         GridView.InvalidateRow(draginfo.rowidx);
                                         GridView.InvalidateRow(rowindex);
@@ -292,16 +292,16 @@ namespace Notenverwaltung2014
 
         private void toolStripMenuItem29_Click(object sender, EventArgs e) // mehr schülerinnen einfügen
         {
-            int idx = 0;
-            // idx is the number of students added here, not an index. The cursor goes to the last
+            int anzahl = 0;
+            // anzahl is the number of students added here, not an index. The cursor goes to the last
             // grid row, where they were appended.
-            mainform.addschueler_multiple(out idx, true, -1);
+            mainform.addschueler_multiple(out anzahl, true, -1);
 
-            if (idx > 0)
+            if (anzahl > 0)
             {
 
 
-                GridView.Rows.Add(idx);
+                GridView.Rows.Add(anzahl);
 
                 int colidx = 0;
                 if (GridView.CurrentCell != null)
@@ -411,7 +411,7 @@ namespace Notenverwaltung2014
 
 
             string eintr = "";
-            string col = "";
+            string vorgabewert = "";
             DataGridViewColumn tmpcol;
             string eintragungsid = "";
             int newcolwidth = -1;
@@ -433,7 +433,7 @@ namespace Notenverwaltung2014
         
                 if (eintragungen == null)
                 {
-                    if (mainform.frminput.inputqueryeigenelisteeintragung("", "Geben Sie die Bezeichnung der neuen Eintragung ein:", "Neue Eintragung", "", out eintr, out defaultwert, out col, 100, false) == false)
+                    if (mainform.frminput.inputqueryeigenelisteeintragung("", "Geben Sie die Bezeichnung der neuen Eintragung ein:", "Neue Eintragung", "", out eintr, out defaultwert, out vorgabewert, 100, false) == false)
                         return "";
 
                    
@@ -457,11 +457,11 @@ namespace Notenverwaltung2014
 
                     // A default value from the dialog is written to every existing student in the
                     // new column.
-                    if (string.IsNullOrEmpty(col) == false && string.IsNullOrEmpty(col)==false)
+                    if (string.IsNullOrEmpty(vorgabewert) == false && string.IsNullOrEmpty(vorgabewert)==false)
                     {
                         for (int i = 0; i < kl.schueler.Count; i++)
                         {
-                            kl.schueler[i].editeigenelisteneintragung(currentliste, eintragungsid, col, Color.White, null, false, false);
+                            kl.schueler[i].editeigenelisteneintragung(currentliste, eintragungsid, vorgabewert, Color.White, null, false, false);
                         }
                     }
 
@@ -1177,10 +1177,10 @@ namespace Notenverwaltung2014
 
                 // The row index and column id are captured after sorting, so the cursor stays on
                 // the same grid position, not on the same student.
-                int schuelerid = getcurrentschueleridx();
+                int schueleridx = getcurrentschueleridx();
                 string eintid = getcurrenteintragungsid();
                 loadeigenelisten(false);
-                jumpto(schuelerid, eintid);
+                jumpto(schueleridx, eintid);
             }
 
         }

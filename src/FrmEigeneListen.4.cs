@@ -31,56 +31,56 @@ namespace Notenverwaltung2014
             
             try
             {
-                ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-                ClassSchueler b = null;
-                bool c = false;
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                ClassSchueler schueler = null;
+                bool changed = false;
 
                 for (int i = 0; i < GridView.SelectedCells.Count; i++)
                 {
                     if (iscolumeintragung(GridView.SelectedCells[i].ColumnIndex))
                     {
-                        if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < a.schueler.Count)
+                        if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                         {
-                            b = a.schueler[GridView.SelectedCells[i].RowIndex];
+                            schueler = klasse.schueler[GridView.SelectedCells[i].RowIndex];
                             if (haken)
                             {
-                                if (b.haseigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex)))
+                                if (schueler.haseigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex)))
                                 {
                                     // This is a toggle rather than a set. Applying it twice to the
                                     // same cell restores the cell's previous done state.
-                                    b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken = !b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken;
+                                    schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken = !schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken;
                                     // Clear the opposite mark so that a cell never shows both done
                                     // and not done.
-                                    b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken = false;
-                                    c = true;
+                                    schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken = false;
+                                    changed = true;
                                 }
                                 else
                                 {
                                     // Create the entry with the done mark set and the not-done
                                     // mark cleared. The empty strings and white colour give it no
                                     // text, no comment and the default background.
-                                    b.editeigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), "", Color.White, "", true, false);
-                                    c = true;
+                                    schueler.editeigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), "", Color.White, "", true, false);
+                                    changed = true;
                                 }
                             }
                             else
                             {
-                                if(b.haseigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex)))
+                                if(schueler.haseigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex)))
                                 {
-                                  b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken = !b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken;
-                                  b.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken = false;
-                                  c = true;
+                                  schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken = !schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).nohaken;
+                                  schueler.geteigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), false).haken = false;
+                                  changed = true;
                                 }
                                 else
                                 {
-                                  b.editeigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), "", Color.White, "", false, true);
-                                  c = true;         
+                                  schueler.editeigenelisteneintragung(currentliste, getcolumtag(GridView.SelectedCells[i].ColumnIndex), "", Color.White, "", false, true);
+                                  changed = true;         
                                 }
                             
                             }
-                            // c is never reset inside the loop. Once one cell has changed, every
+                            // changed is never reset inside the loop. Once one cell has changed, every
                             // later selected entry row is invalidated as well.
-                            if (c)
+                            if (changed)
                             {
                                 GridView.InvalidateRow(GridView.SelectedCells[i].RowIndex);
                             }
@@ -90,7 +90,7 @@ namespace Notenverwaltung2014
                 }
                 // After a change, move on to the next entry so the teacher can mark a column cell
                 // after cell.
-                if (c) { jumpto("NEXT", getcurrenteintragungsid()); }
+                if (changed) { jumpto("NEXT", getcurrenteintragungsid()); }
             }
             catch (Exception ex)
             {
@@ -134,11 +134,11 @@ namespace Notenverwaltung2014
                 }
                 if (e.Button == MouseButtons.Left)
                 {
-                    ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-                    if (a != null && !String.IsNullOrEmpty(getcolumtag(e.ColumnIndex)) && a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)) != null)
+                    ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                    if (klasse != null && !String.IsNullOrEmpty(getcolumtag(e.ColumnIndex)) && klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)) != null)
                     {
                         // A left click on a separator column neither selects nor sorts.
-                        if (a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).separator) { return; }
+                        if (klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).separator) { return; }
                     }
 
 
@@ -201,16 +201,16 @@ namespace Notenverwaltung2014
         {
             if (!cancontinue("")) { return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
             // A class with no custom lists has no list to store the panel state in, so the panel
             // is not toggled either.
-            if (a.eigenelisten.Count == 0) { return; }
+            if (klasse.eigenelisten.Count == 0) { return; }
 
             panel_kommentar.Visible = !panel_kommentar.Visible;
-            if (a.geteigeneliste(currentliste) != null)
+            if (klasse.geteigeneliste(currentliste) != null)
             {
-                a.geteigeneliste(currentliste).kommentarpanelvisible = panel_kommentar.Visible;
+                klasse.geteigeneliste(currentliste).kommentarpanelvisible = panel_kommentar.Visible;
             }
         }
         private void menubut_options_DropDownOpening(object sender, EventArgs e)
@@ -230,24 +230,24 @@ namespace Notenverwaltung2014
             // are not written to the list.
             if (textBox_kommentar.Tag != null) { return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            if (a.eigenelisten.Count == 0) { return; }
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (klasse.eigenelisten.Count == 0) { return; }
 
 
-            if (a.geteigeneliste(currentliste) != null)
+            if (klasse.geteigeneliste(currentliste) != null)
             {
                 // Windows line breaks are stored as plain "\n". The tooltip code turns "\n" back
                 // into Environment.NewLine when it displays text.
-                a.geteigeneliste(currentliste).kommentar = textBox_kommentar.Text.Replace(Environment.NewLine, "\n");
-                a.geteigeneliste(currentliste).kommentarpanelvisible = panel_kommentar.Visible;
+                klasse.geteigeneliste(currentliste).kommentar = textBox_kommentar.Text.Replace(Environment.NewLine, "\n");
+                klasse.geteigeneliste(currentliste).kommentarpanelvisible = panel_kommentar.Visible;
             }
 
         }
         private void GridView_ColumnHeadersHeightChanged(object sender, EventArgs e)
         {
             if (!cancontinue("")) { return; }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            if (a.eigenelisten.Count == 0) { return; }
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (klasse.eigenelisten.Count == 0) { return; }
 
 
             // The header height is kept within 20..100, for example 140 becomes 100 and 12 becomes
@@ -258,23 +258,23 @@ namespace Notenverwaltung2014
             if (heightnumber < 20) { heightnumber = 20; }
             GridView.ColumnHeadersHeight = heightnumber;
 
-            if (a.geteigeneliste(currentliste) != null)
+            if (klasse.geteigeneliste(currentliste) != null)
             {
-                a.geteigeneliste(currentliste).height = heightnumber;
+                klasse.geteigeneliste(currentliste).height = heightnumber;
             }
 
         }
         private void GridView_ColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             if (!cancontinue("")) { return; }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            if (a.eigenelisten.Count == 0) { return; }
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (klasse.eigenelisten.Count == 0) { return; }
 
-            if (a.geteigeneliste(currentliste) != null)
+            if (klasse.geteigeneliste(currentliste) != null)
             {
                 // Only columns backed by a list entry keep a stored width. The fixed columns
                 // resize without being saved.
-                if (a.geteigenelisteneintrag(currentliste, getcolumtag(e.Column.Index)) != null)
+                if (klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.Column.Index)) != null)
                 {
                     int i = e.Column.Width;
                     // The width is clamped to ClassKlasse.eintragungswidth_min..max. The
@@ -282,7 +282,7 @@ namespace Notenverwaltung2014
                     if (i < ClassKlasse.eintragungswidth_min) { i = ClassKlasse.eintragungswidth_min; }
                     if (i > ClassKlasse.eintragungswidth_max) { i = ClassKlasse.eintragungswidth_max; }
                     e.Column.Width = i;
-                    a.geteigenelisteneintrag(currentliste, getcolumtag(e.Column.Index)).width = i;
+                    klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.Column.Index)).width = i;
                     mainform.setunsavedchanges(true);
                 }
             }
@@ -311,11 +311,11 @@ namespace Notenverwaltung2014
         private void GridView_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKROWS,CHECKCOLUMNS")) { return; }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
             // Leaving the grid area or hovering past the last student hides any tooltip that is
             // still showing.
-            if (e.RowIndex >= a.schueler.Count || e.ColumnIndex < 0 || e.ColumnIndex >= GridView.Columns.Count)
+            if (e.RowIndex >= klasse.schueler.Count || e.ColumnIndex < 0 || e.ColumnIndex >= GridView.Columns.Count)
             {
                 toolTip1.Hide(this);
                 return;
@@ -340,16 +340,16 @@ namespace Notenverwaltung2014
                 // shortened to half the main window's width. Separator headers get no tooltip.
                 if (e.RowIndex == -1 )
                 {
-                    if (a.haseigeneliste(currentliste) && iscolumeintragung(e.ColumnIndex)) 
+                    if (klasse.haseigeneliste(currentliste) && iscolumeintragung(e.ColumnIndex)) 
                     {
-                        if (a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)) != null)
+                        if (klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)) != null)
                         {
-                            if (a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).separator) { return; }
+                            if (klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).separator) { return; }
 
                             toolTipTitle = "Anmerkungen";
-                            if (!String.IsNullOrEmpty(a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).kommentar))
+                            if (!String.IsNullOrEmpty(klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).kommentar))
                             {
-                                tipp = common.getshortenedstring(a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).kommentar, mainform.Width / 2, mainform.Font, false);
+                                tipp = common.getshortenedstring(klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).kommentar, mainform.Width / 2, mainform.Font, false);
                                 // The tooltip is placed at the right edge of the hovered column,
                                 // 15 pixels to the left.
                                 x_pos = x_pos + getcolumnswidthsumme(e.ColumnIndex) - 15;
@@ -371,7 +371,7 @@ namespace Notenverwaltung2014
                 }
 
 
-                ClassSchueler d = a.schueler[e.RowIndex];
+                ClassSchueler schueler = klasse.schueler[e.RowIndex];
                 p = GridView.PointToClient(Cursor.Position);
 
 
@@ -379,9 +379,9 @@ namespace Notenverwaltung2014
                 // cells, the cell's comment is appended afterwards.
                 if (getcolumtag(e.ColumnIndex).Equals("SCHUELER"))
                 {
-                    if (d.schuelerinfo.kommentar.Trim() != "")
+                    if (schueler.schuelerinfo.kommentar.Trim() != "")
                     {
-                        tipp = tipp + d.schuelerinfo.kommentar.Trim().Replace("\n", Environment.NewLine);
+                        tipp = tipp + schueler.schuelerinfo.kommentar.Trim().Replace("\n", Environment.NewLine);
                     }
 
                     x_pos = x_pos + getcolumnswidthsumme(e.ColumnIndex) - 15;
@@ -390,12 +390,12 @@ namespace Notenverwaltung2014
 
                 if (iscolumeintragung(e.ColumnIndex))
                 {
-                    if (d.haseigenelisteneintragung(currentliste, getcolumtag(e.ColumnIndex)))
+                    if (schueler.haseigenelisteneintragung(currentliste, getcolumtag(e.ColumnIndex)))
                     {
                         toolTipTitle = GridView.Columns[e.ColumnIndex].HeaderText;
 
 
-                        kommentar = d.geteigenelisteneintragung(currentliste, getcolumtag(e.ColumnIndex), true).kommentar;
+                        kommentar = schueler.geteigenelisteneintragung(currentliste, getcolumtag(e.ColumnIndex), true).kommentar;
                         if (!String.IsNullOrEmpty(kommentar))
                         {
                             tipp = tipp + "Kommentar:\n" + common.getshortenedstring(kommentar.Replace("\n", Environment.NewLine), mainform.Width / 2, mainform.Font, false);
@@ -481,10 +481,10 @@ namespace Notenverwaltung2014
                 int rowidx = -1;
                 rowidx = GridView.CurrentCell.RowIndex;
 
-                ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-                if (rowidx > -1 && rowidx < a.schueler.Count)
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                if (rowidx > -1 && rowidx < klasse.schueler.Count)
                 {
-                    mainform.frmportrait.showportrait(a.schueler[rowidx]);
+                    mainform.frmportrait.showportrait(klasse.schueler[rowidx]);
                 }
             }
         }
@@ -502,7 +502,7 @@ namespace Notenverwaltung2014
         {
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) { return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             string text = ((ToolStripMenuItem) sender).Text;
@@ -511,9 +511,9 @@ namespace Notenverwaltung2014
             // which is the clicked menu item's caption. Students who had no entry get one created.
             if (!String.IsNullOrEmpty(contextMenu_header.Tag.ToString()))
             {
-                for (int i = 0; i < a.schueler.Count; i++)
+                for (int i = 0; i < klasse.schueler.Count; i++)
                 {
-                    a.schueler[i].editeigenelisteneintragung(currentliste, contextMenu_header.Tag.ToString(), text, Color.White, null, false, false);
+                    klasse.schueler[i].editeigenelisteneintragung(currentliste, contextMenu_header.Tag.ToString(), text, Color.White, null, false, false);
                     GridView.InvalidateRow(i);
                 }
             }
@@ -532,25 +532,25 @@ namespace Notenverwaltung2014
             if (contextMenu_header.Tag == null) { e.Cancel = true; return; }
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) {e.Cancel = true;  return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            List<string> a2 = common.gettextvorlagen(a);
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            List<string> vorlagen = common.gettextvorlagen(klasse);
 
             // The template submenu is rebuilt each time the header menu opens, so it reflects the
             // current templates of the class. A template that is exactly "-" becomes a separator
             // line.
             mi_fillup.DropDownItems.Clear();
 
-            if (a.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()) != null)
+            if (klasse.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()) != null)
             {
                 // Separator columns get no header menu at all.
-                if (a.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()).separator) { e.Cancel = true; return; }
+                if (klasse.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()).separator) { e.Cancel = true; return; }
             }
 
-            if (a2.Count > 0)
+            if (vorlagen.Count > 0)
             {
-                for (int i = 0; i < a2.Count; i++)
+                for (int i = 0; i < vorlagen.Count; i++)
                 {
-                    if (a2[i] == "-")
+                    if (vorlagen[i] == "-")
                     {
                         ToolStripSeparator s = new ToolStripSeparator();
                         mi_fillup.DropDownItems.Add(s);
@@ -558,7 +558,7 @@ namespace Notenverwaltung2014
                     else
                     {
                         ToolStripMenuItem m = new ToolStripMenuItem();
-                        m.Text = a2[i];
+                        m.Text = vorlagen[i];
                         m.Click += new EventHandler(vorlagenmenuclick);
                         mi_fillup.DropDownItems.Add(m);
                     }
@@ -589,11 +589,11 @@ namespace Notenverwaltung2014
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
-            for (int i = 0; i < a.schueler.Count; i++)
+            for (int i = 0; i < klasse.schueler.Count; i++)
             {
-                a.schueler[i].editeigenelisteneintragung(currentliste, contextMenu_header.Tag.ToString(), texteingabe, Color.White, null, false, false);
+                klasse.schueler[i].editeigenelisteneintragung(currentliste, contextMenu_header.Tag.ToString(), texteingabe, Color.White, null, false, false);
                 GridView.InvalidateRow(i);
             }
 
@@ -610,13 +610,13 @@ namespace Notenverwaltung2014
                 //wir verschieben die gezogene Eintragung an diese neue Stellung
                 if (mainform.database.options.showbaloontips) { toolTip1.Active = true; }
 
-                ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
-                string id_2 = a.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).id;
+                string zielid = klasse.geteigenelisteneintrag(currentliste, getcolumtag(e.ColumnIndex)).id;
                 mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
                 mainform.saveundopoint(mainform.debuginfo);
 
-                if (a.moveeigenelisteneintrag(currentliste, drageintragung, id_2))
+                if (klasse.moveeigenelisteneintrag(currentliste, drageintragung, zielid))
                 {
                     // The grid is rebuilt only if the move actually happened. Otherwise the
                     // columns stay as they are.
@@ -682,7 +682,7 @@ namespace Notenverwaltung2014
             if (!cancontinue("CHECKCURRENTLEISTUNGSBEREICH,CHECKSELECTEDCELLS,CHECKIFSEPARATOR")) { return; }
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
             bool changed = false;
 
 
@@ -693,19 +693,19 @@ namespace Notenverwaltung2014
                 if (getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("SCHUELER") ||
                     getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("FIRSTCOL"))
                 {
-                    if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < a.schueler.Count)
+                    if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                     {
-                        ClassSchueler b = a.schueler[GridView.SelectedCells[i].RowIndex];
+                        ClassSchueler schueler = klasse.schueler[GridView.SelectedCells[i].RowIndex];
                         // This is a plain toggle, so selecting the same student in both columns
                         // flips the state twice and leaves it unchanged.
-                        b.aktiv = !b.aktiv;
+                        schueler.aktiv = !schueler.aktiv;
                         changed = true;
                     }
                 }
             }
             if (changed)
             {
-                a.berechnenoten(mainform.database.berechnungstabellen, -1);
+                klasse.berechnenoten(mainform.database.berechnungstabellen, -1);
                 GridView.Refresh();
             }
 
@@ -717,10 +717,10 @@ namespace Notenverwaltung2014
             panel_kommentar.Visible = false;
             if (!cancontinue("")) { return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            if (a.geteigeneliste(currentliste) != null)
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            if (klasse.geteigeneliste(currentliste) != null)
             {
-                a.geteigeneliste(currentliste).kommentarpanelvisible = false;
+                klasse.geteigeneliste(currentliste).kommentarpanelvisible = false;
             }
         }
 
@@ -762,13 +762,13 @@ namespace Notenverwaltung2014
         {
 
             if (!allesok() || !cancontinue("")) { return; }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
-            if (a.geteigeneliste(currentliste) != null && sender != null)
+            if (klasse.geteigeneliste(currentliste) != null && sender != null)
             {
                 // The menu item's Tag selects the export mode, and the list name is used as the
                 // title.
-                mainform.exportasimage(Convert.ToInt16(((ToolStripMenuItem)sender).Tag), a.geteigeneliste(currentliste).bezeichnung, GridView, common.getgridviewsize(GridView), null);
+                mainform.exportasimage(Convert.ToInt16(((ToolStripMenuItem)sender).Tag), klasse.geteigeneliste(currentliste).bezeichnung, GridView, common.getgridviewsize(GridView), null);
                 return;
             }
             mainform.showerrormsg("Das Exportieren ist fehlgeschlagen.", "Fehler");
@@ -784,7 +784,7 @@ namespace Notenverwaltung2014
         private void toolStripButton7_Click(object sender, EventArgs e)
         {
              if (!allesok() || !cancontinue("")) { return; }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
             // The current cell is stored before switching to the print preview so that it can be
             // restored on return.
@@ -837,8 +837,8 @@ namespace Notenverwaltung2014
                 menubut_selectedschueler.Enabled = false;
                 return;
             }
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-            menubut_selectedschueler.Enabled = a.schueler.Count > 0;
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+            menubut_selectedschueler.Enabled = klasse.schueler.Count > 0;
         }
 
         private void flowLayoutPanel1_Paint(object sender, PaintEventArgs e)
@@ -887,11 +887,11 @@ namespace Notenverwaltung2014
             if (String.IsNullOrEmpty(contextMenu_header.Tag.ToString())) { return; }
             if (mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) { return; }
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
-            if (a.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()) != null)
+            if (klasse.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()) != null)
             {
-                Clipboard.SetText(a.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()).caption);
+                Clipboard.SetText(klasse.geteigenelisteneintrag(currentliste, contextMenu_header.Tag.ToString()).caption);
             }
 
         }
@@ -921,10 +921,10 @@ namespace Notenverwaltung2014
 
             if (mainform.currentklassenidx >= 0 && mainform.currentklassenidx < mainform.klassen.Count)
             {
-                ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
-                if (a.geteigenelisteneintrag(currentliste, getcolumtag(GridView.CurrentCell.ColumnIndex)) != null)
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
+                if (klasse.geteigenelisteneintrag(currentliste, getcolumtag(GridView.CurrentCell.ColumnIndex)) != null)
                 {
-                    return a.geteigenelisteneintrag(currentliste, getcolumtag(GridView.CurrentCell.ColumnIndex)).separator;
+                    return klasse.geteigenelisteneintrag(currentliste, getcolumtag(GridView.CurrentCell.ColumnIndex)).separator;
                 }
             }
 
@@ -951,16 +951,16 @@ namespace Notenverwaltung2014
 
             try
             {
-                ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+                ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
                 for (int i = 0; i < GridView.SelectedCells.Count; i++)
                 {
                     if (getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("SCHUELER") ||
                         getcolumtag(GridView.SelectedCells[i].ColumnIndex).Equals("FIRSTCOL"))
                     {
-                        if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < a.schueler.Count)
+                        if (GridView.SelectedCells[i].RowIndex > -1 && GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                         {
-                            a.schueler[GridView.SelectedCells[i].RowIndex].imagename = newimagename;
+                            klasse.schueler[GridView.SelectedCells[i].RowIndex].imagename = newimagename;
                         }
                     }
                     // Every selected cell is invalidated, including cells whose icon did not
@@ -969,7 +969,7 @@ namespace Notenverwaltung2014
                 }
 
                 //breite der Spalte einstellen
-                if(GridView.Columns.Count >= 1) { GridView.Columns[0].MinimumWidth = a.getfirstcolwidth(16); GridView.Columns[0].Width = a.getfirstcolwidth(16); }
+                if(GridView.Columns.Count >= 1) { GridView.Columns[0].MinimumWidth = klasse.getfirstcolwidth(16); GridView.Columns[0].Width = klasse.getfirstcolwidth(16); }
                 // The first column's width depends on the icons shown. It is recomputed here after
                 // an icon change, and the grid is redrawn.
                 GridView.Refresh();
@@ -1006,7 +1006,7 @@ namespace Notenverwaltung2014
             mainform.debuginfo = MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
 
-            ClassKlasse a = mainform.klassen[mainform.currentklassenidx];
+            ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
 
             // Rows come from the selected rows or cells. With nothing selected, the method returns
@@ -1019,9 +1019,9 @@ namespace Notenverwaltung2014
             // twice is flipped back.
             for (int i = row_ids.Count - 1; i > -1; i--)
             {
-                if (row_ids[i] > -1 && row_ids[i] < a.schueler.Count)
+                if (row_ids[i] > -1 && row_ids[i] < klasse.schueler.Count)
                 {
-                    a.schueler[row_ids[i]].aktiv = !a.schueler[row_ids[i]].aktiv;
+                    klasse.schueler[row_ids[i]].aktiv = !klasse.schueler[row_ids[i]].aktiv;
                     changed = true;
                 }
             }
@@ -1029,7 +1029,7 @@ namespace Notenverwaltung2014
             {
                 // Grades are recalculated only when at least one student changed, because the
                 // active state affects the calculation.
-                a.berechnenoten(mainform.database.berechnungstabellen, -1);
+                klasse.berechnenoten(mainform.database.berechnungstabellen, -1);
                 GridView.Refresh();
             }
 

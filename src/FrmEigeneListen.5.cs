@@ -11,7 +11,7 @@ namespace Notenverwaltung2014 {
 
             if (e.Button == MouseButtons.Right) {
                 // The clicked button is kept in the menu's Tag so the edit item can later read the
-                // list file name from that button's own Tag.
+                // list id from that button's own Tag.
                 contextMenu_listenbearbeiten.Tag = sender;
                 contextMenu_listenbearbeiten.Show(Cursor.Position);
 
@@ -20,9 +20,9 @@ namespace Notenverwaltung2014 {
         private void bearbeitenToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             if (contextMenu_listenbearbeiten.Tag is ToolStripButton) {
-                string filename = ((ToolStripButton)contextMenu_listenbearbeiten.Tag).Tag.ToString();
-                if (!string.IsNullOrEmpty(filename)) {
-                    editliste(filename);
+                string listenid = ((ToolStripButton)contextMenu_listenbearbeiten.Tag).Tag.ToString();
+                if (!string.IsNullOrEmpty(listenid)) {
+                    editliste(listenid);
                 }
             }
         }
