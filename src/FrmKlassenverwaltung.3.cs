@@ -21,8 +21,8 @@ namespace Notenverwaltung2014
             }
             // The suggested name is the selected table's name plus " (1)". The user can change it
             // in the dialog, which limits input to 30 characters.
-            string optionenbezeichnung = this.combobox_tabellen.Items[combobox_tabellen.SelectedIndex].ToString() + " (1)";
-            if (!this.mainform.frminput.inputquery("Berechnungstabelle kopieren", "Geben Sie die Bezeichnung der neuen Berechnungstabelle ein:", optionenbezeichnung, out optionenbezeichnung, false, 30))
+            string tabellenbezeichnung = this.combobox_tabellen.Items[combobox_tabellen.SelectedIndex].ToString() + " (1)";
+            if (!this.mainform.frminput.inputquery("Berechnungstabelle kopieren", "Geben Sie die Bezeichnung der neuen Berechnungstabelle ein:", tabellenbezeichnung, out tabellenbezeichnung, false, 30))
             {
                 return;
             }
@@ -31,16 +31,16 @@ namespace Notenverwaltung2014
             saveberechnungstabelle();
             try
             {
-                ClassDatabase.Berechnungstabelle optionen = mainform.database.cloneberechnungstabelle(this.combobox_tabellen.SelectedIndex, null);
-                optionen.bezeichnung = optionenbezeichnung;
+                ClassDatabase.Berechnungstabelle tabelle = mainform.database.cloneberechnungstabelle(this.combobox_tabellen.SelectedIndex, null);
+                tabelle.bezeichnung = tabellenbezeichnung;
                 // Add appends at the end, so the new table's index is Count - 1. The class is
                 // pointed at that index below.
-                mainform.database.berechnungstabellen.Add(optionen);
-                int optionenidx = mainform.database.berechnungstabellen.Count - 1;
+                mainform.database.berechnungstabellen.Add(tabelle);
+                int tabellenidx = mainform.database.berechnungstabellen.Count - 1;
 
                 // The current class switches to the copy. Loading before saving makes the form
                 // show the new table before the class options are written back.
-                mainform.klassen[currentklassenidx].optionen.notenberechnung.berechnungstabellenidx = optionenidx;
+                mainform.klassen[currentklassenidx].optionen.notenberechnung.berechnungstabellenidx = tabellenidx;
                 this.loadklassenoptions(currentklassenidx);
                 saveoptions(currentklassenidx);
 
@@ -541,14 +541,14 @@ namespace Notenverwaltung2014
                         // A separate undo point is taken so the automatic grade adjustment can be
                         // undone on its own.
                         mainform.saveundopoint("#Notenanpassung");
-                        int kk = klasse.notenanpassung(alterberechnungsmodus, neuerberechnungsmodus, mainform.database.berechnungstabellen, klasse.optionen.notenberechnung.berechnungstabellenidx);
+                        int ergebnis = klasse.notenanpassung(alterberechnungsmodus, neuerberechnungsmodus, mainform.database.berechnungstabellen, klasse.optionen.notenberechnung.berechnungstabellenidx);
                         // notenanpassung reports success with a value of 0 or more and an error
                         // with -1. Other negative values show no message.
-                        if (kk >= 0)
+                        if (ergebnis >= 0)
                         {
                             System.Windows.Forms.MessageBox.Show(this, "Bitte überprüfen Sie die Noten auf Richtigkeit, bevor Sie die Änderungen speichern.", "Notenanpassung beendet", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        if (kk == -1)
+                        if (ergebnis == -1)
                         {
                             System.Windows.Forms.MessageBox.Show(this, "Bei der automatischen Notenanpassung ist ein Fehler aufgetreten.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
@@ -577,27 +577,27 @@ namespace Notenverwaltung2014
             {
                 return;
             }
-            string optionenbezeichnung = "Neue Tabelle";
-            if (!this.mainform.frminput.inputquery("Neue Berechnungstabelle erstellen", "Geben Sie die Bezeichnung der neuen Berechnungstabelle ein:", optionenbezeichnung, out optionenbezeichnung, false, 30))
+            string tabellenbezeichnung = "Neue Tabelle";
+            if (!this.mainform.frminput.inputquery("Neue Berechnungstabelle erstellen", "Geben Sie die Bezeichnung der neuen Berechnungstabelle ein:", tabellenbezeichnung, out tabellenbezeichnung, false, 30))
             {
                 return;
             }
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
             // addberechnungstabelle returns the new table's index, or -1 on failure.
-            int leistungsbereicheidx = mainform.database.addberechnungstabelle(optionenbezeichnung, "", "", "", 0, 0, 0, false, new List<string>(), null);
-            if (leistungsbereicheidx == -1)
+            int tabellenidx = mainform.database.addberechnungstabelle(tabellenbezeichnung, "", "", "", 0, 0, 0, false, new List<string>(), null);
+            if (tabellenidx == -1)
             {
                 System.Windows.Forms.MessageBox.Show(this, "Beim Anlegen der neuen Berechnungstabelle ist ein Fehler aufgetreten.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The previous table is saved before the selection moves to the new one.
             this.saveberechnungstabelle();
-            this.combobox_tabellen.Items.Add(optionenbezeichnung);
+            this.combobox_tabellen.Items.Add(tabellenbezeichnung);
             // The index returned for the table list is used directly as the combo box index, so
             // both lists must stay in the same order.
-            this.combobox_tabellen.SelectedIndex = leistungsbereicheidx;
-            this.loadberechnungstabelle(leistungsbereicheidx);
+            this.combobox_tabellen.SelectedIndex = tabellenidx;
+            this.loadberechnungstabelle(tabellenidx);
             this.saveoptions(currentklassenidx);
         }
 

@@ -308,13 +308,13 @@ namespace Notenverwaltung2014
             
 
 
-            for (int zzhidx = 0; zzhidx < schuelerliste.Count; zzhidx++)
+            for (int i = 0; i < schuelerliste.Count; i++)
             {
 
 
                 // If one pupil cannot be added, the rest of the list is skipped, and the final
                 // refresh and current-cell change are also skipped.
-                if (klasse.addnewschueler(mainform, schuelerliste[zzhidx],"") == false) { return; }
+                if (klasse.addnewschueler(mainform, schuelerliste[i],"") == false) { return; }
 
                 if (dataGridView_schueler.Columns.Count <= 0)
                 {

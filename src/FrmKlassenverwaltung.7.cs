@@ -323,14 +323,14 @@ namespace Notenverwaltung2014
 
                 mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                 mainform.saveundopoint(mainform.debuginfo);
-                var tos = thisklasse.schueler[thisrowidx];
+                var thisschueler = thisklasse.schueler[thisrowidx];
                 // The previous portrait is disposed before it is replaced, so its GDI resources
                 // are released at once instead of waiting for the finalizer.
-                if (tos.schuelerinfo.image != null)
-                    tos.schuelerinfo.image.Dispose();
+                if (thisschueler.schuelerinfo.image != null)
+                    thisschueler.schuelerinfo.image.Dispose();
                 // The stored portrait is a clone, so the bitmap returned by the cut dialog can be
                 // disposed on the next line without affecting what the pupil keeps.
-                tos.schuelerinfo.image = (System.Drawing.Bitmap)picturetocut.Clone();
+                thisschueler.schuelerinfo.image = (System.Drawing.Bitmap)picturetocut.Clone();
                 picturetocut.Dispose();
                 mainform.updatemultipanel();
             }

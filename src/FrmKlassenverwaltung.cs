@@ -610,35 +610,35 @@ namespace Notenverwaltung2014
                     newridx = 0;
                 }
                 int newcidx = dataGridView_tabellen.CurrentCell.ColumnIndex;
+                List<string> mydesttags = new List<string>();
                 List<string> mydestvals = new List<string>();
-                List<string> mydestvalstag = new List<string>();
                 string str;
 
                 // Every column of the two rows swaps both Tag and Value. Tag carries the HTML
                 // colour for columns 3 and 4, so moving only the values would leave the colours
-                // behind. The target row's Tag goes into mydestvals and its Value into
-                // mydestvalstag, and each list is read back in that same pairing.
+                // behind. The target row's Tag goes into mydesttags and its Value into
+                // mydestvals, and each list is read back in that same pairing.
                 for (int cnt = 0; cnt < dataGridView_tabellen.Columns.Count; cnt++) {
                     if (dataGridView_tabellen[cnt, newridx].Tag != null) {
                         str = dataGridView_tabellen[cnt, newridx].Tag.ToString();
                     } else {
                         str = "";
                     }
-                    mydestvals.Add(str);
+                    mydesttags.Add(str);
                     if (dataGridView_tabellen[cnt, newridx].Value != null) {
                         str = dataGridView_tabellen[cnt, newridx].Value.ToString();
                     } else {
                         str = "";
                     }
-                    mydestvalstag.Add(str);
+                    mydestvals.Add(str);
 
                     // CurrentCell still points at the source row here. Moving the selection before
                     // the loop ends would make the remaining columns swap with the wrong row.
                     dataGridView_tabellen[cnt, newridx].Tag = dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Tag;
                     dataGridView_tabellen[cnt, newridx].Value = dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Value;
 
-                    dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Tag = mydestvals[cnt];
-                    dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Value = mydestvalstag[cnt];
+                    dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Tag = mydesttags[cnt];
+                    dataGridView_tabellen[cnt, dataGridView_tabellen.CurrentCell.RowIndex].Value = mydestvals[cnt];
 
                 }
                 // The current cell moves to the same column in the new row, so repeated clicks
@@ -648,7 +648,7 @@ namespace Notenverwaltung2014
                     dataGridView_tabellen.CurrentCell = dataGridView_tabellen[newcidx, newridx];
                 } catch {
                 }
-                mydestvals.Clear(); mydestvalstag.Clear();
+                mydesttags.Clear(); mydestvals.Clear();
                 dataGridView_tabellen.Refresh();
                 // The table is stored after the swap; its saveoptions runs the scale check. Any
                 // error found there stops the save and is shown on timer_error.

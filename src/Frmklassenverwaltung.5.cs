@@ -261,8 +261,8 @@ namespace Notenverwaltung2014
             mainform.saveundopoint(mainform.debuginfo);
 
             // Reloads the view only when cleardummyschueler reports that rows were removed.
-            int c = mainform.klassen[currentklassenidx].cleardummyschueler();
-            if (c > 0) loadoptions(currentklassenidx, true);
+            int entfernt = mainform.klassen[currentklassenidx].cleardummyschueler();
+            if (entfernt > 0) loadoptions(currentklassenidx, true);
 
         }
 
@@ -362,12 +362,12 @@ namespace Notenverwaltung2014
                             // The undo point is taken before notenanpassung changes grades, so the
                             // conversion can be undone as one step.
                             mainform.saveundopoint("#Notenanpassung");
-                            int i = klasse.notenanpassung(oldmode, newmode, mainform.database.berechnungstabellen, klasse.optionen.notenberechnung.berechnungstabellenidx);
+                            int ergebnis = klasse.notenanpassung(oldmode, newmode, mainform.database.berechnungstabellen, klasse.optionen.notenberechnung.berechnungstabellenidx);
 
                             // notenanpassung returns -1 for failure and any value of 0 or more for
                             // success. Other negative values show no message.
-                            if (i >= 0) MessageBox.Show(this, "Bitte überprüfen Sie die Noten auf Richtigkeit, bevor Sie die Änderungen speichern.", "Notenanpassung beendet", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                            if (i == -1) MessageBox.Show(this, "Bei der automatischen Notenanpassung ist ein Fehler aufgetreten.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            if (ergebnis >= 0) MessageBox.Show(this, "Bitte überprüfen Sie die Noten auf Richtigkeit, bevor Sie die Änderungen speichern.", "Notenanpassung beendet", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            if (ergebnis == -1) MessageBox.Show(this, "Bei der automatischen Notenanpassung ist ein Fehler aufgetreten.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                 }
@@ -544,19 +544,19 @@ namespace Notenverwaltung2014
             // the addresses with no separator.
             string menuitem = ((ToolStripMenuItem)sender).Tag.ToString();
 
-            string d = "";
+            string trennzeichen = "";
             string erg = "";
             string mail = "";
 
-            if (menuitem.Equals("SEMI")) d = ";";
-            if (menuitem.Equals("ENTER")) d = Environment.NewLine;
-            if (menuitem.Equals("KOMMA")) d = ",";
+            if (menuitem.Equals("SEMI")) trennzeichen = ";";
+            if (menuitem.Equals("ENTER")) trennzeichen = Environment.NewLine;
+            if (menuitem.Equals("KOMMA")) trennzeichen = ",";
 
             for (int i = 0; i < textBox_mailingliste.Lines.Length; i++)
             {
                 mail = getmail(textBox_mailingliste.Lines[i]);
                 // A separator follows every address, including the last one, e.g. "a@x;b@y;".
-                if (!string.IsNullOrEmpty(mail)) erg = erg + mail + d;
+                if (!string.IsNullOrEmpty(mail)) erg = erg + mail + trennzeichen;
             }
             Clipboard.SetText(erg);
         }
@@ -709,14 +709,14 @@ namespace Notenverwaltung2014
 
             ClassKlasse klasse = mainform.klassen[klassenidx];
 
-            string mailingliste = "";
+            string mail = "";
             string erg = "";
             for (int i = 0; i < textBox_mailingliste.Lines.Length; i++)
             {
                 if (!string.IsNullOrEmpty(textBox_mailingliste.Lines[i].Trim().Replace(Environment.NewLine, "").Replace("\t", "").Replace("\n", "")))
                 {
-                    mailingliste = getmail(textBox_mailingliste.Lines[i]).Trim();
-                    if (!string.IsNullOrEmpty(mailingliste)) erg = erg + mailingliste.Trim() + ";";
+                    mail = getmail(textBox_mailingliste.Lines[i]).Trim();
+                    if (!string.IsNullOrEmpty(mail)) erg = erg + mail.Trim() + ";";
                 }
             }
             erg = erg.Trim();
