@@ -322,7 +322,7 @@ namespace Notenverwaltung2014
             // The chart is rendered into an off-screen bitmap, so the same image can be drawn on
             // screen and also copied to the clipboard.
             Bitmap imagedrawed = new Bitmap(getnotenspiegelsize().Width, getnotenspiegelsize().Height);
-            paintnnotenspiegel(imagedrawed, frmleistungserfassung.currentleistungsbereich, frmleistungserfassung.currenteintragung, this.Font);
+            paintnotenspiegel(imagedrawed, frmleistungserfassung.currentleistungsbereich, frmleistungserfassung.currenteintragung, this.Font);
             e.Graphics.Clear(Color.White);
             e.Graphics.DrawImage(imagedrawed, 0, 0);
 

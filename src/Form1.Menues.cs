@@ -255,7 +255,7 @@ namespace Notenverwaltung2014
         /// final grade or column of the current class, as the panel's options choose, as bars, one
         /// for each grade of the class's grading table.
         /// </summary>
-        public bool paintnnotenspiegel(Bitmap bitmap, string bereichsid, string eintragungsid, Font font)
+        public bool paintnotenspiegel(Bitmap bitmap, string bereichsid, string eintragungsid, Font font)
         {
             Graphics g = Graphics.FromImage(bitmap);
             try

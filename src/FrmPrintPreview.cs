@@ -2558,9 +2558,9 @@ namespace Notenverwaltung2014
                             if (!String.IsNullOrEmpty(bereichsid) && !bereichsid.Equals("eigenelisten") && !this.printsettings.flags.Equals("schuelerverwaltung"))
                             {
                                 btnotenspiegel = new Bitmap(this.mainform.getnotenspiegelsize().Width, this.mainform.getnotenspiegelsize().Height);
-                                // If paintnnotenspiegel fails, a red error box fills the bitmap so
+                                // If paintnotenspiegel fails, a red error box fills the bitmap so
                                 // the grid position is still taken.
-                                if (!this.mainform.paintnnotenspiegel(btnotenspiegel, bereichsid, notenspiegelid, printfont))
+                                if (!this.mainform.paintnotenspiegel(btnotenspiegel, bereichsid, notenspiegelid, printfont))
                                 {
                                     Graphics mygraph2 = Graphics.FromImage(btnotenspiegel);
                                     this.common.drawmyrectangle(mygraph2, new Rectangle(0, 0, btnotenspiegel.Width, btnotenspiegel.Height), 1, Color.Black, Color.White, this.printsettings.printfont, Color.Red, "Fehler beim Erstellen des Notenspiegels.");
