@@ -1250,10 +1250,10 @@ namespace Notenverwaltung2014
         private void standardToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var htmlcode = ((ToolStripMenuItem)sender).Tag.ToString();
-            setsetcolor(htmlcode);
+            setsepcolor(htmlcode);
         }
 
-        private void setsetcolor(string htmlcolorcode)
+        private void setsepcolor(string htmlcolorcode)
         {
             this.button_sepcolor.BackColor = ColorTranslator.FromHtml(htmlcolorcode);
             this.button_sepcolor.Tag = htmlcolorcode;

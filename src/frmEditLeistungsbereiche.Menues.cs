@@ -63,14 +63,14 @@ namespace Notenverwaltung2014
             // The menu item's Tag must hold an HTML colour code, otherwise
             // ColorTranslator.FromHtml throws.
             string color = ((ToolStripMenuItem)sender).Tag.ToString();
-            this.setsetcolor(color);
+            this.setsepcolor(color);
         }
 
         /// <summary>
         /// The HTML code is stored in the button's Tag next to the colour that is shown. Both are
         /// set before the separator is saved.
         /// </summary>
-        private void setsetcolor(string htmlcolorcode)
+        private void setsepcolor(string htmlcolorcode)
         {
             button_sepcolor.BackColor = ColorTranslator.FromHtml(htmlcolorcode);
             button_sepcolor.Tag = htmlcolorcode;
