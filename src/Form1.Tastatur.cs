@@ -422,7 +422,7 @@ namespace Notenverwaltung2014
         /// can restore it. Hover shows white, or yellow when the base colour is itself white, so
         /// the highlight is always visible.
         /// </summary>
-        private void keyborad_mouseenter(object sender, EventArgs e)
+        private void keyboard_mouseenter(object sender, EventArgs e)
         {
             Color c = Color.White;
             if (ColorTranslator.FromHtml(((ToolStripButton)sender).Tag.ToString()) == c)
@@ -432,7 +432,7 @@ namespace Notenverwaltung2014
             ((ToolStripButton)sender).BackColor = c;
             common.ToolStripMouseEnter(sender, e);
         }
-        private void keyborad_mouseexit(object sender, EventArgs e)
+        private void keyboard_mouseexit(object sender, EventArgs e)
         {
             ((ToolStripButton)sender).BackColor = ColorTranslator.FromHtml(((ToolStripButton)sender).Tag.ToString());
             common.ToolStripMouseLeave(sender, e);
@@ -569,8 +569,8 @@ namespace Notenverwaltung2014
                 tbcreated.AutoSize = false;
                 tbcreated.Size = new Size(buttonsize, buttonsize);
                 tbcreated.Margin = new Padding(0, 0, 1, 1);
-                tbcreated.MouseEnter += new EventHandler(keyborad_mouseenter);
-                tbcreated.MouseLeave += new EventHandler(keyborad_mouseexit);
+                tbcreated.MouseEnter += new EventHandler(keyboard_mouseenter);
+                tbcreated.MouseLeave += new EventHandler(keyboard_mouseexit);
                 tbcreated.Click += new EventHandler(keyboardkeypress);
                 toolStrip_keyboard.Items.Add(tbcreated);
             }
@@ -587,8 +587,8 @@ namespace Notenverwaltung2014
                     tbcreated.AutoSize = false;
                     tbcreated.Size = new Size(buttonsize, buttonsize);
                     tbcreated.Margin = new Padding(0, 0, 1, 1);
-                    tbcreated.MouseEnter += new EventHandler(keyborad_mouseenter);
-                    tbcreated.MouseLeave += new EventHandler(keyborad_mouseexit);
+                    tbcreated.MouseEnter += new EventHandler(keyboard_mouseenter);
+                    tbcreated.MouseLeave += new EventHandler(keyboard_mouseexit);
                     tbcreated.Click += new EventHandler(keyboardkeypress);
                     toolStrip_keyboard.Items.Add(tbcreated);
                 }
@@ -606,8 +606,8 @@ namespace Notenverwaltung2014
                     tbcreated.AutoSize = false;
                     tbcreated.Size = new Size(buttonsize, buttonsize);
                     tbcreated.Margin = new Padding(0, 0, 1, 1);
-                    tbcreated.MouseEnter += new EventHandler(keyborad_mouseenter);
-                    tbcreated.MouseLeave += new EventHandler(keyborad_mouseexit);
+                    tbcreated.MouseEnter += new EventHandler(keyboard_mouseenter);
+                    tbcreated.MouseLeave += new EventHandler(keyboard_mouseexit);
                     tbcreated.Click += new EventHandler(keyboardkeypress_user);
                     toolStrip_keyboard.Items.Add(tbcreated);
                 }
