@@ -393,11 +393,8 @@ namespace Notenverwaltung2014
                     write.WriteEndElement();//PLAN
                 }
                 write.WriteEndElement(); //STUNDENPLÄNE
-                // This closes the STUNDENPLAN element. The line above closes ITEMS' parent PLAN's
-                // container, despite what its comment says. Counting: ITEMS and PLAN close inside
-                // the loop, so the pair here ends STUNDENPLAN and then the outer
-                // NOTENVERWALTUNG-level block opened at PRINTSETTINGS' sibling level; the reader
-                // depends on this exact nesting.
+                // This closes DATABASE, so KLASSEN follows as its sibling inside NOTENVERWALTUNG;
+                // the reader depends on this exact nesting.
                 write.WriteEndElement();
 
                 write.WriteStartElement("KLASSEN");

@@ -625,8 +625,8 @@ namespace Notenverwaltung2014
                         if (klasse.getleistungsbereichsinfo(i).gewichtung <= 0)
                         {
                             borderc = Color.DimGray;
-                            // backc is not reset in the weight box branch, so GhostWhite stays for
-                            // later children until line 575 resets it.
+                            // An area without weight gets its weight box on GhostWhite; backc is
+                            // set back to PaleTurquoise after that box is drawn.
                             backc = Color.GhostWhite;
                         };
 
