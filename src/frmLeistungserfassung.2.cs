@@ -92,7 +92,7 @@ namespace Notenverwaltung2014
                             {
                                 // The first button whose Tag matches wins, and the inner loop
                                 // stops at the break below.
-                                if (toolStrip_bereiche.Items[j] is ToolStripButton && (((ToolStripButton)toolStrip_bereiche.Items[j]).Tag).Equals(klasse.getleistungsbereichsinfo(i).verrechnenmit))
+                                if (toolStrip_bereiche.Items[j] is ToolStripButton && toolStrip_bereiche.Items[j].Tag.Equals(klasse.getleistungsbereichsinfo(i).verrechnenmit))
                                 {
                                     ToolStripLabel label = new ToolStripLabel();
                                     label.Image = Properties.Resources.arrow_95_16_light;

@@ -808,7 +808,7 @@ namespace Notenverwaltung2014
                         for (int i = 0; i < GridView.Columns.Count; i++)
                         {
                             // Every column is assumed to have a non-null Tag here.
-                            if (GridView.Columns[i].Tag.Equals((String)eintragung))
+                            if (GridView.Columns[i].Tag.Equals(eintragung))
                             {
                                 eintragungsnewindex = i;
                                 break;

@@ -58,7 +58,7 @@ namespace Notenverwaltung2014
 
                     // A FIRSTCOL or SCHUELER cell edits the student's own comment, which may hold
                     // up to 1000 characters. An eintragung comment is capped at 255.
-                    if ((string)getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER" || (string)getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "FIRSTCOL")
+                    if (getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER" || getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "FIRSTCOL")
                     {
                         // Grid rows are matched to klasse.schueler by index, so a row with no
                         // student behind it is skipped.
@@ -155,7 +155,7 @@ namespace Notenverwaltung2014
             string type;
             // type is used with IndexOf below, so a column whose tag yields null throws here
             // instead of returning false.
-            type = (string)getcolumtag(colidx);
+            type = getcolumtag(colidx);
 
             if (!auchverrechnung) {
                  // Only eintragung columns count: FIRSTCOL, SCHUELER and "*" never do, and no
@@ -183,7 +183,7 @@ namespace Notenverwaltung2014
         public bool iscolumseparator(int colidx)
         {
             if (cancontinue("") == false) return false;
-            string type = (string)getcolumtag(colidx);
+            string type = getcolumtag(colidx);
 
             ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
 
@@ -227,7 +227,7 @@ namespace Notenverwaltung2014
                 {
 
                     // Wenn es sich um die Schuelerspalte handelt - Row Markieren
-                    if ((string)getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER")
+                    if (getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER")
                     {
                         if (GridView.SelectedCells[i].RowIndex > -1 & GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                         {
@@ -250,7 +250,7 @@ namespace Notenverwaltung2014
                         if (GridView.SelectedCells[i].RowIndex > -1 & GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                         {
 
-                            loesaname = (string)getcolumtag(GridView.SelectedCells[i].ColumnIndex);
+                            loesaname = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
                             loesacode = currentleistungsbereich;
 
                             schueler = klasse.schueler[GridView.SelectedCells[i].RowIndex];
@@ -342,7 +342,7 @@ namespace Notenverwaltung2014
 
 
                     // Wenn es sich um die Schuelerspalte handelt - Row Markieren
-                    if ((string)getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER")
+                    if (getcolumtag(GridView.SelectedCells[i].ColumnIndex) == "SCHUELER")
                     {
                         // A student row takes the chosen color as its name-cell background.
                         // CLEARALL makes it white.
@@ -454,7 +454,7 @@ namespace Notenverwaltung2014
                     // geteintragung returns null when the target column's id is unknown, and
                     // reading .id then throws. The exception is caught and logged below, and in
                     // that case drageintragung is not cleared.
-                    string targetid = klasse.geteintragung(currentleistungsbereich, (string)getcolumtag(e.ColumnIndex)).id;
+                    string targetid = klasse.geteintragung(currentleistungsbereich, getcolumtag(e.ColumnIndex)).id;
 
                     mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
                     // The undo point is saved before the move, so the reorder can be undone.
@@ -514,7 +514,7 @@ namespace Notenverwaltung2014
         private  void showcontextmenu(int colidx) {
 
               // Kommentar Schueler /  Eintrag bearbeiten
-            if ((string)getcolumtag(colidx) == "FIRSTCOL" | (string)getcolumtag(colidx) == "SCHUELER")
+            if (getcolumtag(colidx) == "FIRSTCOL" | getcolumtag(colidx) == "SCHUELER")
                 {
                     if (GridView.SelectedCells.Count > 0)
                     {
@@ -542,7 +542,7 @@ namespace Notenverwaltung2014
 
                 // Rows for which values may not be shown are greyed out, except the name columns,
                 // and the method returns early. The font is then not set for these cells.
-                if (canshowvalues(e.RowIndex) == false && (string)getcolumtag(e.ColumnIndex) != "FIRSTCOL" && (string)getcolumtag(e.ColumnIndex) != "SCHUELER")
+                if (canshowvalues(e.RowIndex) == false && getcolumtag(e.ColumnIndex) != "FIRSTCOL" && getcolumtag(e.ColumnIndex) != "SCHUELER")
                 {
                     e.CellStyle.BackColor = Color.White;
                     e.CellStyle.ForeColor = Color.Silver;
@@ -824,9 +824,9 @@ namespace Notenverwaltung2014
                                 // Spalte für Leistungsbereichsverchnung
 
 
-                                if ((string)getcolumtag(e.ColumnIndex) != null)
+                                if (getcolumtag(e.ColumnIndex) != null)
                                 {
-                                    if (((string)getcolumtag(e.ColumnIndex)).IndexOf("VERRECHNUNG|") > -1)
+                                    if (getcolumtag(e.ColumnIndex).IndexOf("VERRECHNUNG|") > -1)
                                     {
                                         if (canshowvalues(e.RowIndex) == false)
                                         {
@@ -838,22 +838,22 @@ namespace Notenverwaltung2014
                                             // background. Yellow means a manual grade or an
                                             // individual weighting, and linked bereiche use the
                                             // grade including links.
-                                            if (schueler.hasmanuellenote((string)getcolumntagverrechnung(e.ColumnIndex)) == true || schueler.hasindividuellegewichtung((string)getcolumntagverrechnung(e.ColumnIndex)) == true)
+                                            if (schueler.hasmanuellenote(getcolumntagverrechnung(e.ColumnIndex)) == true || schueler.hasindividuellegewichtung(getcolumntagverrechnung(e.ColumnIndex)) == true)
                                             {
                                                 bgcolor = System.Drawing.Color.LightYellow;
                                             }
                                             else
                                             {
 
-                                                if (klasse.hasleistungsbereichverlinkungen((string)getcolumntagverrechnung(e.ColumnIndex), true) == true)
+                                                if (klasse.hasleistungsbereichverlinkungen(getcolumntagverrechnung(e.ColumnIndex), true) == true)
                                                 {
                                                 
-                                                    bgcolor = klasse.getnotenfarbe(true, schueler.getleistungsbereichsnote((string)getcolumntagverrechnung(e.ColumnIndex), false, false), Color.Gainsboro, mainform.database.berechnungstabellen);
+                                                    bgcolor = klasse.getnotenfarbe(true, schueler.getleistungsbereichsnote(getcolumntagverrechnung(e.ColumnIndex), false, false), Color.Gainsboro, mainform.database.berechnungstabellen);
 
                                                 }
                                                 else
                                                 {
-                                                    bgcolor = klasse.getnotenfarbe(true, schueler.getleistungsbereichsnote((string)getcolumntagverrechnung(e.ColumnIndex), true, false),Color.Gainsboro, mainform.database.berechnungstabellen,"VERRECHNUNGSFARBE");
+                                                    bgcolor = klasse.getnotenfarbe(true, schueler.getleistungsbereichsnote(getcolumntagverrechnung(e.ColumnIndex), true, false),Color.Gainsboro, mainform.database.berechnungstabellen,"VERRECHNUNGSFARBE");
                                                 }
 
                                             }
@@ -874,9 +874,9 @@ namespace Notenverwaltung2014
                                 }
 
                                 // Zelle muss Farben des Leistungsbereichs anzeigen
-                                if ((string)getcolumtag(e.ColumnIndex) != null)
+                                if (getcolumtag(e.ColumnIndex) != null)
                                 {
-                                    if ((string)getcolumtag(e.ColumnIndex) == "*")
+                                    if (getcolumtag(e.ColumnIndex) == "*")
                                     {
 
 
@@ -933,7 +933,7 @@ namespace Notenverwaltung2014
 
 
 
-                                    if ((string)getcolumtag(e.ColumnIndex) == "SCHUELER")
+                                    if (getcolumtag(e.ColumnIndex) == "SCHUELER")
                                     {
                                         if (canshowvalues(e.RowIndex) == false)
                                         {

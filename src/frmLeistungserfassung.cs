@@ -424,7 +424,7 @@ namespace Notenverwaltung2014 {
                 this.Cursor = Cursors.Default;
                 button_noleistungsbereiche.Visible = true;
                 mainform.addfailtolog(ex.Message);
-                return false; ;
+                return false;
             }
             return true;
         }
