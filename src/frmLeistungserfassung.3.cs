@@ -502,12 +502,12 @@ namespace Notenverwaltung2014
                 return "";
 
             string value = "";
-            string kbez = "";
-            string column_header = "";
+            string vorgabewert = "";
+            string kommentar = "";
             string titletag = string.Empty;
-            decimal gw = 1;
-            bool iscontin = true;
-            bool zaehlt = true;
+            decimal gewichtung = 1;
+            bool innotenberechnung = true;
+            bool infehlquotenberechnung = true;
             int width = ClassKlasse.eintragungswidth_default;
             string eintragung = "";
 
@@ -529,7 +529,7 @@ namespace Notenverwaltung2014
             #region "einzelne Eintragung"
             if (eintragungen == null)
             {
-                if (!frminput.inputqueryeintragung(eintragung, "Geben Sie die Bezeichnung der neuen Eintragung ein:", titletag, "", out value, out column_header, out kbez, out gw, out iscontin, out zaehlt, 100))
+                if (!frminput.inputqueryeintragung(eintragung, "Geben Sie die Bezeichnung der neuen Eintragung ein:", titletag, "", out value, out kommentar, out vorgabewert, out gewichtung, out innotenberechnung, out infehlquotenberechnung, 100))
                     return "";
 
                 width = ClassKlasse.eintragungswidth_default;
@@ -538,15 +538,15 @@ namespace Notenverwaltung2014
                 if (value.Length > 0)
                     width = TextRenderer.MeasureText(value, new Font(GridView.ColumnHeadersDefaultCellStyle.Font.Name, 8, System.Drawing.FontStyle.Regular)).Width + 5;
 
-                string eintragungid = currentklasse.editeintragung(currentleistungsbereich, value, gw, column_header, iscontin, zaehlt, width, null, true, inseraftereintragung);
+                string eintragungid = currentklasse.editeintragung(currentleistungsbereich, value, gewichtung, kommentar, innotenberechnung, infehlquotenberechnung, width, null, true, inseraftereintragung);
 
-                // A short label, when given, is entered for every pupil under the new entry
+                // A default value, when given, is entered for every pupil under the new entry
                 // straight away.
-                if (!String.IsNullOrEmpty(kbez))
+                if (!String.IsNullOrEmpty(vorgabewert))
                 {
                     for (int si = 0; si < currentklasse.schueler.Count; si++)
                     {
-                        currentklasse.schueler[si].editeintrag(currentleistungsbereich, eintragungid, true, kbez, "", "", _enabled: true);
+                        currentklasse.schueler[si].editeintrag(currentleistungsbereich, eintragungid, true, vorgabewert, "", "", _enabled: true);
                     }
                 }
 

@@ -26,8 +26,8 @@ namespace Notenverwaltung2014
                 ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
                 ClassSchueler schueler = null;
 
-                string loesacode = "";
-                string loesaname = "";
+                string bereichsid = "";
+                string eintragungsid = "";
                 string text = "";
 
 
@@ -91,15 +91,15 @@ namespace Notenverwaltung2014
                         {
 
                             schueler = klasse.schueler[GridView.SelectedCells[i].RowIndex];
-                            loesacode = currentleistungsbereich;
-                            loesaname = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
+                            bereichsid = currentleistungsbereich;
+                            eintragungsid = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
 
                             for (int ii = 0; ii < schueler.eintragungen.Count; ii++)
                             {
                                 // Only the first entry with this bereich and eintragung id gets
                                 // the comment. The break stops any later duplicate from being
                                 // changed.
-                                if (schueler.eintragungen[ii].bereichsid == loesacode & schueler.eintragungen[ii].eintragungsid == loesaname)
+                                if (schueler.eintragungen[ii].bereichsid == bereichsid & schueler.eintragungen[ii].eintragungsid == eintragungsid)
                                 {
                                  
 
@@ -115,7 +115,7 @@ namespace Notenverwaltung2014
 
                             // Wenn Zelle keinen Eintrag hat, erstellen wir ihn als Eintragung des Typs *
 
-                            if (currentcellhaskomm == false && schueler.haseintragung(loesacode, loesaname) == false)
+                            if (currentcellhaskomm == false && schueler.haseintragung(bereichsid, eintragungsid) == false)
                             {
                              
 
@@ -124,7 +124,7 @@ namespace Notenverwaltung2014
 
                                
 
-                                schueler.editeintrag(loesacode, loesaname, true, "", text, "", true, null);
+                                schueler.editeintrag(bereichsid, eintragungsid, true, "", text, "", true, null);
                                 currentcellhaskomm = true;
 
                             }
@@ -217,8 +217,8 @@ namespace Notenverwaltung2014
                 ClassKlasse klasse = mainform.klassen[mainform.currentklassenidx];
                 ClassSchueler schueler = null;
 
-                string loesacode = "";
-                string loesaname = "";
+                string bereichsid = "";
+                string eintragungsid = "";
                 bool ueberschreiben = false;
 
 
@@ -250,23 +250,23 @@ namespace Notenverwaltung2014
                         if (GridView.SelectedCells[i].RowIndex > -1 & GridView.SelectedCells[i].RowIndex < klasse.schueler.Count)
                         {
 
-                            loesaname = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
-                            loesacode = currentleistungsbereich;
+                            eintragungsid = getcolumtag(GridView.SelectedCells[i].ColumnIndex);
+                            bereichsid = currentleistungsbereich;
 
                             schueler = klasse.schueler[GridView.SelectedCells[i].RowIndex];
                             // An existing entry gets the flag through setflag. A cell with no
                             // entry gets a new entry that carries only the flag.
-                            if (schueler.haseintragung(loesacode, loesaname) == true)
+                            if (schueler.haseintragung(bereichsid, eintragungsid) == true)
                             {
 
                                 for (int ii = 0; ii < schueler.eintragungen.Count; ii++)
                                 {
-                                    if (schueler.eintragungen[ii].bereichsid.Equals(loesacode) & schueler.eintragungen[ii].eintragungsid.Equals(loesaname))
+                                    if (schueler.eintragungen[ii].bereichsid.Equals(bereichsid) & schueler.eintragungen[ii].eintragungsid.Equals(eintragungsid))
                                     {
                                         // The loop only confirms that a matching entry exists.
                                         // setflag is given the bereich and eintragung id, not the
                                         // entry found in the loop.
-                                        schueler.setflag(loesacode,loesaname,flagtoset,true);
+                                        schueler.setflag(bereichsid,eintragungsid,flagtoset,true);
 
                                         ueberschreiben = true;
                                         break;
@@ -275,7 +275,7 @@ namespace Notenverwaltung2014
                             }
                             else
                             {
-                                schueler.editeintrag(loesacode, loesaname, true, "", "", flagtoset, true, null);
+                                schueler.editeintrag(bereichsid, eintragungsid, true, "", "", flagtoset, true, null);
                                 ueberschreiben = true;
                             }
 
@@ -591,7 +591,7 @@ namespace Notenverwaltung2014
                                 if (this.GridView.Columns[e.ColumnIndex].Tag == null) this.GridView.Columns[e.ColumnIndex].Tag = "";
 
 
-                                string currentloesa = (string)GridView.Columns[e.ColumnIndex].Tag;
+                                string columntag = (string)GridView.Columns[e.ColumnIndex].Tag;
 
 
                                 bgcolor = System.Drawing.Color.White;
@@ -600,7 +600,7 @@ namespace Notenverwaltung2014
 
                                 // Vorname Namenspalte
 
-                                if (currentloesa.Equals("SCHUELER"))
+                                if (columntag.Equals("SCHUELER"))
                                 {
                                   
                                         if (canshowvalues(e.RowIndex) == false)
@@ -618,7 +618,7 @@ namespace Notenverwaltung2014
                                 }
 
                                 // EndNote
-                                if (currentloesa.Equals("ENDNOTE"))
+                                if (columntag.Equals("ENDNOTE"))
                                 {
                                     if (canshowvalues(e.RowIndex) == false)
                                     {
@@ -656,7 +656,7 @@ namespace Notenverwaltung2014
                                 }
                                 // FQ
 
-                                if (currentloesa.Equals("FQ"))
+                                if (columntag.Equals("FQ"))
                                 {
 
                                     // An absence rate of zero or less is shown in grey. The red
@@ -679,7 +679,7 @@ namespace Notenverwaltung2014
 
                                 // Paedagogische Note
 
-                                if (currentloesa.Equals("PAEDNOTE"))
+                                if (columntag.Equals("PAEDNOTE"))
                                 {
                                     if (canshowvalues(e.RowIndex) == false)
                                     {
@@ -697,7 +697,7 @@ namespace Notenverwaltung2014
 
                                 // FReitext
 
-                                if (currentloesa.Equals("FREITEXT"))
+                                if (columntag.Equals("FREITEXT"))
                                 {
                                     if (canshowvalues(e.RowIndex) == false)
                                     {
@@ -745,7 +745,7 @@ namespace Notenverwaltung2014
                                         int leistungsbereichsnotenidx = -1;
                                         for (int i = 0; i < schueler.noten.leistungsbereichsnoten.Count; i++)
                                         {
-                                            if (schueler.noten.leistungsbereichsnoten[i].bereichsid.Equals(currentloesa))
+                                            if (schueler.noten.leistungsbereichsnoten[i].bereichsid.Equals(columntag))
                                             {
                                                 leistungsbereichsnotenidx = i;
                                                 break;
@@ -780,7 +780,7 @@ namespace Notenverwaltung2014
 
                                             // A bereich that does not count in the grade
                                             // calculation gets a pale background.
-                                            if (klasse.getleistungsbereichsinfo(currentloesa) != null && !klasse.getleistungsbereichsinfo(currentloesa).innotenberechnung)
+                                            if (klasse.getleistungsbereichsinfo(columntag) != null && !klasse.getleistungsbereichsinfo(columntag).innotenberechnung)
                                             {
                                                 bgcolor = System.Drawing.Color.WhiteSmoke;
 
@@ -790,7 +790,7 @@ namespace Notenverwaltung2014
 
                                         // A manual grade is marked with a yellow background, and
                                         // this overrides the pale background.
-                                        if (schueler.hasmanuellenote(currentloesa) == true)
+                                        if (schueler.hasmanuellenote(columntag) == true)
                                         {
                                             bgcolor = System.Drawing.Color.LightYellow;
                                         }
@@ -975,12 +975,12 @@ namespace Notenverwaltung2014
                                             }
                                             else
                                             {
-                                                string loesatag = getcolumtag(e.ColumnIndex);
+                                                string eintragungsid = getcolumtag(e.ColumnIndex);
                                                 // getcellcolor is called twice, once for the
                                                 // background and once for the text, with the same
                                                 // arguments.
-                                                bgcolor = schueler.getcellcolor(klasse, currentleistungsbereich, loesatag, Color.White, Color.Black).backcolor;
-                                                fgcolor = schueler.getcellcolor(klasse, currentleistungsbereich, loesatag, Color.White, Color.Black).forecolor;
+                                                bgcolor = schueler.getcellcolor(klasse, currentleistungsbereich, eintragungsid, Color.White, Color.Black).backcolor;
+                                                fgcolor = schueler.getcellcolor(klasse, currentleistungsbereich, eintragungsid, Color.White, Color.Black).forecolor;
                                             }
 
                                         }

@@ -134,8 +134,8 @@ namespace Notenverwaltung2014
             // The Tag holds a day offset from today; for example, -1 produces yesterday's date in
             // the configured format.
             int tag = Convert.ToInt16(((ToolStripMenuItem)sender).Tag);
-            DateTime heute = DateTime.Today.AddDays(tag);
-            string date = heute.ToString(mainform.database.options.defaultdateformat);
+            DateTime datum = DateTime.Today.AddDays(tag);
+            string date = datum.ToString(mainform.database.options.defaultdateformat);
             List<string> datelist = new List<string>() { date };
             mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
             mainform.saveundopoint(mainform.debuginfo);
@@ -188,7 +188,7 @@ namespace Notenverwaltung2014
                 string clipboardtext = Clipboard.GetText();
                 clipboardtext = common.getcleanstring(clipboardtext.Replace("\r\n", "\r").Replace('\n', '\r')); // cleaning it
                 decimal dec;
-                string s2;
+                string flag;
                 // Line ends (CR LF on Windows, LF under Mono) become '\r' before cleaning, and the
                 // rows are split on it.
                 string[] rows = clipboardtext.Split('\r');
@@ -246,16 +246,16 @@ namespace Notenverwaltung2014
                     {
                         // A bare "f" or "e" line is not stored as text. It becomes an empty value
                         // plus the marker MRK_FEHLTERMIN or MRK_FEHLTERMIN_ENTSCHULDIGT.
-                        s2 = "";
+                        flag = "";
                         if (rows[i].Equals("f"))
                         {
                             rows[i] = "";
-                            s2 = "MRK_FEHLTERMIN";
+                            flag = "MRK_FEHLTERMIN";
                         }
                         if (rows[i].Equals("e"))
                         {
                             rows[i] = "";
-                            s2 = "MRK_FEHLTERMIN_ENTSCHULDIGT";
+                            flag = "MRK_FEHLTERMIN_ENTSCHULDIGT";
                         }
                         // The third argument is true when the student has no entry for this column
                         // yet. This tells editeintrag whether to create the entry or edit the
@@ -263,11 +263,11 @@ namespace Notenverwaltung2014
                         klasse.schueler[rowindex].editeintrag(currentleistungsbereich, 
                         getcolumtag(GridView.SelectedCells[0].ColumnIndex),                    
                         !klasse.schueler[rowindex].haseintragung(currentleistungsbereich, getcolumtag(GridView.SelectedCells[0].ColumnIndex)),
-                        rows[i].Trim(), null, s2);
+                        rows[i].Trim(), null, flag);
                         // On a filled cell the update clears the absence flags with the grade, so
                         // the flag is set once more without a value, as on an empty cell.
-                        if (s2 != "")
-                            klasse.schueler[rowindex].editeintrag(currentleistungsbereich, getcolumtag(GridView.SelectedCells[0].ColumnIndex), false, null, null, s2);
+                        if (flag != "")
+                            klasse.schueler[rowindex].editeintrag(currentleistungsbereich, getcolumtag(GridView.SelectedCells[0].ColumnIndex), false, null, null, flag);
                     }
 
                     // weiter zur naechsten zeile -------
@@ -294,9 +294,9 @@ namespace Notenverwaltung2014
                 mainform.updatemultipanel();
                 mainform.addoktolog();
             }
-            catch (Exception excep5)
+            catch (Exception ex)
             {
-                mainform.addfailtolog(excep5.Message);
+                mainform.addfailtolog(ex.Message);
                 // On failure the grid is reloaded from the model so that it shows what was
                 // actually written up to the error. The undo point saved above still allows a full
                 // revert.
@@ -387,12 +387,12 @@ namespace Notenverwaltung2014
             mainform.saveundopoint(mainform.debuginfo);
 
             // The text is optional; the item is created whatever the input query returns.
-            string c = "";
+            string text = "";
             mainform.frminput.inputquery("Kurshefteintrag erstellen",
                 "Optional: Geben Sie den Text des neuen Eintrags ein:",
-                "", out c, true, 2000);
+                "", out text, true, 2000);
 
-            klasse.addkursheftitem(klasse.geteintragung(currentleistungsbereich, contextMenu_header.Tag.ToString()).caption, 0, c, "", currentleistungsbereich, contextMenu_header.Tag.ToString());
+            klasse.addkursheftitem(klasse.geteintragung(currentleistungsbereich, contextMenu_header.Tag.ToString()).caption, 0, text, "", currentleistungsbereich, contextMenu_header.Tag.ToString());
             MessageBox.Show(this, "Kurslisteneintrag wurde erstellt.", "Hinweis",
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -765,8 +765,8 @@ namespace Notenverwaltung2014
 
         private void toolStripMenuItem5_Click(object sender, EventArgs e)
         {            
-            string c = (string)((ToolStripMenuItem)sender).Tag;
-            setcellcolor(c);
+            string farbe = (string)((ToolStripMenuItem)sender).Tag;
+            setcellcolor(farbe);
         }
 
         private void menubut_endnotenspalten_Click(object sender, EventArgs e)

@@ -234,9 +234,9 @@ namespace Notenverwaltung2014
             {
                 // The copy mode has to be set before GetClipboardContent; the checkbox decides
                 // whether the header text is included.
-                DataGridViewClipboardCopyMode crtmod = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
-                if (!check_copyheadertext.Checked) crtmod = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
-                GridView.ClipboardCopyMode = crtmod;
+                DataGridViewClipboardCopyMode copymode = DataGridViewClipboardCopyMode.EnableAlwaysIncludeHeaderText;
+                if (!check_copyheadertext.Checked) copymode = DataGridViewClipboardCopyMode.EnableWithoutHeaderText;
+                GridView.ClipboardCopyMode = copymode;
                 // Only the cells of the target column may be selected when GetClipboardContent
                 // runs, so the user's selection is cleared first and lost afterwards.
                 GridView.ClearSelection();
@@ -282,8 +282,8 @@ namespace Notenverwaltung2014
                 if (coltag.Equals("ENDNOTE") || coltag.Equals("PAEDNOTE") || coltag.Equals("FQ") || coltag.Equals("FREITEXT"))
                 {
                     string option = "COL_" + coltag;
-                    bool val2 = common.getoption(klasse.leistungserfassung.endnote.options, option, false);
-                    klasse.leistungserfassung.endnote.options = common.setoption(klasse.leistungserfassung.endnote.options, option, !val2);
+                    bool old = common.getoption(klasse.leistungserfassung.endnote.options, option, false);
+                    klasse.leistungserfassung.endnote.options = common.setoption(klasse.leistungserfassung.endnote.options, option, !old);
                     ischanged = true;
                 }
 
@@ -337,8 +337,8 @@ namespace Notenverwaltung2014
         private void gesamteSpalteAuswählenToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (String.IsNullOrEmpty(contextMenu_header.Tag.ToString())) return;
-            string colidx = contextMenu_header.Tag.ToString();
-            common.selectgridviewcolumn(GridView, colidx);
+            string coltag = contextMenu_header.Tag.ToString();
+            common.selectgridviewcolumn(GridView, coltag);
         }
 
         private void mi_debug_Click(object sender, EventArgs e)
@@ -639,12 +639,12 @@ namespace Notenverwaltung2014
                 mi_gewichtung.Enabled = true;
                 string item_txt;
                 decimal val;
-                decimal crtval;
+                decimal currentgewichtung;
                 try
                 {
                     // The tag must hold a boxed decimal; anything else throws, and the return then
                     // leaves the previous check marks in place.
-                    crtval = (decimal)mi_gewichtung.Tag;
+                    currentgewichtung = (decimal)mi_gewichtung.Tag;
                 }
                 catch
                 {
@@ -666,7 +666,7 @@ namespace Notenverwaltung2014
                         {
                             val = val / 10;
                         }
-                        if (val.Equals(crtval))
+                        if (val.Equals(currentgewichtung))
                         {
                             ((ToolStripMenuItem)mi_gewichtung.DropDownItems[i]).Checked = true;
                         }

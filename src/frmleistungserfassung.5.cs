@@ -219,12 +219,12 @@ namespace Notenverwaltung2014
                                         sMessage = "Diese Spalte gibt die errechnete Durchschnittsnote an. Diese wird mit den" + "\n"
                                                  + "Durchschnittsnoten der folgenden Bereiche verrechnet:" + "\n";
 
-                                        List<string> siehe = new List<string>();
-                                        siehe = k.getleistungsbereichverlinkungen(currentleistungsbereich, true, true);
+                                        List<string> verlinkungen = new List<string>();
+                                        verlinkungen = k.getleistungsbereichverlinkungen(currentleistungsbereich, true, true);
 
-                                        for (int i = 0; i < siehe.Count; i++)
+                                        for (int i = 0; i < verlinkungen.Count; i++)
                                         {
-                                            sMessage += "● " + siehe[i] + "\n";
+                                            sMessage += "● " + verlinkungen[i] + "\n";
                                         }
 
                                         sMessage += "\nDie Zahl außerhalb der eckigen Klammern gibt die verrechnete Durchschnittsnote" + "\n" +
@@ -830,7 +830,7 @@ namespace Notenverwaltung2014
                     if (!mainform.frmpasteclipbrd.checkBox_onlyusefirstrow.Checked)
                     {
                         //für jede spalte einlesen
-                        for (int k3 = 0; k3 < mainform.frmpasteclipbrd.datagrid.Rows.Count; k3++)
+                        for (int rowidx = 0; rowidx < mainform.frmpasteclipbrd.datagrid.Rows.Count; rowidx++)
                         {
                             sFlag = "";
 
@@ -840,16 +840,16 @@ namespace Notenverwaltung2014
                             if (mainform.frmpasteclipbrd.comboBox_datenquelle.SelectedIndex == 2)
                             {
                                 //anwesenheit
-                                if (mainform.frmpasteclipbrd.datagrid[i, k3].Value.Equals("f") || mainform.frmpasteclipbrd.datagrid[i, k3].Value.Equals("-f-"))
+                                if (mainform.frmpasteclipbrd.datagrid[i, rowidx].Value.Equals("f") || mainform.frmpasteclipbrd.datagrid[i, rowidx].Value.Equals("-f-"))
                                 {
-                                    mainform.frmpasteclipbrd.datagrid[i, k3].Value = "";
+                                    mainform.frmpasteclipbrd.datagrid[i, rowidx].Value = "";
                                     sFlag = "MRK_FEHLTERMIN";
                                 }
                                 // The cell was already cleared if it held "f", so at most one of
                                 // the two flags is set per cell.
-                                if (mainform.frmpasteclipbrd.datagrid[i, k3].Value.Equals("e") || mainform.frmpasteclipbrd.datagrid[i, k3].Value.Equals("-e-"))
+                                if (mainform.frmpasteclipbrd.datagrid[i, rowidx].Value.Equals("e") || mainform.frmpasteclipbrd.datagrid[i, rowidx].Value.Equals("-e-"))
                                 {
-                                    mainform.frmpasteclipbrd.datagrid[i, k3].Value = "";
+                                    mainform.frmpasteclipbrd.datagrid[i, rowidx].Value = "";
                                     sFlag = "MRK_FEHLTERMIN_ENTSCHULDIGT";
                                 }
                             }
@@ -857,9 +857,9 @@ namespace Notenverwaltung2014
 
                             // Clipboard rows beyond the current student count are dropped without
                             // a message.
-                            if (k3 < k.schueler.Count)
+                            if (rowidx < k.schueler.Count)
                             {
-                                k.schueler[k3].editeintrag(currentleistungsbereich, sLastNewId, true, mainform.frmpasteclipbrd.datagrid[i, k3].Value.ToString(), "", sFlag, true, null, false, false);
+                                k.schueler[rowidx].editeintrag(currentleistungsbereich, sLastNewId, true, mainform.frmpasteclipbrd.datagrid[i, rowidx].Value.ToString(), "", sFlag, true, null, false, false);
                             }
 
                         }
