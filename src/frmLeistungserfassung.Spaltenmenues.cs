@@ -637,7 +637,6 @@ namespace Notenverwaltung2014
             try
             {
                 mi_gewichtung.Enabled = true;
-                string item_txt;
                 decimal val;
                 decimal currentgewichtung;
                 try
@@ -654,22 +653,9 @@ namespace Notenverwaltung2014
                 for (int i = 0; i < mi_gewichtung.DropDownItems.Count; i++)
                 {
                     ((ToolStripMenuItem)mi_gewichtung.DropDownItems[i]).Checked = false;
-                    // Commas become dots before parsing. If the current culture reads the dot as a
-                    // group separator, "1,5x" parses to 15, and dividing by 10 gives 1.5; "0,5x"
-                    // gives 5 and then 0.5. The division therefore assumes exactly one digit after
-                    // the separator. Where the dot is the decimal separator, the value is already
-                    // right.
-                    item_txt = mi_gewichtung.DropDownItems[i].Text.Replace(",", ".").Replace("x", "").Trim();                    
-                    if (decimal.TryParse(item_txt, out val))
+                    if (gewichtungausmenuetext(mi_gewichtung.DropDownItems[i].Text, out val) && val.Equals(currentgewichtung))
                     {
-                        if (item_txt.IndexOf(".") > -1 && val > 0 && System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator != ".")
-                        {
-                            val = val / 10;
-                        }
-                        if (val.Equals(currentgewichtung))
-                        {
-                            ((ToolStripMenuItem)mi_gewichtung.DropDownItems[i]).Checked = true;
-                        }
+                        ((ToolStripMenuItem)mi_gewichtung.DropDownItems[i]).Checked = true;
                     }
                 }
             }
@@ -681,20 +667,23 @@ namespace Notenverwaltung2014
             }
         }
 
+        /// <summary>
+        /// The weight of a weight menu item's text: "2x" gives 2, "1,5x" gives 1.5, whatever the
+        /// culture. The check marks and the click both use it, so the clicked item and the checked
+        /// item agree.
+        /// </summary>
+        private static bool gewichtungausmenuetext(string text, out decimal gewichtung)
+        {
+            return decimal.TryParse(text.Replace("x", "").Replace(",", ".").Trim(), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out gewichtung);
+        }
+
         private void xToolStripMenuItem6_Click(object sender, EventArgs e)
         {
             if (String.IsNullOrEmpty(contextMenu_header.Tag.ToString()) || mainform.currentklassenidx < 0 || mainform.currentklassenidx >= mainform.klassen.Count) return;
             try
             {
-                // Uses the same text-to-weight rule as the dropdown check marks, so the clicked
-                // item and the checked item agree: "2x" gives 2, "1,5x" gives 1.5.
-                string gewichtung_str = ((ToolStripMenuItem)sender).Text.Replace("x", "").Replace(",", ".").Trim();                
                 decimal gewichtung;
-                if (!decimal.TryParse(gewichtung_str, out gewichtung)) return;
-                if(gewichtung_str.IndexOf(".")>-1 && gewichtung>0 && System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator != ".")
-                {
-                    gewichtung = gewichtung / 10;
-                }
+                if (!gewichtungausmenuetext(((ToolStripMenuItem)sender).Text, out gewichtung)) return;
 
 
                 mainform.debuginfo = System.Reflection.MethodBase.GetCurrentMethod().Name;
