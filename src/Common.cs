@@ -339,9 +339,10 @@ namespace Notenverwaltung2014
 
       public bool EncryptFile(string fileIn, string fileOut, string Password)
       {
+         FileStream fsIn = null, fsOut = null;
          try {
-            FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
+            fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
+            fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, Encoding.ASCII.GetBytes("SALT_PLACEHOLDER"));
             Rijndael alg = Rijndael.Create();
             alg.Key = pdb.GetBytes(32);
@@ -357,7 +358,13 @@ namespace Notenverwaltung2014
             cs.Close(); // don't change the order
             fsIn.Close();
             return true;
-         } catch { return false; }
+         } catch {
+            return false;
+         } finally {
+            // Also after an error: a wrong password throws in cs.Close() before either file is closed.
+            if(fsIn != null) fsIn.Close();
+            if(fsOut != null) fsOut.Close();
+         }
       }
 
       public int counttextboxlines(TextBox textbox, bool ignoreempty = true)
@@ -391,9 +398,10 @@ namespace Notenverwaltung2014
 
       public bool DecryptFile(string fileIn, string fileOut, string Password)
       {
+         FileStream fsIn = null, fsOut = null;
          try {
-            FileStream fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
-            FileStream fsOut = new FileStream(fileOut, FileMode.OpenOrCreate, FileAccess.Write);
+            fsIn = new FileStream(fileIn, FileMode.Open, FileAccess.Read);
+            fsOut = new FileStream(fileOut, FileMode.Create, FileAccess.Write);
             PasswordDeriveBytes pdb = new PasswordDeriveBytes(Password, Encoding.ASCII.GetBytes("SALT_PLACEHOLDER"));
             Rijndael alg = Rijndael.Create();
             alg.Key = pdb.GetBytes(32);
@@ -409,7 +417,13 @@ namespace Notenverwaltung2014
             cs.Close(); // don't change the order
             fsIn.Close();
             return true;
-         } catch { return false; }
+         } catch {
+            return false;
+         } finally {
+            // Also after an error: a wrong password throws in cs.Close() before either file is closed.
+            if(fsIn != null) fsIn.Close();
+            if(fsOut != null) fsOut.Close();
+         }
       }
       
       public string mitnullenauffuellen(string s)

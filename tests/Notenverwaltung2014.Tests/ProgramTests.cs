@@ -236,6 +236,20 @@ namespace Notenverwaltung2014.Tests
                 Assert.Empty(form.klassen);
                 mitpasswort(form, () => form.loadfile(datei), "Geheim1");
                 Assert.Equal("7b", Assert.Single(form.klassen).name);
+
+                // Decrypting and encrypting replace a longer file's content whole, and a wrong password leaves the file
+                // it failed on free for the next try.
+                Common common = Programm.feld<Common>(form, "common");
+                string cab = Programm.tempdatei(".cab"), lang = Programm.tempdatei(".cab"), wieder = Programm.tempdatei(".cab");
+                Assert.True(common.DecryptFile(datei, cab, "Geheim1"));
+                File.WriteAllBytes(lang, new byte[new FileInfo(datei).Length * 2]);
+                Assert.False(common.DecryptFile(datei, lang, "Falsch"));
+                Assert.True(common.DecryptFile(datei, lang, "Geheim1"));
+                Assert.Equal(File.ReadAllBytes(cab), File.ReadAllBytes(lang));
+                File.WriteAllBytes(lang, new byte[new FileInfo(datei).Length * 2]);
+                Assert.True(common.EncryptFile(cab, lang, "Geheim1"));
+                Assert.True(common.DecryptFile(lang, wieder, "Geheim1"));
+                Assert.Equal(File.ReadAllBytes(cab), File.ReadAllBytes(wieder));
             }
             finally
             {
