@@ -211,9 +211,9 @@ namespace Notenverwaltung2014
                 int minutentest;
                 string zeittext;
 
-                // Hour and minute text are joined, not added. "08" and "30" become "0830", which
-                // parses to 830. Convert.ToInt16 is enough, since the largest accepted value is
-                // 2359.
+                // Hour and minute text are joined, not added, the minutes with two digits. "08" and
+                // "30" become "0830", which parses to 830, and "8" and "5" become "805".
+                // Convert.ToInt16 is enough, since the largest accepted value is 2359.
                 timesub = time[0].Split(':');
                 if (timesub.Length == 2)
                 {
@@ -223,7 +223,7 @@ namespace Notenverwaltung2014
                     if (!int.TryParse(timesub[1], out minutentest)) return false;
                     if (!timeok(minutentest, "BIS")) return false;
 
-                    zeittext = timesub[0] + timesub[1];
+                    zeittext = timesub[0] + common.mitnullenauffuellen(timesub[1]);
                     if (!int.TryParse(zeittext, out stundentest)) return false;
                     
                     newitem.startzeit = Convert.ToInt16(zeittext);
@@ -239,7 +239,7 @@ namespace Notenverwaltung2014
                     if (!int.TryParse(timesub[1], out minutentest)) return false;
                     if (!timeok(minutentest, "BIS")) return false;
 
-                    zeittext = timesub[0] + timesub[1];
+                    zeittext = timesub[0] + common.mitnullenauffuellen(timesub[1]);
                     if (!int.TryParse(zeittext, out stundentest)) return false;
 
                     newitem.endezeit = Convert.ToInt16(zeittext);
@@ -321,7 +321,8 @@ namespace Notenverwaltung2014
             }
             else comboBox_schuelericons.SelectedIndex = -1;
 
-            comboBox_day.SelectedIndex = mainform.database.stundenplaene.stundenplan[stundenplanidx].items[itemidx].day;
+            // A day past the shown days (a Saturday of the multi-line entry) keeps day 0, as createdaylist does.
+            if (mainform.database.stundenplaene.stundenplan[stundenplanidx].items[itemidx].day < comboBox_day.Items.Count) comboBox_day.SelectedIndex = mainform.database.stundenplaene.stundenplan[stundenplanidx].items[itemidx].day;
             button_color.BackColor = mainform.database.stundenplaene.stundenplan[stundenplanidx].items[itemidx].color;
 
             int time;
@@ -360,12 +361,13 @@ namespace Notenverwaltung2014
                 if (this.ShowDialog() != DialogResult.OK) break;
 
                 int starttime;
-                // The two fields are joined as text, so "08" and "30" give 830. If the text cannot
-                // be parsed, the result is 0, which the check below treats as invalid.
-                if (!int.TryParse(textbox_startzeit_von.Text + textbox_startzeit_bis.Text, out starttime)) starttime = 0;
+                // The two fields are joined as text, the minutes with two digits, so "08" and "30"
+                // give 830 and "08" and "5" give 805. If the text cannot be parsed, the result is
+                // 0, which the check below treats as invalid.
+                if (!int.TryParse(textbox_startzeit_von.Text + common.mitnullenauffuellen(textbox_startzeit_bis.Text), out starttime)) starttime = 0;
 
                 int endtime;
-                if (!int.TryParse(textbox_endezeit_von.Text + textbox_endezeit_bis.Text, out endtime)) endtime = 0;
+                if (!int.TryParse(textbox_endezeit_von.Text + common.mitnullenauffuellen(textbox_endezeit_bis.Text), out endtime)) endtime = 0;
 
                 if (starttime != 0 && endtime != 0)
                 {
@@ -425,10 +427,10 @@ namespace Notenverwaltung2014
                 if (this.ShowDialog() != DialogResult.OK) break;
 
                 int starttime;
-                if (!int.TryParse(textbox_startzeit_von.Text + textbox_startzeit_bis.Text, out starttime)) starttime = 0;
+                if (!int.TryParse(textbox_startzeit_von.Text + common.mitnullenauffuellen(textbox_startzeit_bis.Text), out starttime)) starttime = 0;
 
                 int endtime;
-                if (!int.TryParse(textbox_endezeit_von.Text + textbox_endezeit_bis.Text, out endtime)) endtime = 0;
+                if (!int.TryParse(textbox_endezeit_von.Text + common.mitnullenauffuellen(textbox_endezeit_bis.Text), out endtime)) endtime = 0;
 
                 if (starttime != 0 && endtime != 0)
                 {

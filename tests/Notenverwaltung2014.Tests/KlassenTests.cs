@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -564,11 +565,46 @@ namespace Notenverwaltung2014.Tests
 
                 // The rows start at 7:30 and 8:30; 7:45 is 15 minutes into the first row: 31 + 15 + 1.
                 Assert.Equal(47, Assert.Single(form.database.stundenplaene.stundenplan[0].items).drawpoint.Y);
+
+                // A minute typed with one digit is that minute: 8:05 to 9:05 ...
+                List<ClassDatabase.StundenplanItem> eintraege = form.database.stundenplaene.stundenplan[0].items;
+                ToolStripSplitButton neu = Programm.feld<ToolStripSplitButton>(kursheft, "toolStripButton3");
+                stundenplandialog(() => neu.PerformButtonClick(), f => zeiten(f, "08", "5", "09", "5"));
+                Assert.Equal(new[] { 805, 905 }, new[] { eintraege[1].starttime, eintraege[1].endtime });
+                // ... in the lines of "Mehrere Einträge einfügen" ...
+                stundenplandialog(() => neu.DropDownItems[0].PerformClick(), f => Programm.feld<TextBox>(f, "textBox_multiple").Text = "DI: Chor (8:5-9:5)");
+                Assert.Equal(new[] { 1, 805, 905 }, new[] { eintraege[2].day, eintraege[2].starttime, eintraege[2].endtime });
+                // ... and in the entry a double click opens.
+                PictureBox plan = Programm.feld<PictureBox>(kursheft, "pictureBox_stundenplan");
+                Point chor = eintraege[2].drawpoint + new Size(3, 3);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plan, new object[] { new MouseEventArgs(MouseButtons.Left, 1, chor.X, chor.Y, 0) });
+                stundenplandialog(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plan, new object[] { EventArgs.Empty }),
+                    f => zeiten(f, "10", "0", "11", "5"));
+                Assert.Equal(new[] { 1000, 1105 }, new[] { eintraege[2].starttime, eintraege[2].endtime });
             }
             finally
             {
                 Programm.beenden(form);
             }
+        }
+
+        /// <summary>Lets <paramref name="eingeben"/> fill the timetable dialog that <paramref name="oeffnen"/> brings up, then presses its OK button.</summary>
+        static void stundenplandialog(Action oeffnen, Action<Form> eingeben)
+        {
+            Programm.mitantwort(oeffnen, (f, text) =>
+            {
+                eingeben(f);
+                f.BeginInvoke(new Action(() => Programm.feld<Button>(f, "button1").PerformClick()));
+                return DialogResult.None;
+            });
+        }
+
+        static void zeiten(Form dialog, string startstunde, string startminute, string endestunde, string endeminute)
+        {
+            Programm.feld<MaskedTextBox>(dialog, "textbox_startzeit_von").Text = startstunde;
+            Programm.feld<MaskedTextBox>(dialog, "textbox_startzeit_bis").Text = startminute;
+            Programm.feld<MaskedTextBox>(dialog, "textbox_endezeit_von").Text = endestunde;
+            Programm.feld<MaskedTextBox>(dialog, "textbox_endezeit_bis").Text = endeminute;
         }
     }
 
