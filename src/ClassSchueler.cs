@@ -899,7 +899,11 @@ namespace Notenverwaltung2014
                         // manual grade alone does not make it count here.
                         if (!common.isdecimalminvalue(this.noten.leistungsbereichsnoten[i].berechnetenote))
                         {
-                            stellenwert = stellenwert + klasse.leistungserfassung.leistungsbereiche[leistungsbereichsidx].gewichtungzuverrechnetenbereichen;
+                            // The pupil's own weight for the linked areas, where set, replaces the area's.
+                            if (!common.isdecimalminvalue(this.noten.leistungsbereichsnoten[i].overwritegewichtung_verrechnetebereiche))
+                                stellenwert = stellenwert + this.noten.leistungsbereichsnoten[i].overwritegewichtung_verrechnetebereiche;
+                            else
+                                stellenwert = stellenwert + klasse.leistungserfassung.leistungsbereiche[leistungsbereichsidx].gewichtungzuverrechnetenbereichen;
                             // summenote becomes grade × weight, so the division below yields a
                             // weighted mean.
                             summenote = (summenote * stellenwert);
@@ -1643,9 +1647,8 @@ namespace Notenverwaltung2014
                 lbn.fehltermine_entschuldigt = this.noten.leistungsbereichsnoten[i].fehltermine_entschuldigt;
                 lbn.leistungsbereichsidx = this.noten.leistungsbereichsnoten[i].leistungsbereichsidx;
                 lbn.manuellenote = this.noten.leistungsbereichsnoten[i].manuellenote;
-                // overwritegewichtung_verrechnetebereiche is not copied here and stays
-                // decimal.MinValue in the copy.
                 lbn.overwritegewichtung = this.noten.leistungsbereichsnoten[i].overwritegewichtung;
+                lbn.overwritegewichtung_verrechnetebereiche = this.noten.leistungsbereichsnoten[i].overwritegewichtung_verrechnetebereiche;
                 lbn.summeaktiveeintragungen = this.noten.leistungsbereichsnoten[i].summeaktiveeintragungen;
 
                 copyto.noten.leistungsbereichsnoten.Add(lbn);

@@ -114,6 +114,18 @@ namespace Notenverwaltung2014.Tests
                 noten(klasse, anna, bereiche[1], "10");
                 endnote(form, klasse, anna);
                 Assert.Equal(12m, anna.noten.leistungsbereichsnoten[0].berechnetenotemitverlinkungen);
+
+                // Anna's own weight of the area against the combined one (as a database may hold it) replaces the
+                // area's: (0.5 * 13 + 10) / 1.5 = 11. An undo point keeps it.
+                anna.noten.leistungsbereichsnoten[0].overwritegewichtung_verrechnetebereiche = 0.5m;
+                endnote(form, klasse, anna);
+                Assert.Equal(11m, anna.noten.leistungsbereichsnoten[0].berechnetenotemitverlinkungen);
+                form.contextMenu_Schuelermenu.Tag = 0;
+                Programm.feld<ToolStripMenuItem>(form, "aktivierenDeaktivierenToolStripMenuItem").PerformClick();
+                Programm.feld<ToolStripMenuItem>(form, "rückgängigToolStripMenuItem").PerformClick();
+                klasse = form.klassen[form.currentklassenidx];
+                endnote(form, klasse, klasse.schueler[0]);
+                Assert.Equal(11m, klasse.schueler[0].noten.leistungsbereichsnoten[0].berechnetenotemitverlinkungen);
             }
             finally
             {
