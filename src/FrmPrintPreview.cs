@@ -2283,7 +2283,7 @@ namespace Notenverwaltung2014
                                 currentpagerectangle = new Rectangle(printrect.Left, Convert.ToInt16(currenty), newphotowidth, newphotoheight);
                             }
                             else
-                                currentpagerectangle = new Rectangle((printrect.Width / 2) + 25, Convert.ToInt16(currenty), (printrect.Width / 2) - 25, printrect.Height - Convert.ToInt16(currenty));
+                                currentpagerectangle = new Rectangle(printrect.Left + (printrect.Width / 2) + 25, Convert.ToInt16(currenty), (printrect.Width / 2) - 25, printrect.Height - Convert.ToInt16(currenty));
                         }
 
                         mygraph.DrawImage(schuelerbitmap, currentpagerectangle);

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -163,6 +164,39 @@ namespace Notenverwaltung2014.Tests
                 }, "Druckvorschau");
 
                 Assert.Single(druck.printpages);
+            }
+            finally
+            {
+                Programm.beenden(form);
+            }
+        }
+
+        /// <summary>The rightmost column of the page's row <paramref name="y"/> that is not white, or -1.</summary>
+        static int rechterrand(Bitmap seite, int y)
+        {
+            for (int x = seite.Width - 1; x >= 0; x--)
+                if (seite.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) return x;
+            return -1;
+        }
+
+        [Fact]
+        public void SchuelerprotokollStehtQuerNebeneinanderZwischenDenRaendern()
+        {
+            Form1 form = Programm.starten();
+            try
+            {
+                Programm.neueklasse(form, "Muster, Anna", "Beispiel, Ben");
+                ClassMyPrintSettings druck = vorschau(form, "schuelerprotokoll", "0", () => form.frmschuelerprotokoll, "Druckvorschau");
+                Assert.True(druck.printdocument.DefaultPageSettings.Landscape);
+                // The page as the preview control gets it.
+                PreviewPrintController vorschauseiten = new PreviewPrintController();
+                druck.printdocument.PrintController = vorschauseiten;
+                druck.printdocument.Print();
+                Bitmap seite = (Bitmap)vorschauseiten.GetPreviewPageInfo()[0].Image;
+
+                // The title's rule spans the margins; Ben's record, the second of the page, ends at its right end.
+                int regel = Enumerable.Range(0, seite.Height).OrderBy(y => -Enumerable.Range(0, seite.Width).Count(x => seite.GetPixel(x, y).ToArgb() != Color.White.ToArgb())).First();
+                Assert.InRange(rechterrand(seite, seite.Height / 2), rechterrand(seite, regel) - 30, rechterrand(seite, regel));
             }
             finally
             {
