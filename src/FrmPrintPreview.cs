@@ -124,9 +124,9 @@ namespace Notenverwaltung2014
                 if (this.selectedklassenidx < 0 || this.selectedklassenidx >= this.mainform.klassen.Count)
                     return false;
 
-                // Data comes from the main form's current class, or, for the Schülerverwaltung
-                // list, from the class selected there. selectedklassenidx is only range-checked.
-                ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+                // Data comes from the class the preview was shown for, or, for the Schülerverwaltung
+                // list, from the class selected there.
+                ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
                 if(flags.Equals("schuelerverwaltung"))
                     klasse = this.mainform.klassen[this.mainform.frmklassenverwaltung.currentklassenidx];
 
@@ -818,7 +818,7 @@ namespace Notenverwaltung2014
 
                 if (this.selectedklassenidx >= 0 && this.selectedklassenidx < this.mainform.klassen.Count)
                 {
-                    ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+                    ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
                     // With flags "schuelerverwaltung" the class comes from the Klassenverwaltung
                     // and the area names are constant texts.
                     if (flags.Equals("schuelerverwaltung"))
@@ -924,7 +924,7 @@ namespace Notenverwaltung2014
 
             try
             {
-                ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+                ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
                 if(flags.Equals("schuelerverwaltung"))
                     klasse= this.mainform.klassen[this.mainform.frmklassenverwaltung.currentklassenidx];
 
@@ -1455,7 +1455,7 @@ namespace Notenverwaltung2014
         {
 
             int width, height;
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
             width = 0;
             height = 0;
             for (int i = 0; i < klasse.sitzplan.sitzplanitems.Count; i++)
@@ -1480,7 +1480,7 @@ namespace Notenverwaltung2014
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
             Font printfontseitenzhal = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size - 2, FontStyle.Italic);
             Font printfont = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
 
             Rectangle printrect = this.preparepage(e);
 
@@ -1636,7 +1636,7 @@ namespace Notenverwaltung2014
             Font printfontseitenzhal = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size - 2, FontStyle.Italic);
             Font printfont_einheit = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold | FontStyle.Underline);
             Font printfont_titel = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size + 1, FontStyle.Bold);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
 
             Brush b = Brushes.White;
             Color c = Color.Yellow;
@@ -1949,7 +1949,7 @@ namespace Notenverwaltung2014
         private void PrintPage_notizblock(object sender, PrintPageEventArgs e)
         {
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
 
             Rectangle printrect = this.preparepage(e);
 
@@ -2075,7 +2075,7 @@ namespace Notenverwaltung2014
         {
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
             Font printfontseitenzhal = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size - 2, FontStyle.Italic);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
 
             Rectangle printrect = this.preparepage(e);
 
@@ -2198,7 +2198,7 @@ namespace Notenverwaltung2014
         {
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
             Font printfontseitenzhal = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size - 2, FontStyle.Italic);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
             ClassSchueler schueler = null;
 
             Rectangle currentpagerectangle;
@@ -2345,7 +2345,7 @@ namespace Notenverwaltung2014
         {
             Font printfont_ueberschrift = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size, FontStyle.Bold);
             Font printfontseitenzhal = new Font(this.printsettings.printfont.Name, this.printsettings.printfont.Size - 2, FontStyle.Italic);
-            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
 
             Rectangle printrect = this.preparepage(e);
 
@@ -2623,7 +2623,7 @@ namespace Notenverwaltung2014
                                 e.HasMorePages = false;
                                 return;
                             }
-                            ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+                            ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
                             if (this.printsettings.flags.Equals("schuelerverwaltung"))
                                 klasse = this.mainform.klassen[this.mainform.frmklassenverwaltung.currentklassenidx];
                             if (klasse.schueler.Count == 0)
@@ -3246,7 +3246,7 @@ namespace Notenverwaltung2014
                             e.HasMorePages = false;
                             return;
                         }
-                        ClassKlasse klasse = this.mainform.klassen[this.mainform.currentklassenidx];
+                        ClassKlasse klasse = this.mainform.klassen[this.selectedklassenidx];
                         if (klasse.schueler.Count == 0)
                         {
                             e.HasMorePages = false;
@@ -3986,11 +3986,14 @@ namespace Notenverwaltung2014
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            int klassenidx = this.selectedklassenidx;
             for (int i = 0; i < this.mainform.klassen.Count; i++)
             {
-                this.selectedklassenidx = i;
+                // Each class's data and page handler are built anew, as after the page setup.
+                this.showprintpreview(this.printsettings.bereich, this.printsettings.flags, this.mainform.database.printformsettings, i, true);
                 this.doprint();
             }
+            this.showprintpreview(this.printsettings.bereich, this.printsettings.flags, this.mainform.database.printformsettings, klassenidx, true);
         }
 
         /// <summary>
