@@ -988,7 +988,7 @@ namespace Notenverwaltung2014
       {
          int result = 0;
          try {
-            result = source.Length - source.Replace(searchfor, "").Length;
+            result = (source.Length - source.Replace(searchfor, "").Length) / searchfor.Length;
          } catch {
             result = 0;
          }
@@ -1492,7 +1492,8 @@ namespace Notenverwaltung2014
          try {
             using(MemoryStream memory = new MemoryStream()) {
                chart.SaveImage(memory, ChartImageFormat.Bmp);
-               result = new Bitmap((System.IO.Stream)memory);
+               // A copy of its own: a bitmap read from a stream needs the stream as long as it lives.
+               using(Bitmap streambitmap = new Bitmap((System.IO.Stream)memory)) result = new Bitmap(streambitmap);
             }
             return result;
          } catch {
@@ -1573,7 +1574,8 @@ namespace Notenverwaltung2014
       public PaperSize setlandscapepapersize(bool landscape, PaperSize original)
       {
          if(!landscape) return original;
-         PaperSize result = original;
+         // A custom copy: only a custom size may change its width and height, and the original stays as it is.
+         PaperSize result = new PaperSize(original.PaperName, original.Width, original.Height);
          int tmp = result.Width;
          result.Width = result.Height;
          result.Height = tmp;
