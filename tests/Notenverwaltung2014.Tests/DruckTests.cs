@@ -196,7 +196,8 @@ namespace Notenverwaltung2014.Tests
 
                 // The title's rule spans the margins; Ben's record, the second of the page, ends at its right end.
                 int regel = Enumerable.Range(0, seite.Height).OrderBy(y => -Enumerable.Range(0, seite.Width).Count(x => seite.GetPixel(x, y).ToArgb() != Color.White.ToArgb())).First();
-                Assert.InRange(rechterrand(seite, seite.Height / 2), rechterrand(seite, regel) - 30, rechterrand(seite, regel));
+                int rechts = rechterrand(seite, regel);
+                Assert.InRange(rechterrand(seite, seite.Height / 2), rechts - 30, rechts);
             }
             finally
             {

@@ -577,9 +577,8 @@ namespace Notenverwaltung2014.Tests
                 // ... and in the entry a double click opens.
                 PictureBox plan = Programm.feld<PictureBox>(kursheft, "pictureBox_stundenplan");
                 Point chor = eintraege[2].drawpoint + new Size(3, 3);
-                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plan, new object[] { new MouseEventArgs(MouseButtons.Left, 1, chor.X, chor.Y, 0) });
-                stundenplandialog(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plan, new object[] { EventArgs.Empty }),
-                    f => zeiten(f, "10", "0", "11", "5"));
+                Programm.maus(plan, "OnMouseDown", chor);
+                stundenplandialog(() => Programm.maus(plan, "OnDoubleClick", chor, 2), f => zeiten(f, "10", "0", "11", "5"));
                 Assert.Equal(new[] { 1000, 1105 }, new[] { eintraege[2].starttime, eintraege[2].endtime });
             }
             finally

@@ -74,6 +74,13 @@ namespace Notenverwaltung2014.Tests
             form.loadfile(datei);
         }
 
+        /// <summary>Raises a mouse event (OnMouseDown, OnMouseMove, ...) on a control as the mouse would.</summary>
+        public static void maus(Control c, string ereignis, Point p, int klicks = 1)
+        {
+            typeof(Control).GetMethod(ereignis, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, klicks, p.X, p.Y, 0) });
+        }
+
         /// <summary>Clicks the item with the given text of a menu or drop-down.</summary>
         public static void klicken(ToolStripItemCollection items, string text)
         {

@@ -14,13 +14,6 @@ namespace Notenverwaltung2014.Tests
     [Collection("Programm")]
     public class SpeichernTests
     {
-        /// <summary>Raises a mouse event (OnMouseDown, OnMouseMove, ...) on a control as the mouse would.</summary>
-        static void maus(Control c, string ereignis, Point p, int klicks = 1)
-        {
-            typeof(Control).GetMethod(ereignis, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, klicks, p.X, p.Y, 0) });
-        }
-
         [Fact]
         public void SitzplanUndAusgeschnittenesPortraitBleibenErhalten()
         {
@@ -47,14 +40,14 @@ namespace Notenverwaltung2014.Tests
 
                 // A double click on the student's seat opens the details, which cut the portrait from the class photo.
                 sitzplan.tabControl1.SelectedIndex = 0;
-                maus(sitzplan.pictureBox1, "OnMouseDoubleClick", new Point(platz.drawrect.X + 5, platz.drawrect.Y + 5), 2);
+                Programm.maus(sitzplan.pictureBox1, "OnMouseDoubleClick", new Point(platz.drawrect.X + 5, platz.drawrect.Y + 5), 2);
                 Programm.mitantwort(() => Programm.feld<Button>(form.frmschuelerdetails, "button_portrait_ausschneiden").PerformClick(), (f, text) =>
                 {
                     Programm.feld<Button>(f, "button_klassenfoto").PerformClick();
                     PictureBox bild = Programm.feld<PictureBox>(f, "pictureBox_bild");
-                    maus(bild, "OnMouseDown", new Point(bild.Width / 4, bild.Height / 4));
-                    maus(bild, "OnMouseMove", new Point(bild.Width / 2, bild.Height / 2));
-                    maus(bild, "OnMouseUp", new Point(bild.Width / 2, bild.Height / 2));
+                    Programm.maus(bild, "OnMouseDown", new Point(bild.Width / 4, bild.Height / 4));
+                    Programm.maus(bild, "OnMouseMove", new Point(bild.Width / 2, bild.Height / 2));
+                    Programm.maus(bild, "OnMouseUp", new Point(bild.Width / 2, bild.Height / 2));
                     return DialogResult.OK;
                 });
 
@@ -65,9 +58,9 @@ namespace Notenverwaltung2014.Tests
                 Programm.mitantwort(() => Programm.feld<ToolStripMenuItem>(form.frmklassenverwaltung, "mi_schuelerportrait_klassenfoto").PerformClick(), (f, text) =>
                 {
                     PictureBox bild = Programm.feld<PictureBox>(f, "pictureBox_bild");
-                    maus(bild, "OnMouseDown", new Point(bild.Width / 2, bild.Height / 2));
-                    maus(bild, "OnMouseMove", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
-                    maus(bild, "OnMouseUp", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
+                    Programm.maus(bild, "OnMouseDown", new Point(bild.Width / 2, bild.Height / 2));
+                    Programm.maus(bild, "OnMouseMove", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
+                    Programm.maus(bild, "OnMouseUp", new Point(bild.Width * 3 / 4, bild.Height * 3 / 4));
                     return DialogResult.OK;
                 });
 
